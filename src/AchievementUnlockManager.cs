@@ -353,13 +353,13 @@ public class AchievementUnlockManager : MonoBehaviour, IPopupUI{
 		string conditiontext = string.Empty;
 		if((int)Singleton<LanguageMgr>.Instance.LanguageType == 0){
 			switch(unlockType){
-			case GameData.SKIN_UNLOCK_TYPE.BEST:
+			case GameData.SKIN_UNLOCK_TYPE.TEAM:
 				conditiontext = Singleton<LanguageMgr>.Instance.getModeName(GameData.MODE_ID.TEAM) + " 최고기록 " + condition.ToString() + "달성!";
 				break;
 			}
 		}else{
 			switch(unlockType){
-			case GameData.SKIN_UNLOCK_TYPE.BEST:
+			case GameData.SKIN_UNLOCK_TYPE.TEAM:
 				conditiontext = Singleton<LanguageMgr>.Instance.getModeName(GameData.MODE_ID.TEAM) + " BEST " + condition.ToString();
 				break;
 			}

@@ -794,7 +794,7 @@ public class AnalyticsEventManager {
 
         if (modeID == GameData.MODE_ID.DRAGON){
             return;
-        }else if (modeID == GameData.MODE_ID.ORIGINAL || modeID == GameData.MODE_ID.REALTIME || modeID == GameData.MODE_ID.WAVE || modeID == GameData.MODE_ID.MEGAVOLT || modeID == GameData.MODE_ID.HARD){
+        }else if (modeID == GameData.MODE_ID.NORMAL || modeID == GameData.MODE_ID.REALTIME || modeID == GameData.MODE_ID.WAVE || modeID == GameData.MODE_ID.MEGAVOLT || modeID == GameData.MODE_ID.HARD){
             // Buckets are 50 wide from 50 to 499, then 100 wide to 999. 1000 to 4999 is one
             // bucket. For example, 475 gives "450~499".
             if (score >= 5000){
@@ -923,9 +923,9 @@ public class AnalyticsEventManager {
         string label = string.Empty;
         int amount = 0;
         foreach (KeyValuePair<GameData.MAP_ID, bool> data in Singleton<UserData>.Instance.mapDictionary){
-            // Excludes the MAP_MAX sentinel, the bonus map and the ORIGINAL map from the count of
+            // Excludes the MAP_MAX sentinel, the bonus map and the default MAP_CITY map from the count of
             // unlocked maps.
-            if (data.Key != GameData.MAP_ID.MAP_MAX && data.Key != GameData.MAP_ID.MAP_BONUS && data.Key != GameData.MAP_ID.ORIGINAL && data.Value){
+            if (data.Key != GameData.MAP_ID.MAP_MAX && data.Key != GameData.MAP_ID.MAP_BONUS && data.Key != GameData.MAP_ID.MAP_CITY && data.Value){
                 amount++;
             }
         }
@@ -1437,7 +1437,7 @@ public class AnalyticsEventManager {
         string action = type.ToString();
         string label = string.Empty;
         
-        if (type == GameData.ANALYTICS_USE_COIN_TYPE.coin_char){
+        if (type == GameData.ANALYTICS_USE_COIN_TYPE.coin_character){
             // The index is cast to the id type for this coin-use type. It must be a key of the
             // matching path table, or the lookup throws.
             GameData.CHAR_ID charID = (GameData.CHAR_ID)index;

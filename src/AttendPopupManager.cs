@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using ES2Internal;
 
 public class AttendPopupManager : MonoBehaviour {
 
@@ -213,7 +212,7 @@ public class AttendPopupManager : MonoBehaviour {
 
 		gameObject.SetActive (true);
 
-		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			titleText.GetComponent<UISprite>().spriteName = "ui_attendance_text_ko";
 			transformText.GetComponent<UISprite>().spriteName = "ui_character_transform_ko";
 		}
@@ -385,12 +384,12 @@ public class AttendPopupManager : MonoBehaviour {
 			popup.SetActive(true);
 			// The character comes from _getMaxRewardCharacter, while the slot icon comes from
 			// _setMaxRewardSprite. The two tables must stay in step for every set.
-			popup.GetComponent<UnlockRewardPopupManager>().initCharacterRewardPopup(UnlockRewardPopupManager.UNLOCK_REWARD_TYPE.CHARACTER, Convert.ToInt32(_getMaxRewardCharacter(Singleton<UserData>.Instance.attendSetCount)));
+			popup.GetComponent<UnlockRewardPopupManager>().initCharacterRewardPopup(UnlockRewardPopupManager.UNLOCK_REWARD_TYPE.CHARACTER, Convert.ToInt32(_getMaxRewardCharacter(Singleton<UserData>.Instance.attendSetCount)), 0, null);
 		}
 		else if (rewardType == AttendRewardType.TRANSFORM_PET) {
 			GameObject popup = Singleton<GameData>.Instance.showUI (GameData.UI_TYPE.UNLOCK_REWARD, gameObject.transform);
 			popup.SetActive(true);
-			popup.GetComponent<UnlockRewardPopupManager>().initCharacterRewardPopup(UnlockRewardPopupManager.UNLOCK_REWARD_TYPE.PET, Convert.ToInt32(GameData.PET_ID.PET_GRIFFIN));
+			popup.GetComponent<UnlockRewardPopupManager>().initCharacterRewardPopup(UnlockRewardPopupManager.UNLOCK_REWARD_TYPE.PET, Convert.ToInt32(GameData.PET_ID.PET_GRIFFIN), 0, null);
 		}
 
 		Singleton<UserData>.Instance.attendCount ++;

@@ -33,7 +33,7 @@ public class AttendRewardPopupManager : MonoBehaviour {
 
 		rewardLabel.text = count.ToString ();
 
-		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			getButton.GetComponent<UISprite> ().spriteName = "ui_attendance_button_ok_kr";
 			getDoubleButton.GetComponent<UISprite> ().spriteName = "ui_attendance_button_video_kr";
 			getDoubleButtonOn.GetComponent<UISprite> ().spriteName = "ui_attendance_button_video_kr_on";

@@ -126,7 +126,7 @@ public class AttendanceEventPopupManager : MonoBehaviour, IPopupUI {
 			string description = string.Empty;
 			string icon = string.Empty;
 			
-			if(type == GameData.EVENT_MISSION_TYPE.ACC_STAIR) {
+			if(type == GameData.EVENT_MISSION_TYPE.TOTAL) {
 				description = targetValue.ToString() + "계단 오르기";
 				icon = "ui_event_icon_total";
 			}

@@ -216,7 +216,7 @@ public class BackKeyMgr : MonoBehaviour
 			// The previewed pet is replaced by the saved selection; the pet object is only
 			// reconfigured when a pet is selected.
 			Singleton<GameData>.Instance.SelectPet = Singleton<UserData>.Instance.selectedPetID;
-			if (Singleton<GameData>.Instance.SelectPet != GameData.PET_ID.NONE) 
+			if (Singleton<GameData>.Instance.SelectPet != GameData.PET_ID.PET_EMPTY) 
 			{
 				Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr> ().Pet.GetComponent<PetMove> ().setIsLock (false);
 				Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr> ().Pet.GetComponent<PetMove> ().setAnimationLibrary (Singleton<GameData>.Instance.SelectPet);

@@ -314,7 +314,7 @@ public class BestRecordManager : MonoBehaviour, IPopupUI
 	{
 
 
-		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageData.LANGUAGE_TYPE.KOREA) {
+		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 
 			_titleAniName = "ui_bestrecord_title_kr";
 			okButton.GetComponent<UISprite>().spriteName = "ui_bestrecord_button_ok_kr";
@@ -330,13 +330,13 @@ public class BestRecordManager : MonoBehaviour, IPopupUI
 		Singleton<GameData>.Instance.GameManager.playAudioClip (soundBestRecord);
 
 		// The milestone ceiling is at least 700, raised to the largest BestCount among characters
-		// with no unlock type.
+		// unlocked by best score.
 		int bestMaxScore = 700;
 
 		foreach (KeyValuePair<GameData.CHAR_ID, GameData.CharacterAniInfo> eachCharacterData in Singleton<GameData>.Instance.CharacterPath) 
 		{
 
-			if(eachCharacterData.Value.unlockType == GameData.CHARACTER_UNLOCK_TYPE.NONE)
+			if(eachCharacterData.Value.unlockType == GameData.UNLOCK_TYPE.BEST)
 			{
 
 				if (bestMaxScore < eachCharacterData.Value.BestCount) 
@@ -417,7 +417,7 @@ public class BestRecordManager : MonoBehaviour, IPopupUI
 
 				bestRecordIconList [i].isUnlockEffect = false;
 
-				if (charID != GameData.CHAR_ID.NONE && Singleton<GameData>.Instance.getIsUnlockCharacter (charID)) 
+				if (charID != GameData.CHAR_ID.CHAR_NON && Singleton<GameData>.Instance.getIsUnlockCharacter (charID)) 
 				{
 					bestRecordIconList [i].iconEffect.SetActive (true);
 					bestRecordIconList [i].iconEffect.GetComponent<UISprite> ().spriteName = "ui_bestrecord_effect_complete8";

@@ -30,7 +30,7 @@ public class ButtonAnimationManager : MonoBehaviour
 
     public void setButtonAtlas( GameData.CHAR_ID charID )
     {
-        if ( Singleton<UserData>.Instance.selectedButtonSkinID == GameData.BUTTON_SKIN_ID.NORMAL )
+        if ( Singleton<UserData>.Instance.selectedButtonSkinID == GameData.BUTTON_SKIN_ID.DEFAULT )
         {
             string atlasName = Singleton<GameData>.Instance.getSpecialButtonAtlasName( charID );
 

@@ -60,7 +60,7 @@ public class ButtonSkinAnimationManager : MonoBehaviour
 
     public void touchButtonAnimation()
     {
-        if( _buttonSkinID == GameData.BUTTON_SKIN_ID.NORMAL )
+        if( _buttonSkinID == GameData.BUTTON_SKIN_ID.DEFAULT )
             return;
 
         _isTouchButton = true;
@@ -68,7 +68,7 @@ public class ButtonSkinAnimationManager : MonoBehaviour
 
     public void releaseButtonAnimation()
     {
-        if( _buttonSkinID == GameData.BUTTON_SKIN_ID.NORMAL )
+        if( _buttonSkinID == GameData.BUTTON_SKIN_ID.DEFAULT )
             return;
 
         _isTouchButton = false;
@@ -85,7 +85,7 @@ public class ButtonSkinAnimationManager : MonoBehaviour
         // With bSwap the TURN button shows up sprites and the UP button turn sprites.
         if( Singleton<UserData>.Instance.bSwap )
         {
-            if( buttonSkinID == GameData.BUTTON_SKIN_ID.NORMAL )
+            if( buttonSkinID == GameData.BUTTON_SKIN_ID.DEFAULT )
             {
                 if( buttonType == ButtonAnimationManager.ButtonType.TURN )
                 {
@@ -120,7 +120,7 @@ public class ButtonSkinAnimationManager : MonoBehaviour
         }
         else
         {
-            if( buttonSkinID == GameData.BUTTON_SKIN_ID.NORMAL )
+            if( buttonSkinID == GameData.BUTTON_SKIN_ID.DEFAULT )
             {
                 if( buttonType == ButtonAnimationManager.ButtonType.TURN )
                 {

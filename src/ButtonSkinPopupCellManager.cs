@@ -29,8 +29,8 @@ public class ButtonSkinPopupCellManager : MonoBehaviour {
 
 		// The default skin uses a localized icon, is never grayed out, and never shows a sale
 		// badge.
-		if (_buttonSkinID == GameData.BUTTON_SKIN_ID.BUTTON_00_DEFAULT) {
-			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+		if (_buttonSkinID == GameData.BUTTON_SKIN_ID.DEFAULT) {
+			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 				icon.GetComponent<UISprite>().spriteName = "ui_button_skin_icon_default_kr";
 			}
 			else {

@@ -53,7 +53,7 @@ public class ButtonSkinPopupManager : MonoBehaviour, IPopupUI {
 		float scrollY = 0f;
 		
 		_onSelectButtonSkin = onSelectButtonSkin;
-		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.Type.KR) {
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			title.GetComponent<UISprite>().spriteName = "ui_collection_button_title_kr";
 		}
 		else {

@@ -44,7 +44,7 @@ public class CameraMove : MonoBehaviour
         if (Singleton<GameData>.Instance.Failed)
             return;
 
-       if (Singleton<GameData>.Instance.UIScene == GameData.UI_SCENE.UI_NONE )
+       if (Singleton<GameData>.Instance.UIScene == GameData.UI_SCENE.UI_START )
         {
             _transform.position = objPlayer.transform.position + new Vector3(0, _cameraPositionY, -10.0f);
         }

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
-using SimpleJson;
 using System.Security.Cryptography;
 /// <summary>
 /// Popup for the character-unlock mission: shows item progress toward the target character and lets
@@ -138,7 +137,7 @@ public class CharacterMissionUIManager : MonoBehaviour , IPopupUI
         {
             this._isActiveCompleteRandomMission = true;
             this.randomButtonOn.gameObject.SetActive(true); // 획득버튼
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.SupportLanguages.KOREAN)
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
             {
                 this.randomButton.spriteName = "ui_charactermission_button_complete_kr";
                 this.randomButtonOn.spriteName = "ui_charactermission_button_complete_kr_on";
@@ -155,7 +154,7 @@ public class CharacterMissionUIManager : MonoBehaviour , IPopupUI
             // "complete" button.
             this.randomButtonOn.gameObject.SetActive(false);
 
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.SupportLanguages.KOREAN)
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
             {
                 this.randomButton.spriteName = "ui_charactermission_button_complete_kr_off";
             }else
@@ -182,7 +181,7 @@ public class CharacterMissionUIManager : MonoBehaviour , IPopupUI
         {
             this._isActiveComplete = true;
             this.completeButtonOn.gameObject.SetActive(true); // 획득
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.SupportLanguages.KOREAN)
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
             {
                 this.completeButton.spriteName = "ui_charactermission_button_get_kr";
                 this.completeButtonOn.spriteName = "ui_charactermission_button_get_kr_on";
@@ -196,7 +195,7 @@ public class CharacterMissionUIManager : MonoBehaviour , IPopupUI
         else
         {
             this._isActiveComplete = false;
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.SupportLanguages.KOREAN)
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
             {
                 this.completeButton.spriteName = "ui_charactermission_button_get_kr_off";
             }else
@@ -215,7 +214,7 @@ public class CharacterMissionUIManager : MonoBehaviour , IPopupUI
     public void initCharacterMissionUI()
     {
         GameData.CHAR_ID missionCharID = (GameData.CHAR_ID)Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.CHARMISSION_REWARD_CHARACTER);
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.SupportLanguages.KOREAN)
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
         {
             this.titleLabel.spriteName = "ui_randommission_title_kr";
             this.descriptionLabel.spriteName = "ui_charactermission_text1_kr";
@@ -257,7 +256,7 @@ public class CharacterMissionUIManager : MonoBehaviour , IPopupUI
                 this.descriptionLabel.gameObject.SetActive(false);
                 this.comingsoon.SetActive(true);
                 this.comingsoonDescription.gameObject.SetActive(true);
-                if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.SupportLanguages.KOREAN)
+                if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
                 {
                     this.comingsoonDescription.text = "모든 미션을 완료했습니다.\n다음 업데이트를 기다려주세요.";
                 }else

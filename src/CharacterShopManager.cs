@@ -726,7 +726,7 @@ public class CharacterShopManager : MonoBehaviour
 		charTitleButton.SetActive(false);
 		
 		// 2016.10.17. 캐릭터 선택시에만 캐릭터 필드명이 나옴.
-		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 		{
 			if (Singleton<GameData>.Instance.characterTitleConditionDic.ContainsKey(Singleton<GameData>.Instance.SelectCharacter) == true)
 			{
@@ -922,7 +922,7 @@ public class CharacterShopManager : MonoBehaviour
 	// 2017.12.18. 6.16 update. 
 	void _setShopDownCondition(string textName, int condition, float positionX, int nowCount, int maxCount)
 	{
-		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 		{
 			textName += "_kr";
 			shopDownConditionText.transform.localPosition = new Vector3(-170, -370, 0);
@@ -1068,7 +1068,7 @@ public class CharacterShopManager : MonoBehaviour
 		{
 			_updateShopBestPanel(true, charID);
 
-			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 			{
 				if (Singleton<GameData>.Instance.existCharacterTitle(charID) == true)
 				{
@@ -1219,7 +1219,7 @@ public class CharacterShopManager : MonoBehaviour
 			{
 				shopSpecialPanel.SetActive(true);
 				
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					shopSpecialText.spriteName = "ui_specialeffects_button_ko";
 				}
@@ -1232,7 +1232,7 @@ public class CharacterShopManager : MonoBehaviour
 			{
 				shopSpecialPanel.SetActive(true);
 				
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					shopSpecialText.spriteName = "ui_character_transform_ko";
 				}
@@ -1331,7 +1331,7 @@ public class CharacterShopManager : MonoBehaviour
 				string characterName = Singleton<GameData>.Instance.CharacterPath[Singleton<GameData>.Instance.SelectCharacter].name;
 				_setSpecialButtonAtlas(charID);
 				
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					shopSpecialText.spriteName = "ui_special_button_ko";
 				}
@@ -1345,7 +1345,7 @@ public class CharacterShopManager : MonoBehaviour
 			{
 				shopSpecialPanel.SetActive(true);
 				
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					shopSpecialText.spriteName = "ui_animal_abilities_ko";
 				}
@@ -1424,7 +1424,7 @@ public class CharacterShopManager : MonoBehaviour
 				{
 					shopSpecialPanel.SetActive(true);
 					
-					if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+					if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 					{
 						shopSpecialText.spriteName = "ui_animal_abilities_ko";
 					}
@@ -1476,7 +1476,7 @@ public class CharacterShopManager : MonoBehaviour
 					
 					shopSpecialPanel.SetActive(true);
 					
-					if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+					if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 					{
 						shopSpecialText.spriteName = "ui_character_transform_ko";
 					}
@@ -1497,7 +1497,7 @@ public class CharacterShopManager : MonoBehaviour
 					
 					_setSpecialButtonAtlas(charID);
 					
-					if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+					if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 					{
 						shopSpecialText.spriteName = "ui_special_button_ko";
 					}
@@ -1522,7 +1522,7 @@ public class CharacterShopManager : MonoBehaviour
 				int checkCount = info.BestCount;
 				
 				float positionX = -50;
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					positionX = 100;
 				}
@@ -1543,7 +1543,7 @@ public class CharacterShopManager : MonoBehaviour
 				int checkCount = info.ConditionCount;
 				
 				float positionX = -50;
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					positionX = -10;
 				}
@@ -1573,7 +1573,7 @@ public class CharacterShopManager : MonoBehaviour
 				int checkCount = info.ConditionCount;
 				
 				float positionX = 85;
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					positionX = 160;
 				}
@@ -1587,7 +1587,7 @@ public class CharacterShopManager : MonoBehaviour
 				int checkCount = info.ConditionCount;
 				
 				float positionX = 95;
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					positionX = 120;
 				}
@@ -1607,7 +1607,7 @@ public class CharacterShopManager : MonoBehaviour
 				int checkCount = info.ConditionCount;
 				
 				float positionX = 165;
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					positionX = 60;
 				}
@@ -1635,7 +1635,7 @@ public class CharacterShopManager : MonoBehaviour
 				int checkCount = info.ConditionCount;
 				
 				float positionX = 50;
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					positionX = 150;
 				}
@@ -1656,7 +1656,7 @@ public class CharacterShopManager : MonoBehaviour
 				int checkCount = info.TotalCount;
 				
 				float positionX = -20;
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					positionX = 120;
 				}
@@ -1691,7 +1691,7 @@ public class CharacterShopManager : MonoBehaviour
 					
 					// 2016.12.03. 나타날 위치가 달라서 개별 처리했다.
 					float positionX = -40.0f;
-					if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+					if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 					{
 						positionX = 50;
 					}
@@ -1745,7 +1745,7 @@ public class CharacterShopManager : MonoBehaviour
 				int checkCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;
 				
 				float positionX = 65;
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					positionX = -10;
 				}
@@ -1769,7 +1769,7 @@ public class CharacterShopManager : MonoBehaviour
 				int checkCount = Singleton<GameData>.Instance.CharacterPath[charID].ConditionCount;
 				
 				float positionX = 190;
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					positionX = 50;
 				}
@@ -1826,10 +1826,9 @@ public class CharacterShopManager : MonoBehaviour
 				// curCount 0 and the previous icon.
 				switch (charID)
 				{
-				case GameData.CHAR_ID.CHAR_GHOST:
-				case GameData.CHAR_ID.CHAR_SPIDER:
-				case GameData.CHAR_ID.CHAR_WITCH:
-				case GameData.CHAR_ID.CHAR_ANCIENTWARRIOR:
+				case GameData.CHAR_ID.CHAR_PRINCESS:
+				case GameData.CHAR_ID.CHAR_KNIGHT:
+				case GameData.CHAR_ID.CHAR_WIZARD:
 					shopMapCondition.GetComponent<UISprite>().spriteName = "Staircase_tower";
 					curCount = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_TOWER];
 					break;
@@ -1838,10 +1837,9 @@ public class CharacterShopManager : MonoBehaviour
 					shopMapCondition.GetComponent<UISprite>().spriteName = "Staircase_china";
 					curCount = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_CHINA];
 					break;
-				case GameData.CHAR_ID.CHAR_LIZARDWIZARD:
-				case GameData.CHAR_ID.CHAR_RAPPER:
-				case GameData.CHAR_ID.CHAR_DINOSAUR:
-				case GameData.CHAR_ID.CHAR_CHAMELEON:
+				case GameData.CHAR_ID.CHAR_HUNTER:
+				case GameData.CHAR_ID.CHAR_WOLFGIRL:
+				case GameData.CHAR_ID.CHAR_SORCERER:
 					shopMapCondition.GetComponent<UISprite>().spriteName = "Staircase_jungle";
 					curCount = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_JUNGLE];
 					break;
@@ -1853,30 +1851,26 @@ public class CharacterShopManager : MonoBehaviour
 					shopMapCondition.GetComponent<UISprite>().spriteName = "Staircase_winter";
 					curCount = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_WINTER];
 					break;
-				case GameData.CHAR_ID.CHAR_TRAFFICCOP:
-				case GameData.CHAR_ID.CHAR_LITTLEGIRL:
-				case GameData.CHAR_ID.CHAR_COWBOY:
-				case GameData.CHAR_ID.CHAR_BOXER:
-				case GameData.CHAR_ID.CHAR_COP:
+				case GameData.CHAR_ID.CHAR_CYBORG:
+				case GameData.CHAR_ID.CHAR_ALIEN:
+				case GameData.CHAR_ID.CHAR_SPACECOP:
 					shopMapCondition.GetComponent<UISprite>().spriteName = "Staircase_future";
 					curCount = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_SPACECITY];
 					break;
-				case GameData.CHAR_ID.CHAR_BALLERINA:
-				case GameData.CHAR_ID.CHAR_TAEKWONDO:
-				case GameData.CHAR_ID.CHAR_PANDAMAN:
-				case GameData.CHAR_ID.CHAR_BOXER2:
-				case GameData.CHAR_ID.CHAR_LITTLEBOY2:
+				case GameData.CHAR_ID.CHAR_WITCH:
+				case GameData.CHAR_ID.CHAR_TROUBADO:
+				case GameData.CHAR_ID.CHAR_SWORDMAN:
 					shopMapCondition.GetComponent<UISprite>().spriteName = "Staircase_beanstalk";
 					curCount = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_TREE];
 					break;
-				case GameData.CHAR_ID.CHAR_DINNERCHEF:
+				case GameData.CHAR_ID.CHAR_TOMBOY:
+				case GameData.CHAR_ID.CHAR_CUPID:
+				case GameData.CHAR_ID.CHAR_SANTA:
 					shopMapCondition.GetComponent<UISprite>().spriteName = "Staircase_candy";
 					curCount = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_CANDY];
 					break;
-				case GameData.CHAR_ID.CHAR_ZOMBIEWORKER:
-				case GameData.CHAR_ID.CHAR_ZOMBIEMAN:
-				case GameData.CHAR_ID.CHAR_ZOMBIEFOOTBALL:
-				case GameData.CHAR_ID.CHAR_ZOMBIEGIRL:
+				case GameData.CHAR_ID.CHAR_MUMMY:
+				case GameData.CHAR_ID.CHAR_ZOMBIE:
 					shopMapCondition.GetComponent<UISprite>().spriteName = "Staircase_cemetery";
 					curCount = Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_CEMETERY];
 					break;
@@ -1897,7 +1891,7 @@ public class CharacterShopManager : MonoBehaviour
 				shopDownConditionText.GetComponent<UISprite>().spriteName = "ui_shop_down_time";
 				shopDownConditionText.transform.localPosition = new Vector3(-170, -363, 0);
 				
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					shopDownConditionText.GetComponent<UISprite>().spriteName = "ui_shop_down_time_kr";
 					shopDownConditionText.transform.localPosition = new Vector3(-170, -370, 0);
@@ -1960,7 +1954,7 @@ public class CharacterShopManager : MonoBehaviour
 				int checkCount = info.ConditionCount;
 				
 				float positionX = 70;
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					positionX = 100;
 				}
@@ -1975,7 +1969,7 @@ public class CharacterShopManager : MonoBehaviour
 				int checkCount = info.ConditionCount - 1;
 				
 				float positionX = 230;
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					positionX = 100;
 				}
@@ -1988,7 +1982,7 @@ public class CharacterShopManager : MonoBehaviour
 				int checkCount = info.ConditionCount;
 				
 				float positionX = 70;
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageTypes.LANGUAGE_TYPE_KOREAN)
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				{
 					positionX = 100;
 				}

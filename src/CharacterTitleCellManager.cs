@@ -57,7 +57,7 @@ public class CharacterTitleCellManager : MonoBehaviour {
 
 		if (isLock) {
 
-			if (_type == GameData.CHARACTER_TITLE_TYPE.NONE || _type == GameData.CHARACTER_TITLE_TYPE.NORMAL) {
+			if (_type == GameData.CHARACTER_TITLE_TYPE.EMPTY || _type == GameData.CHARACTER_TITLE_TYPE.NORMAL) {
 			
 				cell.spriteName = "ui_chartitle_button_lock";
 				cellLockOn.GetComponent<UISprite> ().spriteName = "ui_chartitle_button_lock_on";
@@ -76,7 +76,7 @@ public class CharacterTitleCellManager : MonoBehaviour {
 		} else {
 
 
-			if (_type == GameData.CHARACTER_TITLE_TYPE.NONE || _type == GameData.CHARACTER_TITLE_TYPE.NORMAL) 
+			if (_type == GameData.CHARACTER_TITLE_TYPE.EMPTY || _type == GameData.CHARACTER_TITLE_TYPE.NORMAL) 
 			{
 				cell.spriteName = "ui_chartitle_button_normal";
 			} else {

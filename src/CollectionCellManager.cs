@@ -20,7 +20,7 @@ public class CollectionCellManager : MonoBehaviour
 	public void	initCollectionCell(string spriteName, int nowCount, int maxCount, bool isFavoriteCell = false)
 	{
 		// Non-Korean languages use the "_en" variant of the title sprite.
-		if(Singleton<LanguageMgr>.Instance.LanguageType != LanguageMgr.LANGUAGE_TYPE.KOREAN)
+		if(Singleton<LanguageMgr>.Instance.LanguageType != LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 			spriteName = spriteName + "_en";
 
 		if(isFavoriteCell)

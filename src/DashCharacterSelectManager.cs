@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
-using SimpleJson;
 using System.Security.Cryptography;
 /// <summary>
 /// Roulette that cycles through the still-locked characters of the current dash set and stores the
@@ -33,7 +32,7 @@ public class DashCharacterSelectManager : MonoBehaviour,IPopupUI {
     void Start () {
         // The Korean setting uses the sprite without "_kr" and the other languages use the "_kr"
         // one; sprite names are kept as they stand.
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.SupportLanguages.KOREAN)
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
         {
             stopButton.GetComponent<UISprite>().spriteName = "ui_weekly_stop_button";
         }
@@ -72,7 +71,7 @@ public class DashCharacterSelectManager : MonoBehaviour,IPopupUI {
     void _updateWeeklyMissionPopup()
     {
         string titleTextSprite = string.Empty;
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.SupportLanguages.KOREAN)
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
         {
             titleTextSprite = "ui_charactermission_select_text_ko";
         }else

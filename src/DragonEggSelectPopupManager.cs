@@ -41,7 +41,7 @@ public class DragonEggSelectPopupManager : MonoBehaviour {
 	private System.Action _completeClosePopup; 
 
 	void Start() {
-		if(Singleton<LanguageMgr>.Instance.LanguageType == Language.Kr) {
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			stopButton.GetComponent<UISprite>().spriteName = "ui_weekly_stop_button_kr";
 		}
 		else {
@@ -69,7 +69,7 @@ public class DragonEggSelectPopupManager : MonoBehaviour {
 	private void _updateWeeklyMissionPopup() {
 		// 타이틀 업데이트
 		string title = string.Empty;
-		if(Singleton<LanguageMgr>.Instance.LanguageType == Language.Kr) {
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			title = "ui_dradonmode_select_text_ko";
 		}
 		else {

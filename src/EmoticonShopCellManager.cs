@@ -31,9 +31,9 @@ public class EmoticonShopCellManager : MonoBehaviour {
 		// and equipCell after a refresh.
 		cellSelect.SetActive(false);
 		cellEquip.SetActive(false);
-		// EMPTY has no icon of its own and uses a per-language basic sprite.
-		if (_emoticonID == GameData.EMOTICON_ID.EMPTY) {
-			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGES.KOREAN)
+		// empty has no icon of its own and uses a per-language basic sprite.
+		if (_emoticonID == GameData.EMOTICON_ID.empty) {
+			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 				iconSprite.spriteName = "ui_pvp_emoticon_icon_basic_kr";
 			else
 				iconSprite.spriteName = "ui_pvp_emoticon_icon_basic_en";

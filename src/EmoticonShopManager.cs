@@ -149,8 +149,8 @@ public class EmoticonShopManager : MonoBehaviour, IPopupUI
         {
 			EmoticonShopCellManager cell = _cellList[i].GetComponent<EmoticonShopCellManager>();
 
-            // Cells whose ID is non are never touched here and keep whatever equip state they had.
-            if (cell.emoticonID != GameData.EMOTICON_ID.non)
+            // Cells whose ID is empty are never touched here and keep whatever equip state they had.
+            if (cell.emoticonID != GameData.EMOTICON_ID.empty)
             {
                 // An emoticon assigned to several slots matches only the first one here, since the
                 // checks are chained with else.
@@ -299,7 +299,7 @@ public class EmoticonShopManager : MonoBehaviour, IPopupUI
                 {
                     cell.selectCell(true);
 
-                    if (emoticonID == GameData.EMOTICON_ID.non)
+                    if (emoticonID == GameData.EMOTICON_ID.empty)
                     {
                         infoPanel.SetActive(false);
                         priceButton.SetActive(false);
@@ -362,7 +362,7 @@ public class EmoticonShopManager : MonoBehaviour, IPopupUI
         buyButtonOn.SetActive(false);
         priceButton.SetActive(false);
 
-        if (emoticonID == GameData.EMOTICON_ID.non)
+        if (emoticonID == GameData.EMOTICON_ID.empty)
         {
             return;
         }

@@ -33,7 +33,7 @@ public class EmoticonShopSlotManager : MonoBehaviour
 
     private void _setEmoticonIcon(GameData.EMOTICON_ID emoticonID)
     {
-        if (emoticonID == GameData.EMOTICON_ID.non)
+        if (emoticonID == GameData.EMOTICON_ID.empty)
         {
             icon.SetActive(false);
         }

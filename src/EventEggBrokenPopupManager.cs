@@ -209,7 +209,7 @@ public class EventEggBrokenPopupManager : MonoBehaviour, IPopupUI
         float percent = 1.0f - ((float)nowHp / (float)maxHp);
         string eggImage = string.Empty;
 
-		if( _eggType == EventEggPopupManager.EVENT_EGG_TYPE.COMMON )
+		if( _eggType == EventEggPopupManager.EVENT_EGG_TYPE.NORMAL )
 		{
 			eggImage = "ui_event_image_egg_level_1";
 		}

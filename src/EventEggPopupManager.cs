@@ -224,11 +224,11 @@ public class EventEggPopupManager : MonoBehaviour,IPopupUI {
 			Singleton<UserData> .Instance.setEventData(GameData.EVENT_ID.EGG_EVENT_COMPLETE_DATE, nowDate);
 
 			if (type == GameData.MYSTERY_ITEM_TYPE.PET) {
-				Singleton<GameData>.Instance.spriteMgr.showRewardPanel(type, pet : (GameData.PET_ID)count );
+				Singleton<GameData>.Instance.spriteMgr.showRewardPanel(type, null, 0, null, (GameData.PET_ID)count, 0);
 			}else if (type == GameData.MYSTERY_ITEM_TYPE.CHARACTER) {
-				Singleton<GameData>.Instance.spriteMgr.showRewardPanel(type, character : (GameData.CHAR_ID)count );
+				Singleton<GameData>.Instance.spriteMgr.showRewardPanel(type, (GameData.CHAR_ID)count, 0, null, null, 0);
 			}else{
-				Singleton<GameData>.Instance.spriteMgr.showRewardPanel(type, addCount : count);
+				Singleton<GameData>.Instance.spriteMgr.showRewardPanel(type, null, 0, null, null, count);
 			}
 
 			Singleton<GameData>.Instance.updateEventEgg ();

@@ -33,7 +33,7 @@ public class ExitPromotionPopupManager : MonoBehaviour
 			titleLabel.text = Singleton<LanguageMgr>.Instance.getExitTitleText();
 			descriptionLabel.text = Singleton<LanguageMgr>.Instance.getExitDescriptionText();
 		
-			if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE_TYPE.KR)
+			if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 			{
 				saveButton.GetComponent<UISprite>().spriteName = "ui_setting_save_kr";
 			}
@@ -82,7 +82,7 @@ public class ExitPromotionPopupManager : MonoBehaviour
 			}
 
 
-			if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE_TYPE.KR)
+			if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 			{
 				promotionTitle.transform.localPosition = new Vector3(120, 180, 0);
 				promotionTitle.GetComponent<tk2dSprite>().SetSprite("ui_exit_box_title_kr");

@@ -28,7 +28,7 @@ public class FavoritePopupManager : MonoBehaviour {
 		
 		// Any language other than KR falls back to English. An unmatched type leaves the label
 		// empty.
-		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.Type.KR) {
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			if(type == FAVORITE_POPUP_TYPE.ADD) {
 				message = "즐겨찾기 추가";
 			}

@@ -1299,7 +1299,7 @@ public class FileNameMgr
 		// English, gets the "_en" variant. For example, HARD in Korean gives
 		// "ui_dungeon_levelbutton_hard", and in any other language it gives
 		// "ui_dungeon_levelbutton_hard_en".
-		if(LanguageMgr.Instance.LanguageType != LanguageMgr.LANGUAGE_TYPE.KOREAN){
+		if(LanguageMgr.Instance.LanguageType != LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 			// The suffix is appended even when no case matched. An unknown level then yields "_en"
 			// in non-Korean languages and an empty string in Korean.
 			levelIconName += "_en";

@@ -124,7 +124,7 @@ public class GPGSGameSave
 		} else {
             string message = string.Empty;
 
-            if (Singleton<LanguageMgr>.Instance.LanguageType == GameData.UI_LANGUAGE_TYPE.LANGUAGE_KOREA)
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
             {
                 message = "저장 중 에러가 발생했습니다. ";
             }

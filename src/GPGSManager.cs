@@ -1039,12 +1039,6 @@ public class GPGSManager  : RealTimeMultiplayerListener {
 			_enemyInfo.randomCharID = randomCharID;
 			_enemyInfo.randomSkinIndex = randomSkinIndex;
 			_enemyInfo.charTitle = charTitle;
-			// For Japanese language with CHAR_1, the enemy's skin and title are always shown as
-			// the defaults.
-			if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_JAPANESE && charID == GameData.CHAR_ID.CHAR_1) {
-				_enemyInfo.skinIndex = 0;
-				_enemyInfo.charTitle = string.Empty;
-			}
 			
 			_sendReceivePlayerDataComplete();
 		}

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using GooglePlayGames;
 using GooglePlayGames.BasicApi;
 using UnityEngine.SocialPlatforms;
-using BackendEnums;
 using GooglePlayGames.BasicApi.Multiplayer;
 
 /// <summary>
@@ -69,7 +68,7 @@ public class GPGSProcess:MonoBehaviour {
 
                 if (GPGSManager.getInstance().nextExecute != null) {
 					switch(GPGSManager.getInstance().nextExecute) {
-					case GPGSManager.NEXT_EXCUTE.LEADER_BOARD:
+					case GPGSManager.NEXT_EXCUTE.LEADERBOARD:
 						_isHidePopup = true;
 						GPGSManager.getInstance().showLeaderboardUI ();
 						break;
@@ -97,7 +96,7 @@ public class GPGSProcess:MonoBehaviour {
 				AnalyticsEventManager.getInstance(). sendGooglePlayServiceLogin(false);
                 string message = string.Empty;
 
-                if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageType.KOREAN) {
+                if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 	message = "구글 계정 연동 중 에러가 발생했습니다.\n\n확인해주세요.\n1. 게임을 최신버전으로 업데이트\n2. 인터넷 연결 확인\n3. [Google play 게임] 재설치 및 최신 업데이트\n4. [Google play 서비스] 재설치 및 최신 업데이트\n5.설정 - 애플리케이션 관리자 - [Google play 게임] 선택 - 사용함으로 설정\n6.설정 - 애플리케이션 관리자 - [Google play 서비스] 선택 - 캐시삭제\n6.설정 - 데이터 사용 - [애플리케이션별 보기] 중[Google play 서비스] 선택 - [백그라운드 데이터 제한] 체크 해제";
                 } else {
                 	message = "Google Play Game Service Login Error";
@@ -197,9 +196,9 @@ public class GPGSProcess:MonoBehaviour {
 				//data send
 				GPGSManager.CONTINUE_TYPE continueType = Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().Player.GetComponent<PlayerMove>().continueType;
 				
-				// Sends only when the stair count changed or the continue type is not NORMAL,
+				// Sends only when the stair count changed or the continue type is not CONTINUE,
 				// which saves traffic on idle frames.
-				if (GPGSManager.getInstance().updateEnemyStairs != Singleton<GameData>.Instance.StaircaseCount || continueType != GPGSManager.CONTINUE_TYPE.NORMAL) {
+				if (GPGSManager.getInstance().updateEnemyStairs != Singleton<GameData>.Instance.StaircaseCount || continueType != GPGSManager.CONTINUE_TYPE.CONTINUE) {
 					// When the local count is 50 or more stairs ahead of the last sent value, it
 					// is set back to that value. For example, 170 against 120 goes back to 120.
 					if((Singleton<GameData>.Instance.StaircaseCount - GPGSManager.getInstance().updateEnemyStairs ) >= 50) {

@@ -3,7 +3,6 @@ using LitJson;
 
 public partial class GameData : Singleton<GameData> {
 
-    public Dictionary<PET_ID, PetAniInfo> g_mapPetInfo;
     void _initPet() {
 		// A fresh dictionary is built on every call, so any entries or sequence numbers set
 		// earlier are discarded. Entries are assigned through the indexer rather than Add, so a

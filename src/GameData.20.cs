@@ -1,5 +1,4 @@
 using UnityEngine; 
-using SimpleJSON;
 
 public partial class GameData : Singleton<GameData> 
 {
@@ -847,6 +846,7 @@ public partial class GameData : Singleton<GameData>
 		UI_PROMOTION_EXIT,	//종료시 팝업
 		UI_BUTTON_SKIN,
 		UI_STAIRS_SKIN,
+		UI_PROMOTION,
 	}
 
 

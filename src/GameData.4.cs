@@ -33,7 +33,7 @@ public partial class GameData : Singleton<GameData>
 
     public void updateCharacterTitleCondition()
     {
-        if (Singleton<LanguageMgr>.Instance.LanguageType != LanguageMgr.Language.en)
+        if (Singleton<LanguageMgr>.Instance.LanguageType != LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
         {
             return;
         }
@@ -48,7 +48,7 @@ public partial class GameData : Singleton<GameData>
             GameData.CHARACTER_TITLE_CONDITION_TYPE conditionType = current.Value.conditionType;
             switch (conditionType)
             {
-                case GameData.CHARACTER_TITLE_CONDITION_TYPE.MODE_COUNT:
+                case GameData.CHARACTER_TITLE_CONDITION_TYPE.MODE_BEST:
                     {
                         GameData.MODE_ID modeID = (GameData.MODE_ID)current.Value.condition1;
                         if (Singleton<GameData>.Instance.SelectMode == modeID)
@@ -425,7 +425,7 @@ public partial class GameData : Singleton<GameData>
             {
                 text = "taekwonboy";
             }
-            else if (charID == GameData.CHAR_ID.CHAR_BUSINESSMAN && skinIndex == 3)
+            else if (charID == GameData.CHAR_ID.CHAR_SALESMAN && skinIndex == 3)
             {
                 text = "littlebusinessman";
             }

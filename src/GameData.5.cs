@@ -533,21 +533,10 @@ public partial class GameData : Singleton<GameData> {
 	/// </summary>
 	public string getSpecialButtonAtlasName(CHAR_ID charID){
 		BUTTON_ATLAS buttonAtlas = BUTTON_ATLAS.FIRST;
-		// The nurse with skin index 3 uses the sixth atlas regardless of where the nurse falls in
-		// the ID ranges below.
+		// The nurse with skin index 3 uses the sixth atlas. Every other hero keeps the FIRST atlas:
+		// no file tells which heroes start the second to sixth atlases.
 		if(charID == CHAR_ID.CHAR_NURSE && GameData.Instance.CharacterPath[charID].selectedSkinIndex == 3){
 			buttonAtlas = BUTTON_ATLAS.SIXTH;
-		}else if(GameData.Instance.SelectCharacter >= CHAR_ID.CHAR_DECK){
-			buttonAtlas = BUTTON_ATLAS.SIXTH;
-		}else if(GameData.Instance.SelectCharacter >= CHAR_ID.CHAR_SEVENTH_ANGEL){
-			buttonAtlas = BUTTON_ATLAS.FIFTH;
-		}else if(GameData.Instance.SelectCharacter >= CHAR_ID.CHAR_WAR){
-			buttonAtlas = BUTTON_ATLAS.FOURTH;
-		}else if(GameData.Instance.SelectCharacter >= CHAR_ID.CHAR_ANGEL){
-			buttonAtlas = BUTTON_ATLAS.THIRD;
-		}else if(GameData.Instance.SelectCharacter >= CHAR_ID.CHAR_TUTORIAL){
-			// IDs below CHAR_TUTORIAL keep the FIRST atlas.
-			buttonAtlas = BUTTON_ATLAS.SECOND;
 		}
 		
 		// The result is a path relative to the resources root, for example

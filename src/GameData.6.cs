@@ -434,7 +434,7 @@ public partial class GameData : Singleton<GameData>
 	{
 		switch(type)
 		{ 
-		case SOUND_TYPE.COIN1: 
+		case SOUND_TYPE.COIN: 
 			GameMgr.GetComponent<GameMgr>().Player.GetComponent<PlayerMove>().playCoinSound();  
 			break; 
 		case SOUND_TYPE.BIG_COIN: 

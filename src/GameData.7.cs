@@ -193,7 +193,7 @@ public partial class GameData : Singleton<GameData> {
 			}else{
 				// Basic mode only, outside the bonus map and with no revive used yet: a score of
 				// at least 150 that is still below the best score can earn a revive offer.
-				if(!_isUseRevive && Singleton<GameData>.Instance.SelectMode == MODE_ID.BASIC && Singleton<GameData>.Instance.SelectMap != MAP_ID.MAP_BONUS
+				if(!_isUseRevive && Singleton<GameData>.Instance.SelectMode == MODE_ID.NORMAL && Singleton<GameData>.Instance.SelectMap != MAP_ID.MAP_BONUS
 				   && nowScore >= compareScore && nowScore < bestScore){		// 최고 점수 전일시
 					int randomRate = 0;
 					// subBest is the gap to the best score. For example, best 650 and now 560
@@ -538,7 +538,7 @@ public partial class GameData : Singleton<GameData> {
 		{
 			GameData.PET_ID tempPetID = (GameData.PET_ID)i;
 			
-			if(tempPetID == GameData.PET_ID.PET_NONE || tempPetID == GameData.PET_ID.PET_NON || tempPetID == GameData.PET_ID.PET_MAX){
+			if(tempPetID == GameData.PET_ID.PET_EMPTY || tempPetID == GameData.PET_ID.PET_NON || tempPetID == GameData.PET_ID.PET_MAX){
 				continue;
 			}
 			
@@ -574,9 +574,9 @@ public partial class GameData : Singleton<GameData> {
 	//////////스킨 체크
 	public bool getIsUnlockCharacterSkinCondition(CHAR_ID charID, int skinIndex){
 		CharacterSkinUnlockInfo skinPath = this.getCharacterSkinUnlockInfo(charID, skinIndex);
-		// Only BEST-type skin unlocks are checked, and they compare against TeamScore. Every other
+		// Only TEAM-type skin unlocks are checked, and they compare against TeamScore. Every other
 		// type returns false.
-		if(skinPath.unlockType == UNLOCK_TYPE.BEST){
+		if(skinPath.unlockType == SKIN_UNLOCK_TYPE.TEAM){
 			//팀점수
 			if(Singleton<UserData>.Instance.TeamScore >= skinPath.unlockCondition){
 				return true;

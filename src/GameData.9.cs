@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using LitJson;
 
 public partial class GameData : Singleton<GameData>

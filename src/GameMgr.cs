@@ -587,7 +587,7 @@ public class GameMgr : MonoBehaviour
 
         this.Pet.SetActive(true);
 
-        if (Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_NONE)
+        if (Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_EMPTY)
         {
             this.Pet.transform.GetComponent<Renderer>().enabled = false;
         } 
@@ -2056,9 +2056,7 @@ public class GameMgr : MonoBehaviour
             }
 
             Singleton<GameData>.Instance.gameScore.elevator++;
-            // The COUNT entry is offset by the status index minus one, so CLEAR_STATUS_INDEX
-            // values start at 1.
-            ++Singleton<UserData>.Instance.integerDictionary[GameData.INTEGER_ID.COUNT + (GameData.CLEAR_STATUS_INDEX.ELEVATOR - 1)];
+            ++Singleton<UserData>.Instance.integerDictionary[GameData.INTEGER_ID.ELEVATOR_COUNT];
 
             this._isStartDash = true;
         }
@@ -2510,7 +2508,7 @@ public class GameMgr : MonoBehaviour
         }
         else if (playerCharID == GameData.CHAR_ID.CHAR_ANIMAL)
         {
-            if (selectPetID != GameData.PET_ID.PET_NONE && !isRealtimePlayer)
+            if (selectPetID != GameData.PET_ID.PET_EMPTY && !isRealtimePlayer)
             {
                 this.Player.GetComponent<PlayerMove>().setLeftAniName("animal2_left");
                 this.Player.GetComponent<PlayerMove>().setRightAniName("animal2_right");
@@ -2812,8 +2810,8 @@ public class GameMgr : MonoBehaviour
         if (modeID == GameData.MODE_ID.NORMAL ||
             modeID == GameData.MODE_ID.HARD)
         {
-            ++Singleton<UserData>.Instance.integerDictionary[GameData.INTEGER_ID.COUNT + (GameData.CLEAR_STATUS_INDEX.REVIVE_BY_AD - 1)];
-            ++Singleton<UserData>.Instance.integerDictionary[GameData.INTEGER_ID.COUNT + (GameData.CLEAR_STATUS_INDEX.USE_REVIVE - 1)];
+            ++Singleton<UserData>.Instance.integerDictionary[GameData.INTEGER_ID.REVIVE_COUNT];
+            ++Singleton<UserData>.Instance.integerDictionary[GameData.INTEGER_ID.REVIVEALGEL_COUNT];
         }
         else if (modeID == GameData.MODE_ID.RELAY)
         {
@@ -2929,7 +2927,7 @@ public class GameMgr : MonoBehaviour
     /// </summary>
     private void _updatePetMove(bool isTurn)
     {
-        if (Singleton<GameData>.Instance.SelectPet != GameData.PET_ID.PET_NONE)
+        if (Singleton<GameData>.Instance.SelectPet != GameData.PET_ID.PET_EMPTY)
         {
             if (this._petStairsCount < Singleton<GameData>.Instance.StaircaseCount - 2)
             {

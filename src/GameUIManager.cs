@@ -849,7 +849,7 @@ public class GameUIManager : MonoBehaviour {
 
 
 				// 튜토리얼 타임어택 인풋 리스너
-				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE.KOREA) {
+				if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 					tutorialTimeMode.enabled = true;
 				}
 				
@@ -1236,7 +1236,7 @@ public class GameUIManager : MonoBehaviour {
 		bonusUpButton.SetActive(false);
 		
 		// 버튼 스킨(SKIN_ID_DEFAULT 제외).
-		if (Singleton<UserData>.Instance.selectedButtonSkinID != GameData.SKIN_ID.SKIN_ID_DEFAULT) {
+		if (Singleton<UserData>.Instance.selectedButtonSkinID != GameData.BUTTON_SKIN_ID.DEFAULT) {
 			// A chosen button skin wins over a character's special buttons, so
 			// ButtonAnimationManager is switched off to keep it from replacing the skin sprites.
 			GameData.ButtonSkinInfo skinInfo = Singleton<GameData>.Instance.ButtonSkinPath[Singleton<UserData>.Instance.selectedButtonSkinID];
@@ -1411,9 +1411,9 @@ public class GameUIManager : MonoBehaviour {
 		// 트랜스포머를 사용하는 펫 체크.
 		bool isActivePet = false;
 		
-		// NONE, NON and MAX all mean no usable pet; realtime and team modes never show the pet
+		// EMPTY, NON and MAX all mean no usable pet; realtime and team modes never show the pet
 		// transform button.
-		if (Singleton<GameData>.Instance.SelectPet != GameData.PET_ID.PET_NONE && // 시작할 때 펫이 없는 경우 제외.
+		if (Singleton<GameData>.Instance.SelectPet != GameData.PET_ID.PET_EMPTY && // 시작할 때 펫이 없는 경우 제외.
 			Singleton<GameData>.Instance.SelectPet != GameData.PET_ID.PET_NON &&
 			Singleton<GameData>.Instance.SelectPet != GameData.PET_ID.PET_MAX &&
 		    Singleton<GameData>.Instance.SelectMode != GameData.MODE_ID.REALTIME && // 실시간 대결 추가.

@@ -78,7 +78,7 @@ public class GemShopManager : MonoBehaviour, IPopupUI
 
 	void Start () 
 	{
-		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.ko){
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 			itemGoldenPigDescription.GetComponent<UILabel>().text = "착용 시 코인 획득 2배 황금돼지 펫과 잼, 크리스탈 증정!";
 			itemGoldenPigText.spriteName = "ui_gemshop_text_coin_ko";
 

@@ -12,7 +12,7 @@ public class GuideMissionPopupManager : MonoBehaviour {
         public UISprite rewardButton;
 
         public void initGuideMissionPopup() {
-                if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN) {
+                if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                         
                 } else {
                         

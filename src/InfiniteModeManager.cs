@@ -47,7 +47,7 @@ public class InfiniteModeManager : MonoBehaviour
             Singleton<GameData>.Instance.isActiveElevatorVideoAd = true; // 활성화
 
             // 언어
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.E_LANGUAGE.KO)
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
             {
                 dashVideoText.GetComponent<UISprite>().spriteName = "ui_gameitem_elevator_text_kr";
             }
@@ -93,7 +93,7 @@ public class InfiniteModeManager : MonoBehaviour
 
         // Elevator slots only appear in infinite mode and never on the bonus map; otherwise both
         // panels stay hidden.
-        if (Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.MODE_INFINITE && Singleton<GameData>.Instance.SelectMap != GameData.MAP_ID.MAP_BONUS)
+        if (Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.NORMAL && Singleton<GameData>.Instance.SelectMap != GameData.MAP_ID.MAP_BONUS)
         {
             // 엘베 광고 붙여주기
             if (Singleton<UserData>.Instance.BestScore >= Singleton<GameData>.Instance.ELEVATOR_MIN_CONDITION)

@@ -1355,14 +1355,14 @@ public class InitData_android : Singleton<InitData_android> {
 		if((userData.lateDay < 0) || 
 		   ((year >= userData.lateYear) && (day > userData.lateDay)))
 		{
-			userData.conditionDictionary[GameData.CHAR_CONDITION.SAVE_COUNT]++;
+			userData.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_KUNGFU]++;
 		}
 		
 		if((year >= userData.lateYear) && 
 		   (day > userData.lateDay) && 
 		   (date == "Saturday"))
 		{
-			userData.conditionDictionary[GameData.CHAR_CONDITION.SATURDAY_COUNT]++;
+			userData.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_MAGICAN]++;
 		}
 		
 		userData.selectedModeID = GameData.MODE_ID.NORMAL;

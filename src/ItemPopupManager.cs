@@ -37,7 +37,7 @@ public class ItemPopupManager : MonoBehaviour {
         private ITEM_TYPE _itemType;
 
         void Start() {
-                if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN) {
+                if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                         title.spriteName = "ui_item_text_ko";
                 } else {
                         title.spriteName = "ui_item_text_en";

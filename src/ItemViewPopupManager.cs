@@ -9,7 +9,7 @@ public class ItemViewPopupManager : MonoBehaviour {
         public UILabel nameLabel;
 
         void Start() {
-                if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN) {
+                if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                         title.spriteName = "ui_item_text_ko";
                 } else {
                         title.spriteName = "ui_item_text_en";

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Holds display text in Korean for character titles. The text is written directly in this code
 /// rather than loaded from a table, so adding a character or title means adding a branch here.
 /// </summary>
-public class LanguageMgr : Singleton<LanguageMgr>
+public partial class LanguageMgr : Singleton<LanguageMgr>
 {
 	/// <summary>
 	/// Returns the title text for the given character and title key, or an empty string when the

@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameData;
+using static GameData;
 
 public partial class LanguageMgr : Singleton<LanguageMgr> {
 

@@ -9,7 +9,7 @@ using System;
 /// The remaining six columns follow in a fixed order: French, Italian, Russian, German, Spanish,
 /// Portuguese.
 /// </summary>
-public class LanguageMgr : Singleton<LanguageMgr>
+public partial class LanguageMgr : Singleton<LanguageMgr>
 {
     /// <summary>
     /// furnitureType picks which group of IDs is searched, and furnitureID must match one of the

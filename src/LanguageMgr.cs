@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 public partial class LanguageMgr : Singleton<LanguageMgr>
 {
-	public readonly int MAX_LANGUAGE = 12;
+	public const int MAX_LANGUAGE = 12;
 	//플레이어가 사용하는 언어타입.
 	public LANGUAGE_TYPE LanguageType;
 

@@ -114,7 +114,7 @@ public class LimitedPopupManager : MonoBehaviour, IPopupUI {
         // Item total is shown even when every reward is owned.
         _updateItemLabel();
         
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LangType.Korean) {
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
             title.GetComponent<UISprite>().spriteName = "ui_limited_title_kr";
             rewardButton.GetComponent<UISprite>().spriteName = "ui_limited_button_reward_kr";
             startButton.GetComponent<UISprite>().spriteName = "ui_limited_button_start_kr";
@@ -293,7 +293,7 @@ public class LimitedPopupManager : MonoBehaviour, IPopupUI {
             startButton.SetActive(true);
         }
 
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LangType.Korean) {
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
             if (_isActiveStart) {
                 startButton.GetComponent<UISprite>().spriteName = "ui_limited_button_start_kr";
             }

@@ -32,7 +32,7 @@ public class LimitedResultBottomUIManager : MonoBehaviour {
         }
 
         if (nowChallengeCount == 0) {
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LangType.Korean) {
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 retryButton.GetComponent<UISprite>().spriteName = "ui_limited_button_retry_off_kr";
             }
             else {
@@ -41,7 +41,7 @@ public class LimitedResultBottomUIManager : MonoBehaviour {
         }
         else {
             _isActiveRetry = true;
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LangType.Korean) {
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 retryButton.GetComponent<UISprite>().spriteName = "ui_limited_button_retry_kr";
             }
             else {

@@ -46,7 +46,7 @@ public class LimitedResultUIManager : MonoBehaviour
             }  
         }
 
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LangType.Korean) {
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
             videoButton.GetComponent<UISprite>().spriteName = "ui_limited_button_video_kr";
             videoButtonOn.GetComponent<UISprite>().spriteName = "ui_limited_button_video_on_kr";
         }

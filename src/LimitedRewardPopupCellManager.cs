@@ -58,7 +58,7 @@ public class LimitedRewardPopupCellManager : MonoBehaviour {
         _cellIndex = cellIndex;
         _onSelectCell = onSelectCell;
 
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LangType.Korean) {
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
             // Title sprite comes from the enum member name, e.g. pet gives
             // "ui_limited_text_pet_kr".
             title.GetComponent<UISprite>().spriteName = "ui_limited_text_" + limitedType.ToString() + "_kr";

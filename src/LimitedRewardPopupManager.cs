@@ -92,7 +92,7 @@ public class LimitedRewardPopupManager : MonoBehaviour, IPopupUI
         _initGateAnimation();
         
         // UI 설정
-        if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN)
+        if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 		{
 			title.GetComponent<UISprite>().spriteName 					= "ui_limitedreward_title_kr";
 			getButton.GetComponent<UISprite>().spriteName 				= "ui_limitedreward_button_get_kr";
@@ -141,7 +141,7 @@ public class LimitedRewardPopupManager : MonoBehaviour, IPopupUI
         if(isActive == true)
         {
             // ui 변경
-			if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN)
+			if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 			{
 				getButton.GetComponent<UISprite>().spriteName = "ui_limitedreward_button_get_kr";
 			}
@@ -154,7 +154,7 @@ public class LimitedRewardPopupManager : MonoBehaviour, IPopupUI
         else
         {
 			// ui 변경
-			if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN)
+			if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 			{
 				getButton.GetComponent<UISprite>().spriteName = "ui_limitedreward_button_get_kr_off";
 			}

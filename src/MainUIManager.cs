@@ -127,7 +127,7 @@ public class MainUIManager : MonoBehaviour {
 						MainUICoin.GetComponent<UILabel>().text = Singleton<UserData>.Instance.coinCount.ToString();
 						MainUIGem.GetComponent<UILabel>().text = Singleton<UserData>.Instance.gemCount.ToString();
 
-						if(Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.NONE) {
+						if(Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_EMPTY) {
 								Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().Pet.transform.GetComponent<Renderer>().enabled = false;
 						} else {
 								Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().Pet.transform.GetComponent<Renderer>().enabled = true;

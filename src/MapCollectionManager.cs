@@ -53,7 +53,7 @@ public class MapCollectionManager : MonoBehaviour, IPopupUI
 
 		_onSelectMap = onSelectMap;
 
-		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.ko){
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 			title.GetComponent<UISprite>().spriteName = "ui_collection_background_title_kr";
 		}else{
 			title.GetComponent<UISprite>().spriteName = "ui_collection_background_title";

@@ -424,7 +424,7 @@ public class MapShopManager : MonoBehaviour
         {
             mapBGM.SetActive(true);
             
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.I2LANGUAGE_TYPE.KOREAN)
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
             {
                 mapBGM.GetComponent<UISprite>().spriteName = "ui_bgm_ko";
             }

@@ -48,7 +48,7 @@ public class MatchPopup :MonoBehaviour {
     
 	// Use this for initialization
 	void Start () {
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageType.KOREAN) {
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
             pvpStartButtonText.GetComponent<UISprite>().spriteName = "ui_pvp_text_match_coin_ko";
         } else {
             pvpStartButtonText.GetComponent<UISprite>().spriteName = "ui_pvp_text_match_coin_en";

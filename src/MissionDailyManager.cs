@@ -52,7 +52,7 @@ public class MissionDailyManager : MonoBehaviour
         {
             this._isActiveMysteryBox = true;
 			// Korean uses the base button sprites; every other language uses the "_en" variants.
-			if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE_TYPE.KOR)
+			if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 			{
             	this.missionDailyRewardButton.GetComponent<UISprite>().spriteName = "ui_mission_daily_box_button";
 			}
@@ -64,7 +64,7 @@ public class MissionDailyManager : MonoBehaviour
         else
         {
             this._isActiveMysteryBox = false;
-			if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE_TYPE.KOR)
+			if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 			{
             	this.missionDailyRewardButton.GetComponent<UISprite>().spriteName = "ui_mission_daily_box_button_off";
 			}

@@ -138,7 +138,7 @@ public class MissionManager : MonoBehaviour, IPopupUI
 		
 		// The character button has no off sprite here, so once selected it keeps its on sprite
 		// after switching tabs.
-		if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN){
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 				missionDailyButton.GetComponent<UISprite>().spriteName = "ui_mission_daily_button_kr_off";
 				missionLevelButton.GetComponent<UISprite>().spriteName = "ui_mission_level_button_kr_off";
 				missionWeeklyButton.GetComponent<UISprite>().spriteName = "ui_button_weekly_kr_off";	
@@ -153,7 +153,7 @@ public class MissionManager : MonoBehaviour, IPopupUI
 				case GameData.MAIN_MISSION_TYPE.DAILY:
 						missionDailyBg.SetActive(true);
 				
-				if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN){
+				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 						missionDailyButton.GetComponent<UISprite>().spriteName = "ui_mission_daily_button_kr";
 				}else{
 						missionDailyButton.GetComponent<UISprite>().spriteName = "ui_mission_daily_button";
@@ -163,7 +163,7 @@ public class MissionManager : MonoBehaviour, IPopupUI
 				case GameData.MAIN_MISSION_TYPE.WEEKLY:
 						missionWeeklyBg.SetActive(true);
 							
-				if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN){
+				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 						missionWeeklyButton.GetComponent<UISprite>().spriteName = "ui_button_weekly_on_kr";		
 				}else{
 						missionWeeklyButton.GetComponent<UISprite>().spriteName = "ui_button_weekly_on";		
@@ -172,7 +172,7 @@ public class MissionManager : MonoBehaviour, IPopupUI
 				case GameData.MAIN_MISSION_TYPE.LEVEL:
 						missionLevelBg.SetActive(true);
 					
-				if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN){
+				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 						missionLevelButton.GetComponent<UISprite>().spriteName = "ui_mission_level_button_kr";
 				}else{
 						missionLevelButton.GetComponent<UISprite>().spriteName = "ui_mission_level_button";

@@ -36,7 +36,7 @@ public class MissionWeeklyManager : MonoBehaviour
 		
 		void Start()
 		{
-				if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN){
+				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 						missionWeeklyResetText.GetComponent<UISprite>().spriteName = "ui_weekly_reset_text_ko";
 				}else{
 						missionWeeklyResetText.GetComponent<UISprite>().spriteName = "ui_weekly_reset_text";
@@ -122,7 +122,7 @@ public class MissionWeeklyManager : MonoBehaviour
 										isAllCompleteAll = false;
 								}
 						}
-						if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN && isAllCompleteAll)
+						if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN && isAllCompleteAll)
 							allCompleteLabel.SetActive(true);
 				}else{
 						missionWeeklyPanel.SetActive(true);

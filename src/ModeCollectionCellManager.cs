@@ -44,7 +44,7 @@ public class ModeCollectionCellManager : MonoBehaviour {
 
         //Title
         string titleSpriteName = string.Empty;
-        if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+        if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
             titleSpriteName = "ui_mode_" + modeInfo.name + "_kr";
         } else {
             titleSpriteName = "ui_mode_" + modeInfo.name + "_en";
@@ -52,7 +52,7 @@ public class ModeCollectionCellManager : MonoBehaviour {
         titleSprite.spriteName = titleSpriteName;
 
         //Condition Mode
-        if(modeInfo.modeUnlockID != GameData.MODE_UNLOCK_ID.NONE) {
+        if(modeInfo.modeUnlockID != GameData.MODE_UNLOCK_ID.EMPTY) {
             int conditionCount = modeInfo.conditionCount;
 
             // Only BEST and CHARACTER rules are checked; any other unlock ID keeps the cell locked
@@ -84,7 +84,7 @@ public class ModeCollectionCellManager : MonoBehaviour {
         if(_isUnlockMode) {
             lockCell.SetActive(true);
             
-            if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+            if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 conditionSprite.spriteName = "ui_mode_" + modeInfo.name + "_unlock_kr";
             } else {
                 conditionSprite.spriteName = "ui_mode_" + modeInfo.name + "_unlock_en";

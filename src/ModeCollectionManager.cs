@@ -71,7 +71,7 @@ public class ModeCollectionManager : MonoBehaviour, IPopupUI {
         _onSelectMode = onSelectMode;
         
         //Title
-        if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+        if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
             title.GetComponent<UISprite>().spriteName = "ui_mode_title_kr";
         } else {
             title.GetComponent<UISprite>().spriteName = "ui_mode_title_en";

@@ -26,7 +26,7 @@ public class ModeEffectManager : MonoBehaviour {
 	public void initModeEffect(GameData.MODE_ID modeID) {
 		string modeTypeString = Singleton<GameData>.Instance.ModePath[modeID].name;
 		modeIcon.GetComponent<UISprite>().spriteName = "ui_selectmode_icon_" + modeTypeString;
-		if (Singleton<LanguageMgr>.Instance.LanguageType == LANGUAGE_TYPE.KOREAN) {
+		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			modeText.GetComponent<UISprite>().spriteName = "ui_selectmode_title_" + modeTypeString + "_kr";
 		} else {
 			modeText.GetComponent<UISprite>().spriteName = "ui_selectmode_title_" + modeTypeString + "_en";

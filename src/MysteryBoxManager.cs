@@ -248,10 +248,6 @@ public class MysteryBoxManager : MonoBehaviour
 		{
 			return true;
 		}
-		if (charID == GameData.CHAR_ID.CHAR_PINKGIRL && sequence == 3)
-		{
-			return true;
-		}
 		if (charID == GameData.CHAR_ID.CHAR_CHEERLEADER && sequence == 3)
 		{
 			return true;
@@ -297,10 +293,6 @@ public class MysteryBoxManager : MonoBehaviour
 			return true;
 		}
 		if (charID == GameData.CHAR_ID.CHAR_GRAFFITI && sequence == 1)
-		{
-			return true;
-		}
-		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_JAPANESE && charID == GameData.CHAR_ID.CHAR_PINKGIRL && (sequence == 1 || sequence == 2 || sequence == 3))
 		{
 			return true;
 		}
@@ -361,7 +353,7 @@ public class MysteryBoxManager : MonoBehaviour
 			}
 			foreach (KeyValuePair<GameData.PET_ID, GameData.PetAniInfo> petPair in Singleton<GameData>.Instance.PetPath)
 			{
-				if (petPair.Key != GameData.PET_ID.PET_NON && petPair.Key != GameData.PET_ID.PET_MAX && petPair.Key != GameData.PET_ID.PET_DOG && petPair.Key != GameData.PET_ID.PET_MOUNT && !Singleton<GameData>.Instance.getIsUnlockPet(petPair.Key) && petPair.Key != GameData.PET_ID.PET_RAIKY && petPair.Key != GameData.PET_ID.PET_GOLDENPIG && petPair.Key != GameData.PET_ID.PET_CLOCK && !this._getIsBanPet(petPair.Key))
+				if (petPair.Key != GameData.PET_ID.PET_NON && petPair.Key != GameData.PET_ID.PET_MAX && petPair.Key != GameData.PET_ID.PET_DOG && !Singleton<GameData>.Instance.getIsUnlockPet(petPair.Key) && petPair.Key != GameData.PET_ID.PET_RAIKY && petPair.Key != GameData.PET_ID.PET_GOLDENPIG && petPair.Key != GameData.PET_ID.PET_CLOCK && !this._getIsBanPet(petPair.Key))
 				{
 					this._petList.Add(petPair.Key);
 				}

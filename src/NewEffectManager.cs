@@ -15,7 +15,7 @@ public class NewEffectManager : MonoBehaviour {
 		// Registering only when absent means repeated calls reuse the existing animation instead
 		// of adding it again.
 		if (!GetComponent<AnimationManager>().existAnimationName(_newAniName)) {
-			GetComponent<AnimationManager>().setAnimation(AnimationManager.SPRITE_TYPE.NGUI, _newAniName, 4);
+			GetComponent<AnimationManager>().setAnimation(AnimationManager.SPRITE_TYPE.NGUI, _newAniName, 4, 0.2f);
 		}
 		GetComponent<AnimationManager>().playAnimationLoop (_newAniName);
 	}
@@ -24,7 +24,7 @@ public class NewEffectManager : MonoBehaviour {
 	public void showNoticeAnimation () {
 		gameObject.SetActive (true);
 		if (!GetComponent<AnimationManager>().existAnimationName(_noticeAniName)) {
-			GetComponent<AnimationManager>().setAnimation(AnimationManager.SPRITE_TYPE.NGUI, _noticeAniName, 4);
+			GetComponent<AnimationManager>().setAnimation(AnimationManager.SPRITE_TYPE.NGUI, _noticeAniName, 4, 0.2f);
 		}
 		GetComponent<AnimationManager>().playAnimationLoop (_noticeAniName);
 	}

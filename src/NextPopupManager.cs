@@ -99,7 +99,7 @@ public class NextPopupManager : MonoBehaviour
 		int totalScore = Singleton<UserData>.Instance.TotalScore;
 		// Only US English gets joke scenes. The other languages get more tips and coins instead,
 		// because joke text is read by index and only the US range goes past 13.
-		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_US){
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_ENGLISH_US){
 			// Thresholds are checked from highest to lowest, so a score of exactly 200000 uses the
 			// top bag. Higher scores get fewer tips and more jokes.
 			if(totalScore >= 200000){
@@ -430,7 +430,7 @@ public class NextPopupManager : MonoBehaviour
             // after 13. A saved US index above 13 wraps to 0 on the first non-US joke.
             int kiddingIndex = Singleton<UserData>.Instance.kiddingIndex;
 
-			if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_US){
+			if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_ENGLISH_US){
 				if(kiddingIndex < 42){
 					kiddingIndex += 1;
 				}else{

@@ -26,7 +26,7 @@ public class PetMove : MonoBehaviour {
 		_petTransform = transform;
 		// Chameleon frames are numbered from 1, so the index always restarts at 1.
 		_aniIndex = 1;
-		if (Singleton<UserData>.Instance.selectedPetID != GameData.PET_ID.PET_NONE) {
+		if (Singleton<UserData>.Instance.selectedPetID != GameData.PET_ID.PET_EMPTY) {
 			setAnimationLibrary(Singleton<GameData>.Instance.SelectPet);
 			playStandardAnimation(Singleton<GameData>.Instance.SelectPet);
 		}
@@ -40,7 +40,7 @@ public class PetMove : MonoBehaviour {
 		if (_isStartPet) {
 			_aniIndex = 1;
 			_petTransform.localScale = new Vector3 (1, 1, 1);
-			if (Singleton<UserData>.Instance.selectedPetID != GameData.PET_ID.PET_NONE)
+			if (Singleton<UserData>.Instance.selectedPetID != GameData.PET_ID.PET_EMPTY)
 				playStandardAnimation(Singleton<GameData>.Instance.SelectPet);
 		}
 		_isTransformAnimation = false;
@@ -99,7 +99,7 @@ public class PetMove : MonoBehaviour {
 	}
 
 	public void petAnimation(bool isWalking){
-		if (Singleton<GameData>.Instance.Failed || Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_NONE) {
+		if (Singleton<GameData>.Instance.Failed || Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_EMPTY) {
 			return;
 		}
 
@@ -159,7 +159,7 @@ public class PetMove : MonoBehaviour {
 	/// <param name="pos">Position.</param>
 	/// <param name="isTurn">뒤집어지는 애니메이션의 여부확인</param>
 	public void setPosition(Vector3 pos,bool isTurn){
-		if (Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_NONE) {
+		if (Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_EMPTY) {
 			return;
 		}
 		_petTransform.localPosition = pos;

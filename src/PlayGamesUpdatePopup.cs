@@ -25,7 +25,7 @@ public class PlayGamesUpdatePopup : MonoBehaviour, IPopupUI
 	public void initPlayGamesUpdatePopup()
 	{
 		// 언어에 따른 텍스트 처리
-		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN)
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 		{
 			titleLabel.text									= "Google Play 게임 업데이트";
 			// The Korean text adds that the update is needed when PVP matching fails.

@@ -82,7 +82,7 @@ public class PlayerEnemyMove : MonoBehaviour {
 	// 게이지 떨어지는 횟수
 	private int _failedCount = 0;
 	
-	private GPGSManager.CONTINUE_TYPE _continueType = GPGSManager.CONTINUE_TYPE.NON;
+	private GPGSManager.CONTINUE_TYPE _continueType = GPGSManager.CONTINUE_TYPE.CONTINUE;
 	public GPGSManager.CONTINUE_TYPE continueType {
 		set { _continueType = value; }
 		get { return _continueType; }
@@ -300,7 +300,7 @@ public class PlayerEnemyMove : MonoBehaviour {
 				// step fires at once.
 				_updateTime = GPGSManager.getInstance().messageUpdateTime / (_updateStairsCount - _stairsCount);
 			} 
-			else if( _continueType != GPGSManager.CONTINUE_TYPE.NON) {
+			else if( _continueType != GPGSManager.CONTINUE_TYPE.CONTINUE) {
 				_isPlayDrop = true;
 			}
 			_nowTime = 0f;

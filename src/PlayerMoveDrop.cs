@@ -490,7 +490,7 @@ public class PlayerMoveDrop : MonoBehaviour {
 			return;
 		}
 
-		if ( Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.STANDARD )
+		if ( Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.NORMAL )
 		{
 			_checkKickBest();
 		}
@@ -586,7 +586,7 @@ public class PlayerMoveDrop : MonoBehaviour {
 	void _checkShareImage ()
 	{
 		if ( Singleton<GameData>.Instance.SelectMap != GameData.MAP_ID.MAP_BONUS &&
-		     Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.STANDARD &&
+		     Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.NORMAL &&
 		     Singleton<UserData>.Instance.PlayCount >= 10 )
 		{
 			bool isShare = false;

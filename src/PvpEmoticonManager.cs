@@ -36,7 +36,7 @@ public class PvpEmoticonManager : MonoBehaviour {
 		GameData.EMOTICON_ID emoticon3 = Singleton<UserData>.Instance.getEmoticonSlot(GameData.EMOTICON_SLOT_ID.slot3);
 		
 		string emoticonIconName1 = string.Empty;
-		if( emoticon1 != GameData.EMOTICON_ID.NONE ) {
+		if( emoticon1 != GameData.EMOTICON_ID.empty ) {
 			emoticonIconName1 = "ui_pvp_emoticon_icon_" + emoticon1.ToString();
 		} else {
 			emoticonIconName1 = "ui_pvp_emoticon_icon_empty";
@@ -47,7 +47,7 @@ public class PvpEmoticonManager : MonoBehaviour {
 		emoticonSlot1.GetComponent<UISprite>().spriteName = emoticonIconName1;
 		
 		string emoticonIconName2 = string.Empty;
-		if( emoticon2 != GameData.EMOTICON_ID.NONE ) {
+		if( emoticon2 != GameData.EMOTICON_ID.empty ) {
 			emoticonIconName2 = "ui_pvp_emoticon_icon_" + emoticon2.ToString();
 		} else {
 			emoticonIconName2 = "ui_pvp_emoticon_icon_empty";
@@ -58,7 +58,7 @@ public class PvpEmoticonManager : MonoBehaviour {
 		emoticonSlot2.GetComponent<UISprite>().spriteName = emoticonIconName2;
 		
 		string emoticonIconName3 = string.Empty;
-		if( emoticon3 != GameData.EMOTICON_ID.NONE ) {
+		if( emoticon3 != GameData.EMOTICON_ID.empty ) {
 			emoticonIconName3 = "ui_pvp_emoticon_icon_" + emoticon3.ToString();
 		} else {
 			emoticonIconName3 = "ui_pvp_emoticon_icon_empty";
@@ -87,7 +87,7 @@ public class PvpEmoticonManager : MonoBehaviour {
 	public void onSelectSlot1() {
 		
 		// Empty slots do nothing when tapped.
-		if( _emoticon1 == GameData.EMOTICON_ID.NONE) {
+		if( _emoticon1 == GameData.EMOTICON_ID.empty) {
 			return;
 		}
 		_showPlayerEmoticion(_emoticon1);
@@ -95,7 +95,7 @@ public class PvpEmoticonManager : MonoBehaviour {
 	
 	public void onSelectSlot2() {
 		
-		if( _emoticon2 == GameData.EMOTICON_ID.NONE) {
+		if( _emoticon2 == GameData.EMOTICON_ID.empty) {
 			return;
 		}
 		_showPlayerEmoticion(_emoticon2);
@@ -103,7 +103,7 @@ public class PvpEmoticonManager : MonoBehaviour {
 	
 	public void onSelectSlot3() {
 		
-		if( _emoticon3 == GameData.EMOTICON_ID.NONE) {
+		if( _emoticon3 == GameData.EMOTICON_ID.empty) {
 			return;
 		}
 		_showPlayerEmoticion(_emoticon3);

@@ -137,7 +137,7 @@ public class PvpInfoPopup : MonoBehaviour {
         enemyShadowIcon.SetActive(true);
 
         // ¶óº§ È°¼ºÈ­
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageType.KOREAN)
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
         {
             descriptionLabel.GetComponent<UILabel>().text = "상대방 입장 중...";
         }

@@ -20,7 +20,7 @@ public class RandomMissionUIManager : MonoBehaviour
 		
 		void Start()
 		{
-				if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN){
+				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 						missionText.spriteName = "ui_randommission_bar_text_kr";
 				}else{
 						missionText.spriteName = "ui_randommission_bar_text_en";
@@ -41,7 +41,7 @@ public class RandomMissionUIManager : MonoBehaviour
 				randomEffect.SetActive(true);
 				
 				string aniName = string.Empty;
-				if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN){
+				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 					aniName = "randommission_effect_kr";
 				}else{
 					aniName = "randommission_effect_en";
@@ -92,7 +92,7 @@ public class RandomMissionUIManager : MonoBehaviour
 		public void runSuccess()
 		{
 				string aniName = string.Empty;
-				if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN){
+				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 					aniName = "randommission_effect_complete_kr";
 				}else{
 					aniName = "randommission_effect_complete_en";
@@ -107,7 +107,7 @@ public class RandomMissionUIManager : MonoBehaviour
 		public void runFailed()
 		{
 				string aniName = string.Empty;
-				if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN){
+				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 					aniName = "randommission_effect_failed_kr";
 				}else{
 					aniName = "randommission_effect_failed_en";

@@ -51,7 +51,7 @@ public class RandomRewardUIManager : MonoBehaviour, IPopupUI
 				// _randomRewardType.
 				_checkLoadVideo();
 				
-				if(Singleton<LanguageMgr>.Instance.LanguageType == GameData.LANGUAGE.KOREAN){
+				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN){
 						title.GetComponent<UISprite>().spriteName = "ui_charactermission_reward_title_kr";
 					
 						getButton.GetComponent<UISprite>().spriteName = "ui_attendance_button_ok_kr";

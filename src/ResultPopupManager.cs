@@ -1240,7 +1240,7 @@ public class ResultPopupManager : MonoBehaviour
 
     private void _translationResultButton()
     {
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
         {
             BonusOverVideoButton.GetComponent<UISprite>().spriteName = "ui_button_video_kr";
             BonusOverVideoButtonOn.GetComponent<UISprite>().spriteName = "ui_button_video_kr_on";
@@ -1413,7 +1413,7 @@ public class ResultPopupManager : MonoBehaviour
             // All modes add their score to the lifetime total. The pet total counts only runs
             // played with a pet.
             Singleton<UserData>.Instance.TotalScore += Singleton<GameData>.Instance.Score;
-            if(Singleton<UserData>.Instance.selectedPetID != GameData.PET_ID.PET_NONE)
+            if(Singleton<UserData>.Instance.selectedPetID != GameData.PET_ID.PET_EMPTY)
             {
                 Singleton<UserData>.Instance.addStatus(GameData.STATUS_ID.PET_TOTAL, Singleton<GameData>.Instance.Score);
             }
@@ -1441,7 +1441,7 @@ public class ResultPopupManager : MonoBehaviour
             Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.CHARACTER_TOTAL_SCORE, Singleton<SaveData>.Instance.getDictionaryToString(Singleton<UserData>.Instance.charTotalDictionary));
 
             //게임 횟수 증가
-            Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_PLAY] += 1;
+            Singleton<UserData>.Instance.conditionDictionary[GameData.CHAR_CONDITION.CONDITION_SPECIAL] += 1;
             Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.CONDITION, Singleton<SaveData>.Instance.getDictionaryToString(Singleton<UserData>.Instance.conditionDictionary));
             //업적달성도(게임진행 - > 횟수 점검한 뒤 업적메세지 오픈)
             CheckAchievement();
@@ -1469,7 +1469,7 @@ public class ResultPopupManager : MonoBehaviour
             Singleton<GameData>.Instance.gameScore.score = Singleton<GameData>.Instance.Score;
            
             // 펫 경험치 지급.
-            if(Singleton<GameData>.Instance.SelectPet != GameData.PET_ID.PET_NONE)
+            if(Singleton<GameData>.Instance.SelectPet != GameData.PET_ID.PET_EMPTY)
             {
                 UserData.PetInfo petInfo = Singleton<UserData>.Instance.getPetInfo(Singleton<UserData>.Instance.selectedPetID);
 
@@ -1574,7 +1574,7 @@ public class ResultPopupManager : MonoBehaviour
             // 숨겨진 캐릭터 열기
             Singleton<GameData>.Instance.gameScore.score = Singleton<GameData>.Instance.Score;
             // 펫 경험치 지급.
-            if (Singleton<GameData>.Instance.SelectPet != GameData.PET_ID.PET_NONE)
+            if (Singleton<GameData>.Instance.SelectPet != GameData.PET_ID.PET_EMPTY)
             {
                 UserData.PetInfo petInfo = Singleton<UserData>.Instance.getPetInfo(Singleton<UserData>.Instance.selectedPetID);
 
@@ -2213,7 +2213,7 @@ public class ResultPopupManager : MonoBehaviour
         if (isComplete == true)
         {
             dragonModeVideoButton.SetActive(true);
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LANGUAGE_TYPE.LANGUAGE_KOREAN)
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
             {
                 dragonModeVideoButton.GetComponent<UISprite>().spriteName = "ui_button_video_kr";
                 dragonModeVideoButtonOn.GetComponent<UISprite>().spriteName = "ui_button_video_kr_on";
@@ -2326,7 +2326,7 @@ public class ResultPopupManager : MonoBehaviour
             GameData.FEATURED_TYPE randomType = convertableList[randomValue];
             // If the pick is already unlocked, already shown, or has been featured 3 or more
             // times, the popup is skipped for this result without picking again.
-            if(randomType == GameData.FEATURED_TYPE.PET_GOLDENPIG && Singleton<GameData>.Instance.getIsUnlockPet(GameData.PET_ID.PET_GOLDENPIG))
+            if(randomType == GameData.FEATURED_TYPE.GOLD_PIG && Singleton<GameData>.Instance.getIsUnlockPet(GameData.PET_ID.PET_GOLDENPIG))
             {
                 return false;
             }

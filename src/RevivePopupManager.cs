@@ -160,7 +160,7 @@ public class RevivePopupManager : MonoBehaviour, IPopupUI
 
 		
 		// set language
-		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN)
+		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 		{
 			videoText.GetComponent<UISprite>().spriteName = "ui_gameover_revival_kr";
 			videoButton.GetComponent<UISprite>().spriteName = "ui_button_video_kr";
@@ -202,7 +202,7 @@ public class RevivePopupManager : MonoBehaviour, IPopupUI
            reviveType == REVIVE_TYPE.DUNGEON_HELLCITY ||
            reviveType == REVIVE_TYPE.DUNGEON_SPACECITY)
 		{
-			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN)
+			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 			{
 				titleText.GetComponent<UISprite>().spriteName = "ui_revive_title2_kr";
 			}
@@ -352,7 +352,7 @@ public class RevivePopupManager : MonoBehaviour, IPopupUI
 		}
         else
         {
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN)
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
             {
                 titleText.GetComponent<UISprite>().spriteName = "ui_revive_title_kr";
             }

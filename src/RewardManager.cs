@@ -317,7 +317,7 @@ public class RewardManager : MonoBehaviour, IPopupUI
 			rewardBuff.GetComponent<UISprite> ().spriteName = "ui_popup_coindouble";
 			rewardNameLabel.enabled = true;
 			
-			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KO)
+			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 			{
 				rewardNameLabel.text = "5분간 코인 x" + count.ToString();
 			}
@@ -339,7 +339,7 @@ public class RewardManager : MonoBehaviour, IPopupUI
 			rewardBuff.GetComponent<UISprite> ().spriteName = "ui_popup_petdouble";
 			rewardNameLabel.enabled = true;
 			
-			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KO)
+			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 			{
 				rewardNameLabel.text = "5분간 펫 경험치 x" + count.ToString();
 			}
@@ -359,7 +359,7 @@ public class RewardManager : MonoBehaviour, IPopupUI
 
 			rewardNameLabel.enabled = true;
 			
-			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KO)
+			if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 			{
 				rewardNameLabel.text = "무료 스킨 티켓";
 			}

@@ -31,7 +31,7 @@ public class RewardSlotPopupManager : MonoBehaviour, IPopupUI
     {
         _completeCloseSlotPopup = completeCloseSlotPopup;
 
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREANT)
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
         {
             title.GetComponent<UISprite>().spriteName = "ui_slot_video_title_kr";
             description.GetComponent<UISprite>().spriteName = "ui_reward_slot_info_kr";

@@ -47,7 +47,7 @@ public class SavePopupManager : MonoBehaviour, IPopupUI
 			// English layout therefore shows just the title, moved to y 65.
 			saveDescriptionLabel.SetActive (false);
 
-			if( Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN )
+			if( Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN )
 			{
 				saveLabel.GetComponent<UILabel>().text = "저장할까요?";
 				saveLabel.transform.localPosition = new Vector3(0.0f, 135.0f, 0.0f);
@@ -65,7 +65,7 @@ public class SavePopupManager : MonoBehaviour, IPopupUI
 		{
 			saveDescriptionLabel.SetActive (false);
 
-			if( Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN )
+			if( Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN )
 			{
 				saveLabel.transform.localPosition = new Vector3(0.0f, 120.0f, 0.0f);
 				saveLabel.GetComponent<UILabel>().text = "불러올까요?";

@@ -34,7 +34,7 @@ public class SelectModeCellManager : MonoBehaviour {
 		string modeFileName = Singleton<GameData>.Instance.ModePath[modeID].name;
 		icon.GetComponent<UISprite>().spriteName = "ui_selectmode_icon_" + modeFileName;
 		cellIconLock.GetComponent<UISprite>().spriteName = "ui_selectmode_icon_" + modeFileName + "_lock";
-		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			modeNameText.GetComponent<UISprite>().spriteName = "ui_selectmode_title_" + modeFileName + "_kr";
 			cellLockTitleText.GetComponent<UISprite>().spriteName = "ui_selectmode_title_" + modeFileName + "_kr";
 		}
@@ -55,7 +55,7 @@ public class SelectModeCellManager : MonoBehaviour {
 			// MODE_HARD_UNLOCK_COUNT; the number in the text is written separately from that
 			// value.
 			if (Singleton<UserData>.Instance.BestScore < Singleton<GameData>.Instance.MODE_HARD_UNLOCK_COUNT) {
-				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 					cellLockDescriptionLabel.text = "[무한모드]에서 최고기록 400 달성 시 잠금해제";
 					cellLockConditionLabel.text = "현재 기록 : " + Singleton<UserData>.Instance.BestScore.ToString();
 				}
@@ -71,7 +71,7 @@ public class SelectModeCellManager : MonoBehaviour {
 			// Team and dragon unlock on the number of owned characters; the numbers in the texts
 			// are written separately from the GameData thresholds.
 			if (characterAmount < Singleton<GameData>.Instance.TEAM_UNLOCK_CHARACTER) {
-				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 					cellLockDescriptionLabel.text = "캐릭터 20종 획득 시 잠금해제";
 					cellLockConditionLabel.text = "현재 보유 캐릭터 : " + characterAmount.ToString();
 				}
@@ -84,7 +84,7 @@ public class SelectModeCellManager : MonoBehaviour {
 		}
 		else if (modeID == GameData.MODE_ID.DRAGON) {
 			if (characterAmount  < Singleton<GameData>.Instance.DRAGON_UNLOCK_CHARACTER) {
-				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+				if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 					cellLockDescriptionLabel.text = "캐릭터 50종 획득 시 잠금해제";
 					cellLockConditionLabel.text = "현재 보유 캐릭터 : " + characterAmount.ToString();
 				}
@@ -323,7 +323,7 @@ public class SelectModeCellManager : MonoBehaviour {
 		// The label sprite name is built from the score kind plus a language suffix, e.g. "best"
 		// in Korean gives "ui_selectmode_list_text_best_kr".
 		scoreType = "ui_selectmode_list_text_" + scoreType;
-		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			scoreType += "_kr";
 		}
 		else {

@@ -29,25 +29,23 @@ public class SelectModePopupManager : MonoBehaviour, IPopupUI {
 		int i = 0;
 		_onSelectMode = onSelectMode;
 
-		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			exitButton.GetComponent<UISprite>().spriteName = "ui_selectmode_close_kr";
 		}
 		else {
 			exitButton.GetComponent<UISprite>().spriteName = "ui_selectmode_close_en";
 		}
 
-		// Every mode except the main tutorial gets a cell, placed 400 units apart downward from y
-		// 100 in ModePath enumeration order.
+		// Every mode gets a cell, placed 400 units apart downward from y 100 in ModePath
+		// enumeration order.
 		foreach(KeyValuePair<GameData.MODE_ID, GameData.ModeInfo> temp in Singleton<GameData>.Instance.ModePath) {
-			if(temp.Key != GameData.MODE_ID.MAIN_TUTORIAL) {
-				GameObject cell = (GameObject)GameObject.Instantiate(cellPrefab);
-				cell.transform.parent = collectionCell.transform;
-				cell.transform.localScale = new Vector3(5, 5, 1);
-				cell.transform.localPosition = new Vector3(0, 100-400*i, 0);
-				cell.GetComponent<SelectModeCellManager>().initSelectModeCell(temp.Key, _onSelectCell);
-				_cellList.Add(cell);				
-				i++;
-			}
+			GameObject cell = (GameObject)GameObject.Instantiate(cellPrefab);
+			cell.transform.parent = collectionCell.transform;
+			cell.transform.localScale = new Vector3(5, 5, 1);
+			cell.transform.localPosition = new Vector3(0, 100-400*i, 0);
+			cell.GetComponent<SelectModeCellManager>().initSelectModeCell(temp.Key, _onSelectCell);
+			_cellList.Add(cell);				
+			i++;
 		}
 
 		// The scroll view is reset before the grid repositions so the list opens at the top.

@@ -744,7 +744,7 @@ public class Setup : MonoBehaviour
 
 		Title.transform.GetComponent<UISprite>().spriteName = Singleton<LanguageMgr>.Instance.LanguageMainTitleString(Singleton<LanguageMgr>.Instance.LanguageType);
 
-		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.Language.KOR)
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 		{
 			Singleton<GameData>.Instance.spriteMgr.cafeButton.SetActive(true);
 		}
@@ -755,7 +755,7 @@ public class Setup : MonoBehaviour
 		
 		// 공지사항 코드.
 		int thisWeek = Singleton<GameData>.Instance.getNowWeeklyMissionDay();
-		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.Language.KOR && 
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN && 
 		   Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.NOTICE_UPDATE_DATE) < thisWeek - 1)
 		{
 			GameObject notifObj = Singleton<GameData>.Instance.showUI(GameData.UI_TYPE.NOTIFICATION, 
@@ -775,7 +775,7 @@ public class Setup : MonoBehaviour
 		                                     System.Convert.ToInt32(Singleton<LanguageMgr>.Instance.LanguageType).ToString());
 		
 		// 한국어 외에는 연금술사, 드래곤헌터 캐릭터 해금 비활성화.
-		if(Singleton<LanguageMgr>.Instance.LanguageType != LanguageMgr.Language.KOR)
+		if(Singleton<LanguageMgr>.Instance.LanguageType != LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 		{
 			Singleton<GameData>.Instance.CharacterPath[GameData.CHAR_ID.CHAR_ALCHEMIST].isActive = false;
 			Singleton<GameData>.Instance.CharacterPath[GameData.CHAR_ID.CHAR_DRAGONHUNTER].isActive = false;

@@ -137,9 +137,9 @@ public class SoliedcityModeUIManager : MonoBehaviour {
 			Singleton<GameData>.Instance.GameManager.DungeonBoss.GetComponent<BossZombiePlayerMove>().hitBoss();
 		}
 
-		// Spit only counts up while the boss is not idle. Reaching the drawn threshold fires a
+		// Spit only counts up while the boss is not EMPTY (down). Reaching the drawn threshold fires a
 		// volley and draws a new threshold.
-		if(Singleton<GameData>.Instance.GameManager.DungeonBoss.GetComponent<BossZombiePlayerMove>().zombieState != BossZombiePlayerMove.ZOMBIE_STATE.IDLE)
+		if(Singleton<GameData>.Instance.GameManager.DungeonBoss.GetComponent<BossZombiePlayerMove>().zombieState != BossZombiePlayerMove.ZOMBIE_STATE.EMPTY)
 		{
 			if(_nowSpitCount >= _createSpitCount)
 			{

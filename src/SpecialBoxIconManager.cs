@@ -25,7 +25,7 @@ public class SpecialBoxIconManager : MonoBehaviour
     
     void Awake()
     {
-        if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageData.LANGUAGE_TYPE.KOREAN)
+        if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
         {
             specialText.spriteName = "ui_specialbox_push_text_kr";
         }

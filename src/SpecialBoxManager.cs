@@ -36,7 +36,7 @@ public class SpecialBoxManager : MonoBehaviour, IPopupUI
 		buyBg.SetActive(false);
 		_updateCoinLabel();
 
-		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREANT)
+		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
 		{
 			titleSprite.spriteName = "ui_specialbox_text_kr";
 		}

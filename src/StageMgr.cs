@@ -173,6 +173,7 @@ public class StageMgr : MonoBehaviour {
     public enum GOLDPIG_TYPE {
         GOLD,
         GEM,
+        IDLE,
     }
 
     public struct GoldPigInfo {
@@ -650,7 +651,7 @@ public class StageMgr : MonoBehaviour {
 	}
 
 	public void playBlockSkinAnimation(int stairsCount) {
-		if (_isBlockSkin && listStageBlock[stairsCount].objBlock.GetComponent<BlockManager>().blockType == BlockManager.BLOCK_TYPE.BLOCK) {
+		if (_isBlockSkin && listStageBlock[stairsCount].objBlock.GetComponent<BlockManager>().blockType == BlockManager.BLOCK_TYPE.NORMAL) {
 			if (Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.GLASS) {
 				if (listStageBlock[stairsCount].turn) {
 					listStageBlock[stairsCount].objBlock.GetComponent<tk2dSpriteAnimator>().Play("block_glass_turn_broken");
@@ -688,7 +689,7 @@ public class StageMgr : MonoBehaviour {
 
 	private void _initLuckybagItem() {
 		// Lucky bags are used only in Korean, and the event counts as done otherwise.
-		if (LanguageMgr.LANGUAGE_TYPE.KOREAN != Singleton<LanguageMgr>.Instance.LanguageType || Singleton<GameData>.Instance.getIsCompleteEvent()) {
+		if (LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN != Singleton<LanguageMgr>.Instance.LanguageType || Singleton<GameData>.Instance.getIsCompleteEvent()) {
 			_isCompleteEvent = true;
 			return;
 		}
@@ -706,7 +707,7 @@ public class StageMgr : MonoBehaviour {
 	private void _initRicecakeItem() {
 		int itemCount = Singleton<UserData>.Instance.getEventData(GameData.EVENT_ID.EVENT_ITEM_COUNT);
 		int changeCount = Singleton<UserData>.Instance.getEventData(GameData.EVENT_ID.EVENT_COMPLETE_COUNT);
-		if (LanguageMgr.LANGUAGE_TYPE.KOREAN != Singleton<LanguageMgr>.Instance.LanguageType ||
+		if (LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN != Singleton<LanguageMgr>.Instance.LanguageType ||
 			Singleton<GameData>.Instance.getIsCompleteEvent() ||
 		    (int)(itemCount / 5) + changeCount >= Singleton<GameData>.Instance.EVENT_RICECAKE_MAX_GIFT) {
 			_isCompleteEvent = true;
@@ -1987,7 +1988,7 @@ public class StageMgr : MonoBehaviour {
 		for (int i = 0; i < _coinList.Count; i++) {
 			CoinInfo coinInfo = _coinList[i];
 			if (coinInfo.stairsCount == Singleton<GameData>.Instance.StaircaseCount+1) {
-				if (coinInfo.coinManager.type == GameData.COIN_TYPE.NORMAL) {
+				if (coinInfo.coinManager.type == GameData.COIN_TYPE.COIN) {
 					_playSound(soundCoin);
 				}
 				else if (coinInfo.coinManager.type == GameData.COIN_TYPE.BIGCOIN) {

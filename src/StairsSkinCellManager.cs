@@ -60,7 +60,7 @@ public class StairsSkinCellManager : MonoBehaviour {
         if (_stairID == GameData.STAIRS_ID.DEFAULT)
         {
             cell.GetComponent<UISprite>().spriteName = "ui_collection_stair_cell_on";
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOR)
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
             {
                 iconSprite.spriteName = "ui_collection_stair_text_default";
             }

@@ -29,7 +29,7 @@ public class StairsSkinCollectionCellManager : MonoBehaviour {
         iconSale.SetActive(false);
         iconNew.SetActive(false);
         
-        if(GameData.STAIRS_ID.STAIRS_0000 == _stairsID) {
+        if(GameData.STAIRS_ID.DEFAULT == _stairsID) {
             if(LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN == Singleton<LanguageMgr>.Instance.LanguageType) {
                 icon.GetComponent<UISprite>().spriteName = "ui_stairs_icon_default_kr";
             }

@@ -390,7 +390,7 @@ public class StairsSkinPopupManager : MonoBehaviour, IPopupUI {
     void _activeEquipButton()
     {
         equipButton.SetActive(true);
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOR)
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
         {
             equipButton.GetComponent<UISprite>().spriteName = "ui_collection_stair_button_select";
         }

@@ -114,7 +114,7 @@ public class StarSlotManager : MonoBehaviour, IPopupUI {
 			
 			// Faces repeat through slotList in order, so the reel shows the chosen sequence
 			// cyclically.
-			preIcon.GetComponent<StarSlotIconManager>().initStarSlotIcon(slotList[count]);
+			preIcon.GetComponent<StarSlotIconManager>().initIcon(slotList[count]);
 			
 			_iconList.Add(preIcon);
 

@@ -58,7 +58,7 @@ public class StatusHomeSharePopupManager : MonoBehaviour, IPopupUI
         // Cleared on each init so nothing from an earlier share carries over.
         _imagePath = string.Empty;
 
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN)
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
         {
             shareButton.GetComponent<UISprite>().spriteName = "ui_share_button_kr";
             closeButton.GetComponent<UISprite>().spriteName = "ui_revive_button_giveup_kr";

@@ -296,7 +296,7 @@ public class StatusHomeShopManager : MonoBehaviour
                 nameLabel.transform.localPosition = new Vector3(0, -375, 0);
             }
 
-            if (furnitureInfo.moneyType == GameData.MONEY_TYPE.COIN)
+            if (furnitureInfo.moneyType == GameData.MONEY_TYPE.GOLD)
             {
                 buyButtonCoinPanel.SetActive(true);
                 buyButtonCoinLabel.text = furnitureInfo.price.ToString();
@@ -375,7 +375,7 @@ public class StatusHomeShopManager : MonoBehaviour
 
             GameData.FurnitureInfo furnitureInfo = Singleton<GameData>.Instance.furnitureDic[_selectFurniture][_selectKey];
 
-            if (furnitureInfo.moneyType == GameData.MONEY_TYPE.COIN)
+            if (furnitureInfo.moneyType == GameData.MONEY_TYPE.GOLD)
             {
                 int price = _getPrice(furnitureInfo);
                 // The balance is checked again here because it may have changed since the
@@ -507,7 +507,7 @@ public class StatusHomeShopManager : MonoBehaviour
             {
                 //금액 체크 하고 
                 GameData.FurnitureInfo furnitureInfo = Singleton<GameData>.Instance.furnitureDic[_selectFurniture][_selectKey];
-                if (furnitureInfo.moneyType == GameData.MONEY_TYPE.COIN)
+                if (furnitureInfo.moneyType == GameData.MONEY_TYPE.GOLD)
                 {
                     if (Singleton<UserData>.Instance.coinCount >= _getPrice(furnitureInfo))
                     {

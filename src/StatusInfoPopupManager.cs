@@ -142,7 +142,7 @@ public class StatusInfoPopupManager : MonoBehaviour, IPopupUI {
 			selectCell.transform.localPosition = new Vector3(0f, -(level - 1) * 12f, 0f);
 		}
 		
-		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LanguageTypeEnum.Korean) {
+		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			title.GetComponent<UISprite>().spriteName = "ui_status_rating_title_kr";
 		}
 		else {

@@ -100,7 +100,7 @@ public class SubMenuPopupManager : MonoBehaviour, IPopupUI {
     /// </summary>
     public void initSubMenuPopup() {
         #region 텍스트 초기화
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
             title.GetComponent<UISprite>().spriteName = "ui_submenu_title_kr";
             charmissionButtonTitle.GetComponent<UISprite>().spriteName = "ui_submenu_charmission_text_kr";
             charmissionButtonLockTitle.GetComponent<UISprite>().spriteName = "ui_submenu_charmission_unlock_kr";

@@ -118,13 +118,13 @@ public class TeamModePopupUIManager : MonoBehaviour, IPopupUI {
         }
 
         if (result) {
-            if (LanguageMgr.Instance.LanguageType == LANGUAGE.KOREAN) {
+            if (LanguageMgr.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 startButton.GetComponent<UISprite>().spriteName = "ui_team_button_start_kr";
             } else {
                 startButton.GetComponent<UISprite>().spriteName = "ui_team_button_start_en";
             }
         } else {
-            if (LanguageMgr.Instance.LanguageType == LANGUAGE.KOREAN) {
+            if (LanguageMgr.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 startButton.GetComponent<UISprite>().spriteName = "ui_team_button_start_kr_off";
             } else {
                 startButton.GetComponent<UISprite>().spriteName = "ui_team_button_start_en_off";
@@ -269,7 +269,7 @@ public class TeamModePopupUIManager : MonoBehaviour, IPopupUI {
         if (char1 == GameData.CHAR_ID.CHAR_NON || char2 == GameData.CHAR_ID.CHAR_NON || char3 == GameData.CHAR_ID.CHAR_NON) {
             _isActiveStartButton = false;
 
-            if (LanguageMgr.Instance.LanguageType == LANGUAGE.KOREAN) {
+            if (LanguageMgr.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 startButton.GetComponent<UISprite>().spriteName = "ui_team_button_start_kr_off";
             } else {
                 startButton.GetComponent<UISprite>().spriteName = "ui_team_button_start_en_off";
@@ -277,7 +277,7 @@ public class TeamModePopupUIManager : MonoBehaviour, IPopupUI {
         } else {
             _isActiveStartButton = true;
 
-            if (LanguageMgr.Instance.LanguageType == LANGUAGE.KOREAN) {
+            if (LanguageMgr.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 startButton.GetComponent<UISprite>().spriteName = "ui_team_button_start_kr";
             } else {
                 startButton.GetComponent<UISprite>().spriteName = "ui_team_button_start_en";
@@ -333,7 +333,7 @@ public class TeamModePopupUIManager : MonoBehaviour, IPopupUI {
         GameData.Instance.GameManager.Pet.SetActive(true);
 
         // The pet object is shown again, but its renderer stays off when no pet is selected.
-        if (UserData.Instance.selectedPetID == PET_ID.NONE) {
+        if (UserData.Instance.selectedPetID == GameData.PET_ID.PET_EMPTY) {
             GameData.Instance.GameManager.Pet.transform.GetComponent<Renderer>().enabled = false;
         } else {
             GameData.Instance.GameManager.Pet.transform.GetComponent<Renderer>().enabled = true;

@@ -215,7 +215,7 @@ public class TeamModeUIManager : MonoBehaviour
     {
         // Per-character button art and sound are applied only for the default button skin; with
         // any other skin the buttons are left untouched.
-        if (Singleton<UserData>.Instance.selectedButtonSkinID == GameData.BUTTON_SKIN_ID.BUTTON01)
+        if (Singleton<UserData>.Instance.selectedButtonSkinID == GameData.BUTTON_SKIN_ID.DEFAULT)
         {
             if (Singleton<GameData>.Instance.CharacterPath[Singleton<GameData>.Instance.SelectCharacter].specialType
                     == GameData.CHAR_SPECIAL_TYPE.BUTTON

@@ -37,7 +37,7 @@ public class TnkHandlerVideo : EventHandler
 		Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.VIDEO_REWARD_DATE, Singleton<UserData>.Instance.videoRewardDate.ToString());
 		Singleton<SaveData>.Instance.updateSaveData();
 
-		Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().matchPanel.GetComponent<MatchPopup>().updateTnkVideo();
+		Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().matchPanel.GetComponent<MatchPopup>().updateMatchPopup();
 		
 		Singleton<GameData>.Instance.isShowPvpTicketVideo = false;
 	}

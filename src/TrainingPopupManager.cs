@@ -20,7 +20,7 @@ public class TrainingPopupManager : MonoBehaviour
 
     public void initTrainingPopup()
     {
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN)
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
         {
             titleSprite.spriteName = "ui_challenge_title_kr";
             descriptionSprite.spriteName = "ui_challenge_text_kr";

@@ -1,7 +1,5 @@
 using UnityEngine;
-using App.AssemblyCSharp;
 using System.Collections.Generic;
-using com.valtetia.cloudsession;
 
 public class UISpriteMgr : MonoBehaviour
 {
@@ -425,7 +423,7 @@ public class UISpriteMgr : MonoBehaviour
     }
     public void showUnlockCharacterTitlePopup(GameData.CHAR_ID charID, string key)
     {
-        if (LanguageMgr.LANGUAGE_TYPE.KOREAN == Singleton<LanguageMgr>.Instance.LanguageType)
+        if (LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN == Singleton<LanguageMgr>.Instance.LanguageType)
         {
             // Korean only. A title already shown for this character is skipped, so each key pops
             // up once per session list.
@@ -1029,9 +1027,9 @@ public class UISpriteMgr : MonoBehaviour
 
     public void setSpecialButtonAtlas()
     {
-        // Any chosen button skin uses the shared atlas. With no skin (CHAR_NON), the selected
+        // Any chosen button skin uses the shared atlas. With no skin (DEFAULT), the selected
         // character's own atlas is used.
-        if (Singleton<UserData>.Instance.selectedButtonSkinID != GameData.BUTTON_SKIN_ID.CHAR_NON)
+        if (Singleton<UserData>.Instance.selectedButtonSkinID != GameData.BUTTON_SKIN_ID.DEFAULT)
         {
             Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().UpButton.GetComponent<ButtonAnimationManager>().setButtonAtlas("Button1_Atlas");
             Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().TurnButton.GetComponent<ButtonAnimationManager>().setButtonAtlas("Button1_Atlas");
@@ -1600,7 +1598,7 @@ public class UISpriteMgr : MonoBehaviour
     private void _sceneOverUI()
     {
         Singleton<GameData>.Instance.isLoading = true;
-        if (Singleton<GameData>.Instance.interstitialAdPosition == GameData.INTERSTITIAL_VIEW_TYPE.IN_GAME_OVER)
+        if (Singleton<GameData>.Instance.interstitialAdPosition == GameData.INTERSTITIAL_POSITION.RESULT)
         {
             _isShowAdMob = false;
             _isShowAdColony = false;
@@ -2323,7 +2321,7 @@ public class UISpriteMgr : MonoBehaviour
 
                     // Best-score characters are also queued so the best-record popup below can
                     // list them.
-                    if (Singleton<GameData>.Instance.CharacterPath.ContainsKey(charID) && Singleton<GameData>.Instance.CharacterPath[charID].unlockType == GameData.UNLOCK_TYPE.BEST_SCORE)
+                    if (Singleton<GameData>.Instance.CharacterPath.ContainsKey(charID) && Singleton<GameData>.Instance.CharacterPath[charID].unlockType == GameData.UNLOCK_TYPE.BEST)
                     {
                         Singleton<GameData>.Instance.bestRewardCharacterList.Add(charID);
                     }
@@ -2342,9 +2340,7 @@ public class UISpriteMgr : MonoBehaviour
                         break;
                     }
 
-                    // Pets unlocked by best score are skipped here.
-                    if (Singleton<GameData>.Instance.PetPath[petID].unlockType != GameData.UNLOCK_TYPE.BEST_SCORE &&
-                        Singleton<GameData>.Instance.getIsUnlockPetCondition(petID) &&
+                    if (Singleton<GameData>.Instance.getIsUnlockPetCondition(petID) &&
                         !Singleton<GameData>.Instance.getIsUnlockPet(petID))
                     {
                         isUnlockPet = true;
@@ -2465,7 +2461,7 @@ public class UISpriteMgr : MonoBehaviour
         bool isAllUnlock = true;
         foreach (KeyValuePair<GameData.CHAR_ID, GameData.CharacterAniInfo> pair in Singleton<GameData>.Instance.CharacterPath)
         {
-            if (pair.Value.unlockType == GameData.UNLOCK_TYPE.BEST_SCORE && !Singleton<GameData>.Instance.getIsUnlockCharacter(pair.Key))
+            if (pair.Value.unlockType == GameData.UNLOCK_TYPE.BEST && !Singleton<GameData>.Instance.getIsUnlockCharacter(pair.Key))
             {
                 isAllUnlock = false;
             }
@@ -2523,7 +2519,7 @@ public class UISpriteMgr : MonoBehaviour
         rewardUI.GetComponent<RandomRewardUIManager>().initRandomRewardUI(rewardType, rewardCount, UnLookCharacterShow);
     }
 
-    public void showUnlockRewardPopup(UnlockRewardPopupManager.UNLOCK_REWARD_TYPE unlockRewardType, int unlockRewardID, int unlockRewardCondition, bool isAchievement = true)
+    public void showUnlockRewardPopup(UnlockRewardPopupManager.UNLOCK_REWARD_TYPE unlockRewardType, int unlockRewardID, int unlockRewardCondition = 0, bool isAchievement = true)
     {
         // Character, skin and pet unlocks with isAchievement use the achievement popup, with fixed
         // level values 1, 1. Mode, mission and any call with isAchievement false use the plain

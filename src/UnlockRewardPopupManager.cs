@@ -153,7 +153,7 @@ public class UnlockRewardPopupManager : MonoBehaviour, IPopupUI {
 
             string titleSpriteName = string.Empty;
 
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 titleSpriteName = "reward_title_pet_kr";
             }
             else {
@@ -190,7 +190,7 @@ public class UnlockRewardPopupManager : MonoBehaviour, IPopupUI {
 
             string titleSpriteName = string.Empty;
 
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 titleSpriteName = "reward_title_skin_kr";
             }
             else {
@@ -220,7 +220,7 @@ public class UnlockRewardPopupManager : MonoBehaviour, IPopupUI {
 
             string titleSpriteName = string.Empty;
 
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 titleSpriteName = "reward_title_background_kr";
             }
             else {
@@ -246,7 +246,7 @@ public class UnlockRewardPopupManager : MonoBehaviour, IPopupUI {
 
             string titleSpriteName = string.Empty;
 
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 titleSpriteName = "reward_title_stairsskin_kr";
             }
             else {
@@ -271,7 +271,7 @@ public class UnlockRewardPopupManager : MonoBehaviour, IPopupUI {
 
             string titleSpriteName = string.Empty;
 
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 titleSpriteName = "reward_title_buttonskin_kr";
             }
             else {
@@ -327,7 +327,7 @@ public class UnlockRewardPopupManager : MonoBehaviour, IPopupUI {
 
             string titleSpriteName = string.Empty;
 
-            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+            if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
                 titleSpriteName = "reward_title_character_kr";
             }
             else {

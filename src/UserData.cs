@@ -2,12 +2,9 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using System.Collections;
 using System;
-using Spine.Unity;
 using System.Linq;
 using LitJson;
 using System.Collections.Generic;
-using Tapjoy;
-using Adjust;
 
 public class UserData : Singleton<UserData>{
 	//새로 추가된 데이터는 반드시 초기화 해줄 것
@@ -2214,9 +2211,9 @@ public class UserData : Singleton<UserData>{
 				int count = missionData.count;
 				int maxCount = missionData.maxCount;
 				
-				// SCORE missions gain one step per run that reaches the condition. Every other
+				// BEST missions gain one step per run that reaches the condition. Every other
 				// type adds the score itself to its count.
-				if(type == GameData.DAILY_MISSION_TYPE.SCORE){
+				if(type == GameData.DAILY_MISSION_TYPE.BEST){
 					if(score >= condition){
 						count++;
 						// Each match writes back to the same list index. The list is rebuilt from

@@ -7,7 +7,7 @@ public class VoltModeUIManager : MonoBehaviour {
 
 	public void initVoltModeUI() {
 		// Only Korean gets its own sprites; every other language uses the English ones.
-		if (Singleton<LanguageMgr>.Instance.LanguageType == LANGUAGE_TYPE.KOREAN) {
+		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			MegaVoltModeWarning.spriteName = "ui_mega_volt_kr";
 			MegaVoltModeWarningOn.spriteName = "ui_mega_volt_kr_on";
 		} else {

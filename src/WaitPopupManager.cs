@@ -40,7 +40,7 @@ public class WaitPopupManager : MonoBehaviour {
         _showPopupAd = null;
         _completeWaitPopup = null;
 
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.KOREAN) {
+        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
             _mainText = "광고 요청 중";
         } else {
             _mainText = "Please wait";

@@ -42,7 +42,7 @@ public class ZombieModeManager : MonoBehaviour {
 	public void initZombieMode() {
 		zombieUIPanel.SetActive(true);
 		transformAnimation.SetActive(false);
-		if (Singleton<LanguageMgr>.Instance.LanguageType == LANGUAGE_TYPE.KOREAN) {
+		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
 			infecteeTitleSprite.spriteName = "ui_zombie_infectee_kr";
 		} else {
 			infecteeTitleSprite.spriteName = "ui_zombie_infectee_en";

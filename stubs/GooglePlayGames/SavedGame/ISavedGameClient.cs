@@ -1,0 +1,56 @@
+// Stand-in for the Google Play Games plug-in (GooglePlayGames.BasicApi.SavedGame): the saved-game client's
+// interface, its metadata, the conflict resolver, the metadata update and the result codes.
+using System;
+using GooglePlayGames.BasicApi;
+
+namespace GooglePlayGames.BasicApi.SavedGame
+{
+	public interface ISavedGameClient
+	{
+		void OpenWithAutomaticConflictResolution(string filename, DataSource source, ConflictResolutionStrategy resolutionStrategy, Action<SavedGameRequestStatus, ISavedGameMetadata> callback);
+
+		void ReadBinaryData(ISavedGameMetadata metadata, Action<SavedGameRequestStatus, byte[]> completedCallback);
+
+		void ShowSelectSavedGameUI(string uiTitle, uint maxDisplayedSavedGames, bool showCreateSaveUI, bool showDeleteSaveUI, Action<SelectUIStatus, ISavedGameMetadata> callback);
+
+		void CommitUpdate(ISavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata, byte[] updatedBinaryData, Action<SavedGameRequestStatus, ISavedGameMetadata> callback);
+
+		void Delete(ISavedGameMetadata metadata);
+	}
+
+	public interface ISavedGameMetadata
+	{
+		string Description { get; }
+	}
+
+	public interface IConflictResolver
+	{
+		void ChooseMetadata(ISavedGameMetadata chosenMetadata);
+	}
+
+	public enum SavedGameRequestStatus
+	{
+		Success,
+		// A local file could not be read or written.
+		InternalError,
+	}
+
+	public enum SelectUIStatus
+	{
+		SavedGameSelected,
+		// No saved game to pick: the selection screen closes without one.
+		UserClosedUI,
+	}
+
+	// The game commits its updates with an empty builder, so an update carries no change of metadata.
+	public struct SavedGameMetadataUpdate
+	{
+		public struct Builder
+		{
+			public SavedGameMetadataUpdate Build()
+			{
+				return new SavedGameMetadataUpdate();
+			}
+		}
+	}
+}
