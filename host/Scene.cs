@@ -26,7 +26,10 @@ public static class Scene
 		spriteMgr.gameObject.SetActive(true);
 		gameMgr.gameObject.SetActive(true);
 
-		new GameObject("Setup").AddComponent<Setup>();
+		// The device's answers reach the scene's own title.
+		Setup setup = add<Setup>("Title");
+		setup.Title = spriteMgr.mainTitle.gameObject;
+		setup.gameObject.SetActive(true);
 		new GameObject("GPGSProcess").AddComponent<GPGSProcess>();
 		new GameObject("BackKeyMgr").AddComponent<BackKeyMgr>();
 		new GameObject("GameCenter").AddComponent<GameCenter>();
