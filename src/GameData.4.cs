@@ -33,7 +33,7 @@ public partial class GameData : Singleton<GameData>
 
     public void updateCharacterTitleCondition()
     {
-        if (Singleton<LanguageMgr>.Instance.LanguageType != LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
+        if (Singleton<LanguageMgr>.Instance.LanguageType != LanguageMgr.LANGUAGE_TYPE.LANGUAGE_ENGLISH_US)
         {
             return;
         }

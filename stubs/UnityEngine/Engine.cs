@@ -285,6 +285,34 @@ namespace UnityEngine
 					f.SetValue(b, makePlaceholder(b.gameObject, f.Name, t));
 				}
 			}
+			// A list the host names in listLengths holds that many entries, as the scene or prefab gives them.
+			int length;
+			foreach (FieldInfo f in serializedFields(b.GetType()))
+			{
+				IList list = f.GetValue(b) as IList;
+				if (list != null && list.Count == 0 && listLengths.TryGetValue(b.GetType().Name + "." + f.Name, out length))
+				{
+					for (int i = 0; i < length; i++)
+						list.Add(entry(b.gameObject, f.FieldType.GetGenericArguments()[0], f.Name, i));
+				}
+			}
+		}
+
+		// Lists a scene or prefab fills, as "Type.field", with their length; the host names them.
+		public static readonly Dictionary<string, int> listLengths = new Dictionary<string, int>();
+
+		// One entry of such a list: a placeholder, or a serializable entry whose objects are placeholders.
+		static object entry(GameObject owner, Type type, string listName, int index)
+		{
+			if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+				return makePlaceholder(owner, listName + index, type);
+			object e = Activator.CreateInstance(type);
+			foreach (FieldInfo f in type.GetFields())
+			{
+				if (f.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(f.FieldType))
+					f.SetValue(e, makePlaceholder(owner, f.Name + index, f.FieldType));
+			}
+			return e;
 		}
 
 		internal static Object makePlaceholder(GameObject owner, string fieldName, Type type)
@@ -431,6 +459,15 @@ namespace UnityEngine
 				IList copy = (IList)Activator.CreateInstance(value.GetType());
 				foreach (object item in list)
 					copy.Add(remap(item, map));
+				return copy;
+			}
+			// An object of the game's own [Serializable] class is copied with its fields, as the engine does.
+			Type type = value == null ? null : value.GetType();
+			if (type != null && type.IsClass && type.IsSerializable && !(value is Delegate) && type.Assembly != typeof(object).Assembly && type.Assembly != typeof(Engine).Assembly)
+			{
+				object copy = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
+				foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+					f.SetValue(copy, remap(f.GetValue(value), map));
 				return copy;
 			}
 			return value;
