@@ -11,42 +11,83 @@ public static class Scene
 	public static void build()
 	{
 		Engine.reset();
+		// Lists the shop and collection prefabs fill: a character's or pet's skin icons, a pet's evolution
+		// stages, a collection row's four icons, the skins beside a character, a character's title slots.
+		Engine.listLengths["CharacterShopManager.SkinIconList"] = 4;
+		Engine.listLengths["PetShopManager.PetSkinIconList"] = 4;
+		Engine.listLengths["PetShopManager.PetEvolutionList"] = 6;
+		Engine.listLengths["CollectionCharacterCellManager.CollectionInfoList"] = 4;
+		Engine.listLengths["CollectionSkinCellManager.skinList"] = 3;
+		Engine.listLengths["CharTitleCollectionCellManager.charTitleCellList"] = 6;
+		// The furniture shop's category buttons, off and on, one of each a FURNITURE_ID.
+		Engine.listLengths["StatusHomeShopManager.buttonOffList"] = 5;
+		Engine.listLengths["StatusHomeShopManager.buttonOnList"] = 5;
+		// The relay result's five runner icons, the one in the middle the level reached.
+		Engine.listLengths["ResultPopupManager.relayIconList"] = 5;
+		// The dragon egg roulette's four cells.
+		Engine.listLengths["DragonEggSelectPopupManager.characterList"] = 4;
+		// The stage result's three stars; the team popup's three slots, the team HUD's three icons and a team
+		// select row's four icons; the zombie boss's four HP bars.
+		Engine.listLengths["ResultPopupManager.stageModeStarList"] = 3;
+		Engine.listLengths["TeamModePopupUIManager.teamSlotUIList"] = 3;
+		Engine.listLengths["TeamModeUIManager.teamIconList"] = 3;
+		Engine.listLengths["TeamModeCellUIManager.CollectionInfoList"] = 4;
+		Engine.listLengths["SoliedcityModeUIManager.gaugeBarList"] = 4;
+		// The mission popup's level rows (BEST, TOTAL, PVP_WIN, MODE), weekly reward cells and character cards;
+		// the weekly set and mission target popups' four characters; the new-year event's coin, gem and character cells.
+		Engine.listLengths["MissionManager.missionLevelList"] = 4;
+		Engine.listLengths["MissionWeeklyManager.missionWeeklyList"] = 3;
+		Engine.listLengths["MissionCharacterManager.missionCharacterList"] = 4;
+		Engine.listLengths["WeeklySelectPopupManager.characterList"] = 4;
+		Engine.listLengths["DashCharacterSelectManager.characterList"] = 4;
+		Engine.listLengths["EventNewyearManager.cellList"] = 3;
+		// The rice-cake event's pieces of the toad, the queen and the emperor, and its three mortars.
+		Engine.listLengths["EventRicecakePopupManager.itemToadPieceList"] = 4;
+		Engine.listLengths["EventRicecakePopupManager.itemQueenPieceList"] = 6;
+		Engine.listLengths["EventRicecakePopupManager.itemEmperorPieceList"] = 6;
+		Engine.listLengths["EventRicecakeMortarPopupManager.giftList"] = 3;
+		// The daily star slot's three reward tiers.
+		Engine.listLengths["DailyStarSlotPopupManager.iconInfoList"] = 3;
 		GameObject camera = new GameObject("Camera");
 		camera.AddComponent<Camera>();
 		camera.AddComponent<UICamera>();
 
 		// What the game makes itself when it first needs it, the scene leaves empty.
 		UISpriteMgr spriteMgr = add<UISpriteMgr>("ShopUI", "PetShopUI", "MapShopUI", "SelectModeUI", "MedalInfoUI",
-			"MysteryBoxPopupUI", "RealTimeResultUI", "stageModePopupUI", "crossPromotionPanel", "exitPromotionPanel",
+			"MysteryBoxPopupUI", "GachaPopupUI", "RealTimeResultUI", "stageModePopupUI", "crossPromotionPanel", "exitPromotionPanel",
 			"dashEffect", "effectFull", "effectWave", "effectHardMode", "effectNight");
 		// UISpriteMgr reaches into its screens: what it names as a screen's manager does is the screen's object.
 		share(spriteMgr.MainUI.GetComponent<MainUIManager>(), spriteMgr);
 		share(spriteMgr.GameUI.GetComponent<GameUIManager>(), spriteMgr);
 		share(spriteMgr, spriteMgr.OverUI.GetComponent<ResultPopupManager>());
-		// The stage result's three stars.
-		ResultPopupManager result = spriteMgr.OverUI.GetComponent<ResultPopupManager>();
-		for (int i = 0; i < 3; i++)
-		{
-			result.stageModeStarList.Add(Object.Instantiate((GameObject)Resources.Load("stageModeStar", typeof(GameObject))));
-			result.stageModeStarList[i].transform.parent = result.stageModeStarBg.transform;
-		}
+		// A shop's balance labels are the ones it also finds by name.
+		named(spriteMgr.shopUIPrefab, typeof(CharacterShopManager), "coinLabel", "shop_coin", "gemLabel", "shop_gem");
+		named(spriteMgr.petShopUIPrefab, typeof(PetShopManager), "coinLabel", "pet_coin", "gemLabel", "pet_gem");
+		named(spriteMgr.mapShopUIPrefab, typeof(MapShopManager), "coinLabel", "map_coin");
 		GameMgr gameMgr = add<GameMgr>("Player", "Pet", "Virginghost", "Elevator", "stageObj", "matchPanel");
 		// The game manager's object plays the run's own sounds.
 		gameMgr.gameObject.AddComponent<AudioSource>();
+		// The player prefab's asset name, which the camera looks the player up by.
+		gameMgr.PlayerPrefab.name = "Player_Prefab";
 		// The in-run HUD is the one the screen switcher shows.
 		Object.Destroy(gameMgr.gameUIManager.gameObject);
 		gameMgr.gameUIManager = spriteMgr.GameUI.GetComponent<GameUIManager>();
+		// The game manager's run buttons are the HUD's; its tutorial panel holds the HUD's hints, each with its text or layer.
+		GameUIManager hud = gameMgr.gameUIManager;
+		gameMgr.TurnButton = hud.turnButton;
+		gameMgr.UpButton = hud.upButton;
+		GameObject[] hints = { gameMgr.Tutorial, hud.gameObject, hud.tutoLeft, gameMgr.Tutorial, hud.tutoLeftBg, gameMgr.Tutorial,
+			hud.tutoRight, gameMgr.Tutorial, hud.tutoRightBg, gameMgr.Tutorial, hud.accountLeft, hud.tutoLeft, hud.bgLeft, hud.tutoLeftBg,
+			hud.accountRight, hud.tutoRight, hud.bgRight, hud.tutoRightBg };
+		for (int i = 0; i < hints.Length; i += 2)
+			hints[i].transform.parent = hints[i + 1].transform;
 		// The scene lists one HUD prefab a mode.
 		foreach (GameData.MODE_ID mode in System.Enum.GetValues(typeof(GameData.MODE_ID)))
 			gameMgr.gameUIManager.gameUIList.Add(new GameUIManager.GameUIInfo { modeID = mode, uiObj = (GameObject)Resources.Load("GameUI/" + mode + "UIPrefab", typeof(GameObject)) });
-		// The team popup's three slots, the team HUD's three icons and the four icons of a team select row.
-		GameObject teamPopup = (GameObject)Resources.Load("Prefab/TeamMode/teamModeUIPrefab", typeof(GameObject));
-		parts(teamPopup, teamPopup.GetComponent<TeamModePopupUIManager>().teamSlotUIList, 3);
-		GameObject teamHud = (GameObject)Resources.Load("GameUI/TEAMUIPrefab", typeof(GameObject));
-		parts(teamHud, teamHud.GetComponent<TeamModeUIManager>().teamIconList, 3);
-		GameObject teamRow = (GameObject)Resources.Load("characterCellPrefab", typeof(GameObject));
-		((GameObject)Resources.Load("Prefab/TeamMode/teamModeSelectUIPrefab", typeof(GameObject))).GetComponent<TeamModeSelectUIManager>().characterCellPrefab = teamRow;
-		parts(teamRow, teamRow.GetComponent<TeamModeCellUIManager>().CollectionInfoList, 4);
+		// The hard HUD's four gauge bars (the ability reaches 4.0); the gauge is read from the first.
+		HardModeUIManager hardHud = ((GameObject)Resources.Load("GameUI/HARDUIPrefab", typeof(GameObject))).GetComponent<HardModeUIManager>();
+		parts(hardHud.gameObject, hardHud.GuageBarList, 4);
+		hardHud.GuageHardModeBar = hardHud.GuageBarList[0].guageBar;
 		spriteMgr.gameObject.SetActive(true);
 		gameMgr.gameObject.SetActive(true);
 
@@ -58,26 +99,20 @@ public static class Scene
 		new GameObject("BackKeyMgr").AddComponent<BackKeyMgr>();
 		new GameObject("GameCenter").AddComponent<GameCenter>();
 
-		// The room's prefab holds its furniture shop with the category buttons, off and on, one of each a FURNITURE_ID.
-		GameObject home = (GameObject)Resources.Load("Prefab/UI/statusHomePrefab", typeof(GameObject));
-		StatusHomeShopManager homeShop = new GameObject("homeShop").AddComponent<StatusHomeShopManager>();
-		homeShop.transform.parent = home.transform;
-		home.AddComponent<StatusHomeManager>().homeShop = homeShop.gameObject;
-		for (int i = 0; i < 10; i++)
-		{
-			GameObject button = new GameObject(i < 5 ? "buttonOff" : "buttonOn");
-			button.transform.parent = homeShop.transform;
-			(i < 5 ? homeShop.buttonOffList : homeShop.buttonOnList).Add(button);
-		}
-		// The emoticon shop's prefab holds its slots, in EMOTICON_SLOT_ID order.
-		EmoticonShopManager emoticonShop = ((GameObject)Resources.Load("Prefab/UI/emoticonShopPrefab", typeof(GameObject))).AddComponent<EmoticonShopManager>();
-		foreach (GameData.EMOTICON_SLOT_ID slotID in System.Enum.GetValues(typeof(GameData.EMOTICON_SLOT_ID)))
-		{
-			GameObject slot = new GameObject(slotID.ToString());
-			slot.transform.parent = emoticonShop.transform;
-			emoticonShop.slotInfoList.Add(new EmoticonShopManager.SlotInfo { slotID = slotID, slot = slot });
-			slot.AddComponent<EmoticonShopSlotManager>();
-		}
+		// The emoticon shop's three slots, in EMOTICON_SLOT_ID order.
+		GameObject emoticonShop = (GameObject)Resources.Load("Prefab/UI/emoticonShopPrefab", typeof(GameObject));
+		System.Collections.Generic.List<EmoticonShopManager.SlotInfo> slots = emoticonShop.GetComponent<EmoticonShopManager>().slotInfoList;
+		parts(emoticonShop, slots, 3);
+		for (int i = 0; i < 3; i++)
+			slots[i].slotID = (GameData.EMOTICON_SLOT_ID)i;
+		// The weekly set popup's prefab holds its manager, which starts by itself.
+		((GameObject)Resources.Load("Prefab/UI/weeklySelectUIPrefab", typeof(GameObject))).GetComponent<WeeklySelectPopupManager>();
+		// The event popup's five days and their rewards: coins, gems, coins, gems, then the character.
+		GameObject eventPopup = (GameObject)Resources.Load("Prefab/UI/EventPopupPrefab", typeof(GameObject));
+		System.Collections.Generic.List<AttendanceEventPopupManager.DailyInfo> days = eventPopup.GetComponent<AttendanceEventPopupManager>().dailyRewardList;
+		parts(eventPopup, days, 5);
+		for (int i = 0; i < 5; i++)
+			days[i].rewardType = i == 4 ? AttendanceEventPopupManager.DAILY_REWARD_TYPE.CHARACTER : (AttendanceEventPopupManager.DAILY_REWARD_TYPE)(i % 2);
 	}
 
 	static void share(MonoBehaviour from, MonoBehaviour to)
@@ -95,6 +130,19 @@ public static class Scene
 			Object old = (Object)field.GetValue(to);
 			Object.Destroy(old is Component ? ((Component)old).gameObject : old);
 			field.SetValue(to, value);
+		}
+	}
+
+	// The prefab's behaviour of the given type, its fields holding blank parts of the prefab by the names given.
+	static void named(GameObject prefab, System.Type type, params string[] fieldsAndNames)
+	{
+		Component behaviour = prefab.GetComponent(type);
+		for (int i = 0; i < fieldsAndNames.Length; i += 2)
+		{
+			GameObject part = Object.Instantiate((GameObject)Resources.Load(fieldsAndNames[i + 1], typeof(GameObject)));
+			part.name = fieldsAndNames[i + 1];
+			part.transform.parent = prefab.transform;
+			type.GetField(fieldsAndNames[i]).SetValue(behaviour, part);
 		}
 	}
 

@@ -58,6 +58,7 @@ public class AttendanceEventPopupManager : MonoBehaviour, IPopupUI {
 		_rewardCountList.Add(1000);
 		_rewardCountList.Add(100);
 		_rewardCountList.Add(1);
+		Singleton<GameData>.Instance.updateChuseokEvent();
 		_updateDaily();
 	}
 	

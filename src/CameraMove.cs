@@ -57,6 +57,7 @@ public class CameraMove : MonoBehaviour
 
     public void updatePosition()
     {
+        _transform.position = objPlayer.transform.position + new Vector3(0, _cameraPositionY, -10.0f);
     }
 
     public void ResetPos()

@@ -67,12 +67,12 @@ public class CharacterMissionUIManager : MonoBehaviour , IPopupUI
 		}
 	}
     /// <summary>
-    /// The argument is ignored: the video button is always marked inactive, whatever the ad-load
-    /// result.
+    /// The video button is usable while a video is loaded.
     /// </summary>
     void _updateVideoButton(bool isActiveVideo)
     {
-        this._isActiveVideo = false;
+        this._isActiveVideo = isActiveVideo;
+        this.videoButtonOn.gameObject.SetActive(isActiveVideo);
         this._updateVideoLabel();
     }
 
@@ -128,10 +128,11 @@ public class CharacterMissionUIManager : MonoBehaviour , IPopupUI
     {
         this._isActiveGetRandomMission = false;
         this._isActiveCompleteRandomMission = false;
-        // Both flags were cleared above and nothing is set here, so with a score of 0 neither
-        // claim branch in onSelectGetMission can run.
+        // No mission yet: the button rolls a new one.
         if(randomScore == 0)
         {
+            this._isActiveGetRandomMission = true;
+            this.randomButtonOn.gameObject.SetActive(true);
         }
         else if(randomScore == 1000)
         {
@@ -291,6 +292,7 @@ public class CharacterMissionUIManager : MonoBehaviour , IPopupUI
     void _checkIsLoadVideo()
     {
         Singleton<GameData>.Instance.loadVideoType = GameData.VIDEO_TYPE.charactermission_getitem;
+        Singleton<GameData>.Instance.completeLoadVideo = _isLoadedVideo;
         AndroidPluginManager.GetInstance().AndroidGetIsLoadedVideoAd();
     }
 
@@ -379,11 +381,12 @@ public class CharacterMissionUIManager : MonoBehaviour , IPopupUI
     }
 
     /// <summary>
-    /// Ad-finished callback: logs analytics, queries ad availability again, and redraws the gauge
-    /// from the stored item count.
+    /// Ad-finished callback: grants the video's items, logs analytics, queries ad availability
+    /// again, and redraws the gauge from the stored item count.
     /// </summary>
     void _completeWatchVideo()
     {
+        Singleton<UserData>.Instance.addIntegerCount(GameData.INTEGER_ID.CHARMISSION_ITEM_COUNT, VIDEO_CHARMISSION_ITEM_COUNT, true);
         AnalyticsEventManager.getInstance().sendShowVideoAd(GameData.VIDEO_TYPE.charactermission_getitem);
         this._checkIsLoadVideo();
         this._updateItemGuage(Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.CHARMISSION_ITEM_COUNT));
@@ -399,8 +402,7 @@ public class CharacterMissionUIManager : MonoBehaviour , IPopupUI
         if (_isActiveCompleteRandomMission)
         {
             Singleton<UserData>.Instance.setIntegerCount(GameData.INTEGER_ID.CHARMISSION_RANDOM, 0);
-            // Adds 0 items, so claiming only clears the score; the gauge does not move here.
-            Singleton<UserData>.Instance.addIntegerCount(GameData.INTEGER_ID.CHARMISSION_ITEM_COUNT, 0);
+            Singleton<UserData>.Instance.addIntegerCount(GameData.INTEGER_ID.CHARMISSION_ITEM_COUNT, RANDOM_CHARMISSION_ITEM_COUNT);
             Singleton<SaveData>.Instance.updateSaveData();
             _updateItemGuage(Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.CHARMISSION_ITEM_COUNT));
             _updateRandomMissionButton(Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.CHARMISSION_RANDOM));

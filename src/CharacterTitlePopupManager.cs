@@ -15,6 +15,7 @@ public class CharacterTitlePopupManager : MonoBehaviour, IPopupUI {
 	public GameObject grid;
 	public UILabel titleLabel;
 	public GameObject characterTitleIcon;
+	public GameObject charTitleCollectionPrefab;
 
 	private GameData.CHAR_ID _charID;
 	private Action _closeCharacterTitlePopup = null;
@@ -141,6 +142,19 @@ public class CharacterTitlePopupManager : MonoBehaviour, IPopupUI {
 		}
 
 		Singleton<UserData>.Instance.setCharTitleReward(_charID, key, true);
+	}
+
+	/// <summary>
+	/// Opens the title collection of every character; picking a character there closes this popup
+	/// and shows that character in the shop.
+	/// </summary>
+	public void onSelectCharTitleCollection()
+	{
+		GameObject collection = (GameObject)Instantiate(charTitleCollectionPrefab);
+		collection.transform.parent = this.transform;
+		collection.transform.localScale = new Vector3(1f, 1f, 1f);
+		collection.transform.localPosition = new Vector3(0f, 0f, 0f);
+		collection.GetComponent<CharTitleCollectionManager>().initCharTitleCollection(onSelectClose);
 	}
 
 	public void onSelectClose()

@@ -44,9 +44,15 @@ public class DailyStarSlotPopupManager : MonoBehaviour, IPopupUI
 		}
 	}
 
+    /// <summary>
+    /// Shows the star count of each reward tier.
+    /// </summary>
     public void initDailyStarSlotPopup()
     {
-
+        for (int i = 0; i < iconInfoList.Count; i++)
+        {
+            iconInfoList[i].countLabel.text = rewardStarCountList[i].ToString();
+        }
     }
 
     public void onSelectRewardButton()

@@ -200,7 +200,7 @@ public class GPGSGameSave
 
     public void showRestorePopup()
     {
-        Singleton<GameData>.Instance.spriteMgr.showLoadPopup();    
+        loadGameData();
     }
 
 	public void loadGameData ()

@@ -33,7 +33,8 @@ public partial class GameData : Singleton<GameData>
 
     public void updateCharacterTitleCondition()
     {
-        if (Singleton<LanguageMgr>.Instance.LanguageType != LanguageMgr.LANGUAGE_TYPE.LANGUAGE_ENGLISH_US)
+        // Titles are Korean only, as their names and unlock banner are.
+        if (Singleton<LanguageMgr>.Instance.LanguageType != LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN)
         {
             return;
         }
@@ -468,10 +469,29 @@ public partial class GameData : Singleton<GameData>
 
     public void updateEventScore()
     {
+        this.updateChuseokEvent();
+        this._updateEventMissionScore(GameData.EVENT_MISSION_TYPE.TOTAL, this.gameScore.score);
+        this._updateEventMissionScore(GameData.EVENT_MISSION_TYPE.GOLDPIG, this.gameScore.getGoldPig);
+        this._updateEventMissionScore(GameData.EVENT_MISSION_TYPE.GEMDUCK, this.gameScore.getGemDuck);
+        this._updateEventMissionScore(GameData.EVENT_MISSION_TYPE.BONUS, this.gameScore.isBonusPlay ? 1 : 0);
+        this._updateEventMissionScore(GameData.EVENT_MISSION_TYPE.SLOT, this.gameScore.slot);
+        // The pet mission counts the stairs climbed with the dog.
+        if (!this.gameScore.isEmptyPet && this.SelectPet == GameData.PET_ID.PET_DOG)
+        {
+            this._updateEventMissionScore(GameData.EVENT_MISSION_TYPE.PET, this.gameScore.score);
+        }
     }
 
     private void _updateEventMissionScore(GameData.EVENT_MISSION_TYPE missionType, int count)
     {
+        int missionDate = Singleton<UserData>.Instance.getEventData(GameData.EVENT_ID.MISSION_DATE);
+        // Only today's mission counts, and only until its reward is taken.
+        if (count > 0 && missionDate != Singleton<UserData>.Instance.getEventData(GameData.EVENT_ID.COMPLETE_MISSION_DATE) &&
+            this.eventMissionList[missionDate].missionType == missionType)
+        {
+            Singleton<UserData>.Instance.addEventData(this.getMissionEventID(missionDate), count);
+            Singleton<SaveData>.Instance.updateSaveData();
+        }
     }
 
     public int getRewardVideoTime(int count)
@@ -518,8 +538,30 @@ public partial class GameData : Singleton<GameData>
         return GameData.EVENT_ID.DAILY_5;
     }
 
+    /// <summary>
+    /// Once a day: the first day starts the event on mission 0 with nothing taken, and a later day
+    /// moves on to the next mission once the current one's reward was taken.
+    /// </summary>
     public void updateChuseokEvent()
     {
+        int today = this.getNowDay();
+        int updateDate = Singleton<UserData>.Instance.getEventData(GameData.EVENT_ID.UPDATE_DATE);
+        if (updateDate == today)
+        {
+            return;
+        }
+        int missionDate = Singleton<UserData>.Instance.getEventData(GameData.EVENT_ID.MISSION_DATE);
+        if (updateDate == 0)
+        {
+            Singleton<UserData>.Instance.setEventData(GameData.EVENT_ID.MISSION_DATE, 0);
+            Singleton<UserData>.Instance.setEventData(GameData.EVENT_ID.COMPLETE_MISSION_DATE, -1);
+        }
+        else if (missionDate == Singleton<UserData>.Instance.getEventData(GameData.EVENT_ID.COMPLETE_MISSION_DATE) && missionDate < this.eventMissionList.Count - 1)
+        {
+            Singleton<UserData>.Instance.setEventData(GameData.EVENT_ID.MISSION_DATE, missionDate + 1);
+        }
+        Singleton<UserData>.Instance.setEventData(GameData.EVENT_ID.UPDATE_DATE, today);
+        Singleton<SaveData>.Instance.updateSaveData();
     }
 
     public bool checkIsAllClearChuseokEvent()
@@ -556,10 +598,42 @@ public partial class GameData : Singleton<GameData>
 
     public void checkCharacterTransformMission(GameData.CHAR_ID charID)
     {
+        UserData.CharacterMissionData data = this._getActiveCharacterMission(charID);
+        // The run's transform count is taken here, so each run counts once.
+        if (data != null && data.characterMissionType == GameData.CHARACTER_MISSION_TYPE.TRANSFORM && this.transformCount >= data.condition)
+        {
+            this._addCharacterMissionCount(charID, data, 1);
+        }
+        this.transformCount = 0;
     }
 
     public void checkCharacterPvpWinMission(GameData.CHAR_ID charID)
     {
+        UserData.CharacterMissionData data = this._getActiveCharacterMission(charID);
+        if (data != null && data.characterMissionType == GameData.CHARACTER_MISSION_TYPE.PVP_WIN)
+        {
+            this._addCharacterMissionCount(charID, data, 1);
+        }
+    }
+
+    /// <summary>
+    /// The character's mission while it is unfinished and among the four the mission popup shows;
+    /// null otherwise.
+    /// </summary>
+    private UserData.CharacterMissionData _getActiveCharacterMission(GameData.CHAR_ID charID)
+    {
+        UserData.CharacterMissionData data;
+        if (!Singleton<UserData>.Instance.getCharacterMissionData().TryGetValue(charID, out data) || data.isComplete || !this._isActiveCharacterMission(charID))
+        {
+            return null;
+        }
+        return data;
+    }
+
+    private void _addCharacterMissionCount(GameData.CHAR_ID charID, UserData.CharacterMissionData data, int count)
+    {
+        Singleton<UserData>.Instance.setCharacterMissionDataNowCount(charID, data.nowCount + count);
+        Singleton<UserData>.Instance.updateCharacterMissionDataList();
     }
 
     private bool _isActiveCharacterMission(GameData.CHAR_ID charID)
@@ -596,12 +670,97 @@ public partial class GameData : Singleton<GameData>
         return null;
     }
 
+    /// <summary>
+    /// A run adds to the character's mission: one step for a score reached in the mission's mode
+    /// (a clear time within the condition for time attack), or the stairs climbed for a total in
+    /// the mission's mode or on its map.
+    /// </summary>
     public void checkCharacterMission(GameData.CHAR_ID charID, GameData.MODE_ID modeID, int score)
     {
+        UserData.CharacterMissionData data = this._getActiveCharacterMission(charID);
+        if (data == null)
+        {
+            return;
+        }
+        bool isReach = score >= data.condition;
+        int count = 0;
+        switch (data.characterMissionType)
+        {
+            case GameData.CHARACTER_MISSION_TYPE.BEST:
+            case GameData.CHARACTER_MISSION_TYPE.SET_SCORE:
+                count = (modeID == GameData.MODE_ID.NORMAL && isReach) ? 1 : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.SET_WAVE_SCORE:
+                count = (modeID == GameData.MODE_ID.WAVE && isReach) ? 1 : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.SET_HARD_SCORE:
+                count = (modeID == GameData.MODE_ID.HARD && isReach) ? 1 : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.SET_VOLT_SCORE:
+                count = (modeID == GameData.MODE_ID.MEGAVOLT && isReach) ? 1 : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.SET_TIME_SCORE:
+                count = (modeID == GameData.MODE_ID.TIME_ATTACK && this.timeModeCount == 0 && (int)(this.timeModeStartTime * 100f) <= data.condition) ? 1 : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.TOTAL:
+                count = score;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.TIME_TOTAL:
+                count = modeID == GameData.MODE_ID.TIME_ATTACK ? score : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.WAVE_TOTAL:
+                count = modeID == GameData.MODE_ID.WAVE ? score : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.THIEF_TOTAL:
+                count = modeID == GameData.MODE_ID.THIEF ? score : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.VOLT_TOTAL:
+                count = modeID == GameData.MODE_ID.MEGAVOLT ? score : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.HARD_TOTAL:
+                count = modeID == GameData.MODE_ID.HARD ? score : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.RELAY_TOTAL:
+                count = modeID == GameData.MODE_ID.RELAY ? score : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.JUNGLE_TOTAL:
+                count = this.SelectMap == GameData.MAP_ID.MAP_JUNGLE ? score : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.SPACE_TOTAL:
+                count = this.SelectMap == GameData.MAP_ID.MAP_SPACECITY ? score : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.TOWER_TOTAL:
+                count = this.SelectMap == GameData.MAP_ID.MAP_TOWER ? score : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.TREE_TOTAL:
+                count = this.SelectMap == GameData.MAP_ID.MAP_TREE ? score : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.CANDY_TOTAL:
+                count = this.SelectMap == GameData.MAP_ID.MAP_CANDY ? score : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.CEMETERY_TOTAL:
+                count = this.SelectMap == GameData.MAP_ID.MAP_CEMETERY ? score : 0;
+                break;
+            case GameData.CHARACTER_MISSION_TYPE.CHINA_TOTAL:
+                count = this.SelectMap == GameData.MAP_ID.MAP_CHINA ? score : 0;
+                break;
+        }
+        if (count > 0)
+        {
+            this._addCharacterMissionCount(charID, data, count);
+        }
     }
 
+    /// <summary>
+    /// A new save starts the mission of every character the mission table names, and saves them.
+    /// </summary>
     public void updateCharacterMission()
     {
+        foreach (GameData.CHAR_ID charID in this.CharacterPath.Keys)
+        {
+            Singleton<UserData>.Instance.addCharcterMissionData(charID);
+        }
+        Singleton<UserData>.Instance.updateCharacterMissionDataList();
     }
 
     public void initTransformAnimation(GameData.CHAR_ID charID)

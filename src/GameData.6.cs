@@ -30,6 +30,7 @@ public partial class GameData : Singleton<GameData>
 	/// </summary>
 	public void completeCloseInterstitial()
 	{
+		spriteMgr.nextPopup.GetComponent<NextPopupManager>().onCloseInterstitial();
 	}
 
 	/// <summary>
@@ -377,19 +378,18 @@ public partial class GameData : Singleton<GameData>
 		// The reward flag is reset before saving, so the new day's reward can be claimed again.
 		Singleton<UserData>.Instance.isGetDailyMissionReward = false;
 		Singleton<UserData>.Instance.updateOnOff(ONOFF_ID.DAILY_NEW, true, true);
+		Singleton<UserData>.Instance.dailyMissionDataList.Clear();
 
 		// With only one character owned, a single fixed mission is added for CHAR_SALESMAN at
-		// level 1000, and the existing list is not cleared first.
+		// level 1000.
 		if (haveCharacterAmount == 1) {
 			int level = 1000;
 			CHAR_ID charID = CHAR_ID.CHAR_SALESMAN;
 			int enemyLevel = 0;
 			Singleton<UserData>.Instance.addDailyMissionData(DAILY_MISSION_TYPE.TOTAL, charID, enemyLevel, 0, level);
 		} else {
-			// With more than one character, the list is cleared and exactly two missions are
-			// rebuilt. Each has level 1500 and enemy level 0.
-			Singleton<UserData>.Instance.dailyMissionDataList.Clear();
-
+			// With more than one character, exactly two missions are built. Each has level 1500
+			// and enemy level 0.
 			DAILY_MISSION_TYPE missionType = DAILY_MISSION_TYPE.TOTAL;
 			int level = 1500;
 			int randIndex = 0;

@@ -585,6 +585,8 @@ public class GameMgr : MonoBehaviour
         this.guiCount.text = Singleton<GameData>.Instance.StaircaseCount.ToString();
         Singleton<GameData>.Instance.BestScore = Singleton<UserData>.Instance.BestScore;
 
+        // A megavolt strike hides the player; the next run shows it again.
+        this.Player.SetActive(true);
         this.Pet.SetActive(true);
 
         if (Singleton<UserData>.Instance.selectedPetID == GameData.PET_ID.PET_EMPTY)

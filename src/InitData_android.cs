@@ -698,6 +698,15 @@ public class InitData_android : Singleton<InitData_android> {
 				userData.weeklyMissionDataList = (List<string>)binFrmtrDe.Deserialize(memStrmDe);
 			}
 
+			string characterMissionData = Singleton<SaveData>.Instance.getData(SaveData.SAVE_DATA.MISSION_CHARACTER);
+			if (characterMissionData != string.Empty)
+			{
+				BinaryFormatter binFrmtrDe = new BinaryFormatter();
+				MemoryStream memStrmDe = new MemoryStream(Convert.FromBase64String(characterMissionData));
+				
+				userData.loadCharacterMissionDataList((Dictionary<GameData.CHAR_ID, string>)binFrmtrDe.Deserialize(memStrmDe));
+			}
+
 			
 			
 			string weeklyItemCount = Singleton<SaveData>.Instance.getData(SaveData.SAVE_DATA.MISSION_WEEKLY_ITEM_COUNT);
@@ -914,7 +923,7 @@ public class InitData_android : Singleton<InitData_android> {
 			}
 			foreach(GameData.PET_ID id in System.Enum.GetValues(typeof(GameData.PET_ID)))
 			{
-				if(!userData.petSkinSelectDictionary.ContainsKey(id) && id != GameData.PET_ID.PET_DOG 
+				if(!userData.petSkinSelectDictionary.ContainsKey(id) && id != GameData.PET_ID.PET_EMPTY 
 				   && id != GameData.PET_ID.PET_NON && id != GameData.PET_ID.PET_MAX)
 				{	
 					userData.petSkinSelectDictionary[id] = 0;
@@ -1342,6 +1351,7 @@ public class InitData_android : Singleton<InitData_android> {
 			userData.iconDictionary[GameData.ICON_ID.IS_ACCESS_DATE_AFTER] = true;
 			userData.iconDictionary[GameData.ICON_ID.IS_UPDATE_LOCK_GACHA] = true;
 			userData.iconDictionary[GameData.ICON_ID.IS_FIRST_EXIT_PROMOTION] = true;
+			userData.iconDictionary[GameData.ICON_ID.IS_UPDATE_DAILY_MISSION] = true;
 			
 			Singleton<GameData>.Instance.isFirstGame = true;
 			Singleton<GameData>.Instance.updateCharacterMission();
@@ -1618,7 +1628,7 @@ public class InitData_android : Singleton<InitData_android> {
 		foreach(GameData.PET_ID id in System.Enum.GetValues(typeof(GameData.PET_ID)))
 		{
 			if(!Singleton<UserData>.Instance.petSkinSelectDictionary.ContainsKey(id) && 
-			   id != GameData.PET_ID.PET_DOG && id != GameData.PET_ID.PET_NON && id != GameData.PET_ID.PET_MAX)
+			   id != GameData.PET_ID.PET_EMPTY && id != GameData.PET_ID.PET_NON && id != GameData.PET_ID.PET_MAX)
 			{	
 				Singleton<UserData>.Instance.petSkinSelectDictionary[id] = 0;
 			}

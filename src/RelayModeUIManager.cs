@@ -36,6 +36,9 @@ public class RelayModeUIManager : MonoBehaviour
     public void updateRelayModeGauge()
     {
         Singleton<GameData>.Instance.characterEffectDelay += Time.deltaTime;
+
+        // The rival climbs between the player's steps too, so its lead is checked every frame.
+        updateRelayMode();
     }
 
     public void updateRelayMode()

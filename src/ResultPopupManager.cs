@@ -1511,6 +1511,9 @@ public class ResultPopupManager : MonoBehaviour
             Singleton<UserData>.Instance.updateIconNew(GameData.ICON_ID.IS_UPLOAD_SCORE, false);
             Singleton<UserData>.Instance.addIntegerCount(GameData.INTEGER_ID.GET_COIN, Singleton<GameData>.Instance.gameScore.coin);
             Singleton<UserData>.Instance.addIntegerCount(GameData.INTEGER_ID.GET_GEM, Singleton<GameData>.Instance.gameScore.gem);
+            // The run counts for today's event mission once; a star slot spin after it counts alone.
+            Singleton<GameData>.Instance.updateEventScore();
+            Singleton<GameData>.Instance.gameScore.initInfo();
             Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.EVENT_DATA, Singleton<SaveData>.Instance.getDictionaryToString(Singleton<UserData>.Instance.eventItemDic));
             Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.INTEGER, Singleton<SaveData>.Instance.getDictionaryToString(Singleton<UserData>.Instance.integerDictionary));
             Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.MISSION_WEEKLY_ITEM_COUNT, Singleton<UserData>.Instance.weeklyItemCount.ToString());
@@ -1765,15 +1768,10 @@ public class ResultPopupManager : MonoBehaviour
         }
         _dungeonResultPanel.GetComponent<DungeonResultPopupManager>().initDungeonResultPopup(Singleton<GameData>.Instance.dungeonInfo.isSuccess);
 
-        // 실패하면 생명 차감.
+        // The entry took this run's life, so a failure takes no other.
         if(!Singleton<GameData>.Instance.dungeonInfo.isSuccess)
         {
             int dungeonLifeCount = Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE);
-            if(dungeonLifeCount > 0)
-            {
-                dungeonLifeCount--;
-                Singleton<UserData>.Instance.setIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE, dungeonLifeCount, true);
-            }
 
             // 생명이 하나도 남지 않았다면.
             if(dungeonLifeCount == 0)

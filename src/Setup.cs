@@ -321,7 +321,7 @@ public class Setup : MonoBehaviour
 			Singleton<GameData>.Instance.gemShopUI.GetComponent<GemShopManager>().hideConnectPanel();
 		}
 		
-		Singleton<GameData>.Instance.GameMgr.GetComponent<UISpriteMgr>().connectPopup.GetComponent<ConnectPopupManager>().hideConnectPopup();
+		Singleton<GameData>.Instance.UIMgr.GetComponent<UISpriteMgr>().connectPopup.GetComponent<ConnectPopupManager>().hideConnectPopup();
 		
 		// 검증 응답이 없으면 지급하지 않는다.
 		AndroidPluginManager.GetInstance().AndroidMessageBoxWithLanguage(Singleton<LanguageMgr>.Instance.LanguageType, GameData.TRANSLATE_MESSAGE_TYPE.PURCHASE_FAILED);
@@ -761,6 +761,7 @@ public class Setup : MonoBehaviour
 			GameObject notifObj = Singleton<GameData>.Instance.showUI(GameData.UI_TYPE.NOTIFICATION, 
 			                                                   Singleton<GameData>.Instance.spriteMgr.MainUI.transform);
 			notifObj.SetActive(true);
+			Singleton<GameData>.Instance.spriteMgr.noticePanel = notifObj;
 		}
 		else
 		{

@@ -123,8 +123,15 @@ public class SoliedcityModeUIManager : MonoBehaviour {
 		_nowHp --;
 	}
 
+	/// <summary>
+	/// A revive starts the boss again as a run does: two stairs ahead of the player, from where the
+	/// dash it starts on the next step takes it ahead.
+	/// </summary>
 	public void resetBoss()
-	{ 
+	{
+		BossZombiePlayerMove boss = Singleton<GameData>.Instance.GameManager.DungeonBoss.GetComponent<BossZombiePlayerMove>();
+		boss.updatePosition(Singleton<GameData>.Instance.StaircaseCount + 2);
+		_updateBossIconPosition(boss.stairsCount);
 	}
 
 	public void updateSoliedcityModeUI()

@@ -5,13 +5,7 @@ using UnityEngine;
 /// playFinishAni plays the goal animation and sound when a runner reaches it.
 /// </summary>
 public class TimeFinishManager : MonoBehaviour {
-	tk2dSpriteAnimator anim;
-
 	public AudioClip finishSound;
-
-	void Awake () {
-		anim = GetComponent<tk2dSpriteAnimator> ();
-	}
 
 	/// <summary>
 	/// Hidden at every stage build; StageMgr shows it again when it places the goal stair.
@@ -20,7 +14,11 @@ public class TimeFinishManager : MonoBehaviour {
 		this.gameObject.SetActive (false);
 	}
 
+	/// <summary>
+	/// A rival may reach a goal stair that is not built yet, while this object is still hidden.
+	/// </summary>
 	public void playFinishAni () {
+		tk2dSpriteAnimator anim = GetComponent<tk2dSpriteAnimator> ();
 		// Spurt has its own finish clips (idle and failed are played by StageMgr and GameMgr).
 		if (Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.SPURT) {
 			anim.Play ("spurt_finish_clear");

@@ -50,6 +50,9 @@ public class TorchModeUIManager : MonoBehaviour {
 		}
 		gaugeBar.fillAmount = rate;
 		updateNowScale(rate);
+
+		// The torch going out makes the player fall, as the other gauges do.
+		Singleton<GameData>.Instance.GameManager.playerMove.GetGuage(rate);
 	}
 
 	private void _playFireAnimation(TorchFirePhase torchFirePhase) {

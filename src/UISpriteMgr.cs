@@ -2050,6 +2050,7 @@ public class UISpriteMgr : MonoBehaviour
         GameUI.SetActive(false);
         OverUI.SetActive(false);
         OverUI.GetComponent<ResultPopupManager>().newScore.SetActive(false);
+        ExitUI.SetActive(false);
 
 
         if (CollectionUI != null)
