@@ -60,10 +60,12 @@ public static class Scene
 		share(spriteMgr.MainUI.GetComponent<MainUIManager>(), spriteMgr);
 		share(spriteMgr.GameUI.GetComponent<GameUIManager>(), spriteMgr);
 		share(spriteMgr, spriteMgr.OverUI.GetComponent<ResultPopupManager>());
-		// A shop's balance labels are the ones it also finds by name.
-		named(spriteMgr.shopUIPrefab, typeof(CharacterShopManager), "coinLabel", "shop_coin", "gemLabel", "shop_gem");
-		named(spriteMgr.petShopUIPrefab, typeof(PetShopManager), "coinLabel", "pet_coin", "gemLabel", "pet_gem");
-		named(spriteMgr.mapShopUIPrefab, typeof(MapShopManager), "coinLabel", "map_coin");
+		// The shops' parts that their code finds by name; their balance labels are their coin and gem labels.
+		named(spriteMgr.shopUIPrefab, typeof(CharacterShopManager), "coinLabel", "shop_coin", "gemLabel", "shop_gem", "", "select", "", "shopDown",
+			"", "buy_pet1", "", "buy_pet2");
+		named(spriteMgr.petShopUIPrefab, typeof(PetShopManager), "coinLabel", "pet_coin", "gemLabel", "pet_gem", "", "pet_select",
+			"", "pet_left_on", "", "pet_right_on");
+		named(spriteMgr.mapShopUIPrefab, typeof(MapShopManager), "coinLabel", "map_coin", "", "map_select", "", "map_left_on", "", "map_right_on");
 		GameMgr gameMgr = add<GameMgr>("Player", "Pet", "Virginghost", "Elevator", "stageObj", "matchPanel");
 		// The game manager's object plays the run's own sounds.
 		gameMgr.gameObject.AddComponent<AudioSource>();
@@ -74,6 +76,8 @@ public static class Scene
 		gameMgr.gameUIManager = spriteMgr.GameUI.GetComponent<GameUIManager>();
 		// The game manager's run buttons are the HUD's; its tutorial panel holds the HUD's hints, each with its text or layer.
 		GameUIManager hud = gameMgr.gameUIManager;
+		// The HUD's coin label is the one the elevator purchase finds by name.
+		hud.GameUICoin.name = "game_coin";
 		gameMgr.TurnButton = hud.turnButton;
 		gameMgr.UpButton = hud.upButton;
 		GameObject[] hints = { gameMgr.Tutorial, hud.gameObject, hud.tutoLeft, gameMgr.Tutorial, hud.tutoLeftBg, gameMgr.Tutorial,
@@ -121,7 +125,7 @@ public static class Scene
 		{
 			FieldInfo source = from.GetType().GetField(field.Name);
 			object value = source == null ? null : source.GetValue(from);
-			if (!(value is Object) || value == field.GetValue(to) || value == to.gameObject)
+			if (!(value is Object) || value == field.GetValue(to) || value == (object)to.gameObject)
 				continue;
 			if (field.FieldType == typeof(GameObject) && value is Component)
 				value = ((Component)value).gameObject;
@@ -133,17 +137,25 @@ public static class Scene
 		}
 	}
 
-	// The prefab's behaviour of the given type, its fields holding blank parts of the prefab by the names given.
+	// Blank parts of the prefab by the names given, each held by the field of the prefab's behaviour named before it (if any).
 	static void named(GameObject prefab, System.Type type, params string[] fieldsAndNames)
 	{
 		Component behaviour = prefab.GetComponent(type);
 		for (int i = 0; i < fieldsAndNames.Length; i += 2)
 		{
-			GameObject part = Object.Instantiate((GameObject)Resources.Load(fieldsAndNames[i + 1], typeof(GameObject)));
-			part.name = fieldsAndNames[i + 1];
-			part.transform.parent = prefab.transform;
-			type.GetField(fieldsAndNames[i]).SetValue(behaviour, part);
+			GameObject named = part(prefab, fieldsAndNames[i + 1]);
+			named.name = fieldsAndNames[i + 1];
+			if (fieldsAndNames[i] != "")
+				type.GetField(fieldsAndNames[i]).SetValue(behaviour, named);
 		}
+	}
+
+	// A blank part of the prefab, a copy of the placeholder asset of that name.
+	static GameObject part(GameObject prefab, string name)
+	{
+		GameObject part = Object.Instantiate((GameObject)Resources.Load(name, typeof(GameObject)));
+		part.transform.parent = prefab.transform;
+		return part;
 	}
 
 	// A list the prefab holds n entries of, each entry's objects blank parts of the prefab.
@@ -156,9 +168,8 @@ public static class Scene
 			{
 				if (field.FieldType != typeof(GameObject) && !typeof(Component).IsAssignableFrom(field.FieldType))
 					continue;
-				GameObject part = Object.Instantiate((GameObject)Resources.Load(field.Name, typeof(GameObject)));
-				part.transform.parent = prefab.transform;
-				field.SetValue(entry, field.FieldType == typeof(GameObject) ? (object)part : part.GetComponent(field.FieldType));
+				GameObject blank = part(prefab, field.Name);
+				field.SetValue(entry, field.FieldType == typeof(GameObject) ? (object)blank : blank.GetComponent(field.FieldType));
 			}
 			list.Add(entry);
 		}

@@ -22,7 +22,12 @@ public class ExitManager : MonoBehaviour
 	
 	public void showExitPopup ()
 	{
-
+		// A player the exit promotion is on for gets the promotion's exit popup instead.
+		if (Singleton<UserData>.Instance.iconDictionary[GameData.ICON_ID.IS_SHOW_EXIT_PROMOTION])
+		{
+			Singleton<GameData>.Instance.ChangeUI = true;
+			Singleton<GameData>.Instance.UIScene = GameData.UI_SCENE.UI_PROMOTION_EXIT;
+		}
 	}
 
 	public void onSelectYesButton ()

@@ -288,6 +288,14 @@ public class ServiceTests
 			string save = play.run("press Setup.showExitPopup x", "wait 1", "press ExitManager.onSelectSaveButton", "wait 1", "screen");
 			Assert.Contains("savePopupUIPrefab(Clone)/saveLabel: \"Do you want to save?\"", save);
 			Assert.Contains("[Application] Quit", play.run("press SavePopupManager.onSelectNoButton", "wait 1", "press ExitManager.onSelectYesButton"));
+
+			// A player the exit promotion is on for gets the promotion's exit popup.
+			Singleton<UserData>.Instance.updateIconNew(GameData.ICON_ID.IS_SHOW_EXIT_PROMOTION, true);
+			play.restart();
+			string promotion = play.run("wait 1", "press Setup.showExitPopup x", "wait 1", "press ExitPromotionPopupManager.onSelectDownloadButton", "screen");
+			Assert.Contains("exitPromotionPopupPrefab(Clone)/titleLabel: \"End the game?\"", promotion);
+			Assert.Contains("AndroidPluginMoveReviewPage(com.pririvex.openpuzzlebox)", promotion);
+			Assert.DoesNotContain("exitPromotionPopupPrefab", play.run("wait 1", "press ExitPromotionPopupManager.onSelectNoButton", "wait 1", "screen"));
 		}
 	}
 

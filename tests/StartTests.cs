@@ -63,14 +63,18 @@ public class StartTests
 		}
 	}
 
-	// J60: the back key closes the newest popup and pauses a run.
+	// J60: the back key closes the newest popup, leaves a shop for the main menu and pauses a run.
 	[Fact]
-	public void BackKeyClosesPopupAndPausesRun()
+	public void BackKeyClosesPopupLeavesShopAndPausesRun()
 	{
 		using (Play play = new Play())
 		{
 			Assert.Contains("settingUIPrefab(Clone)/saveButton", play.run("wait 1", "press GameMgr.onSettingButtonTouch", "wait 1", "screen"));
 			Assert.DoesNotContain("settingUIPrefab", play.run("key escape", "wait 1", "screen"));
+			Assert.Contains("shopUIPrefab(Clone)/select", play.run("press GameMgr.onShopButtonTouch", "wait 1", "screen"));
+			string main = play.run("key escape", "wait 1", "screen");
+			Assert.DoesNotContain("shopUIPrefab", main);
+			Assert.Contains("MainUI/MainUICoin: \"100\"", main);
 			string run = play.run("press GameMgr.onPlayButtonTouch", "wait 1", "press TutorialManager.onSelectCloseButton", "key escape", "wait 1", "screen");
 			Assert.Contains("pauseUIPrefab(Clone)/scoreLabel: \"0\"", run);
 			Assert.True(Singleton<GameData>.Instance.Pause);
