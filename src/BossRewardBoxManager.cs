@@ -50,7 +50,7 @@ public class BossRewardBoxManager : MonoBehaviour, IPopupUI
 			new GameData.GameItemInfo(GameData.MONEY_TYPE.GEM, gem),
 			new GameData.GameItemInfo(GameData.MONEY_TYPE.CRYSTAL, crystal));
 
-		// Granted at once, so closing the box early cannot lose the reward.
+		// Granted at once, before the box opens.
 		Singleton<UserData>.Instance.coinCount += coin;
 		Singleton<UserData>.Instance.gemCount += gem;
 		Singleton<UserData>.Instance.crystalCount += crystal;

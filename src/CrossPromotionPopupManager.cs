@@ -18,18 +18,8 @@ public class CrossPromotionPopupManager : MonoBehaviour {
 		AnalyticsEventManager.getInstance().sendPromotion(GameData.ANALYTICS_PROMOTION.main_open);
 	}
 
-	/// <summary>
-	/// Opens the promoted game's store page, the same one the exit promotion links to.
-	/// </summary>
-	public void onSelectDownloadButton()
-	{
-		AnalyticsEventManager.getInstance().sendPromotion(GameData.ANALYTICS_PROMOTION.main_download);
-		AndroidPluginManager.GetInstance().AndroidPluginMoveReviewPage("com.pririvex.openpuzzlebox");
-	}
-
 	public void onClose()
 	{
-		// The flag is cleared before destroying so that the back key no longer reaches this popup.
 		Singleton<GameData>.Instance.isActivePromotionPopup = false;
 		Destroy(this.gameObject);
 	}

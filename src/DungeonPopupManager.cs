@@ -141,11 +141,6 @@ public class DungeonPopupManager : MonoBehaviour, IPopupUI
 	/// </summary>
 	public void onSelectLifeCharge()
 	{
-		if (_getLife() >= Singleton<GameData>.Instance.DUNGEON_MAX_LIFE)
-		{
-			return;
-		}
-
 		int price = Singleton<GameData>.Instance.DUNGEON_LIFE_CHARGE_PRICE;
 
 		if (Singleton<UserData>.Instance.gemCount >= price)

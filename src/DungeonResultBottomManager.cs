@@ -5,74 +5,74 @@ using UnityEngine;
 /// retry button that ResultPopupManager turns on or off, and a home button.
 /// </summary>
 public class DungeonResultBottomManager : MonoBehaviour {
-    //////////////////////////////
-    // public variable
-    //////////////////////////////
-    public GameObject retryButton;
+	//////////////////////////////
+	// public variable
+	//////////////////////////////
+	public GameObject retryButton;
 
-    //////////////////////////////
-    // local variable
-    //////////////////////////////
-    private bool _isActiveRetry;
+	//////////////////////////////
+	// local variable
+	//////////////////////////////
+	private bool _isActiveRetry;
 
-    //////////////////////////////
-    // active retry button
-    //////////////////////////////
-    public void activeRetryButton(bool isActive) {
-        // A dungeon turns the retry off when today's clears are used up, and here when no life is
-        // left, since a retry enters the dungeon again.
-        if (_isDungeon() && Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE) == 0) {
-            isActive = false;
-        }
-        _isActiveRetry = isActive;
+	//////////////////////////////
+	// active retry button
+	//////////////////////////////
+	public void activeRetryButton(bool isActive) {
+		// A dungeon turns the retry off when today's clears are used up, and here when no life is
+		// left, since a retry enters the dungeon again.
+		if (_isDungeon() && Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE) == 0) {
+			isActive = false;
+		}
+		_isActiveRetry = isActive;
 
-        string spriteName = "ui_limited_button_retry";
-        if (!isActive) {
-            spriteName += "_off";
-        }
+		string spriteName = "ui_limited_button_retry";
+		if (!isActive) {
+			spriteName += "_off";
+		}
 
-        if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
-            retryButton.GetComponent<UISprite>().spriteName = spriteName + "_kr";
-        }
-        else {
-            retryButton.GetComponent<UISprite>().spriteName = spriteName + "_en";
-        }
-    }
+		if (Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {
+			retryButton.GetComponent<UISprite>().spriteName = spriteName + "_kr";
+		}
+		else {
+			retryButton.GetComponent<UISprite>().spriteName = spriteName + "_en";
+		}
+	}
 
-    //////////////////////////////
-    // is dungeon mode
-    //////////////////////////////
-    private bool _isDungeon() {
-        return Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.DUNGEON_SOILEDCITY ||
-            Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.DUNGEON_HELLCITY ||
-            Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.DUNGEON_SPACECITY;
-    }
+	//////////////////////////////
+	// is dungeon mode
+	//////////////////////////////
+	private bool _isDungeon() {
+		return Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.DUNGEON_SOILEDCITY ||
+			Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.DUNGEON_HELLCITY ||
+			Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.DUNGEON_SPACECITY;
+	}
 
-    //////////////////////////////
-    // select home button listener
-    //////////////////////////////
-    public void onSelectHomeButton() {
-        // The reset without the retry flag puts the map and mode chosen before a dungeon back.
-        Singleton<GameData>.Instance.GameManager.onHomeButtonTouch(false);
-    }
+	//////////////////////////////
+	// select home button listener
+	//////////////////////////////
+	public void onSelectHomeButton() {
+		// The reset without the retry flag puts the map and mode chosen before a dungeon back.
+		Singleton<GameData>.Instance.GameManager.onHomeButtonTouch(false);
+	}
 
-    //////////////////////////////
-    // select retry button listener
-    //////////////////////////////
-    public void onSelectRetryButton() {
-        if (!_isActiveRetry) {
-            return;
-        }
+	//////////////////////////////
+	// select retry button listener
+	//////////////////////////////
+	public void onSelectRetryButton() {
+		if (!_isActiveRetry) {
+			return;
+		}
 
-        // The dungeon result was reset with the retry flag, so the dungeon, its level and its map
-        // are still selected; only the outcome of the last run is cleared, and the entry takes a
-        // life as the dungeon popup's does.
-        if (_isDungeon()) {
-            Singleton<GameData>.Instance.dungeonInfo.initInfo();
-            Singleton<UserData>.Instance.addIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE, -1, true);
-        }
+		// The dungeon result was reset with the retry flag, so the dungeon, its level and its map
+		// are still selected; only the outcome of the last run is cleared, and the entry takes a
+		// life as the dungeon popup's does.
+		if (_isDungeon()) {
+			Singleton<GameData>.Instance.dungeonInfo.initInfo();
+			Singleton<UserData>.Instance.addIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE, -1, true);
+		}
 
-        // Started as from the result screen, so the stage and team popups keep the mode on close.
-        Singleton<GameData>.Instance.GameManager.onPlayButtonResultPopup();
-    }
+		// Started as from the result screen, so the stage and team popups keep the mode on close.
+		Singleton<GameData>.Instance.GameManager.onPlayButtonResultPopup();
+	}
 }

@@ -2,15 +2,12 @@ using UnityEngine;
 
 /// <summary>
 /// The featured popup on the scene's FeaturedPanel, shown in place of an interstitial ad: it presents
-/// the golden pig pet (sold as a package in the gem shop) or the animal character (sold in the
-/// character shop). The go button opens where it is sold; close hides the panel.
+/// the golden pig pet or the animal character. Close hides the panel.
 /// </summary>
 public class FeaturedPopupManager : MonoBehaviour, IPopupUI {
 
 	public UISprite featuredIcon;
 	public UILabel nameLabel;
-
-	private GameData.FEATURED_TYPE _featuredType;
 
 	void OnEnable()
 	{
@@ -25,8 +22,6 @@ public class FeaturedPopupManager : MonoBehaviour, IPopupUI {
 
 	public void updateFeaturedPopup(GameData.FEATURED_TYPE featuredType)
 	{
-		_featuredType = featuredType;
-
 		if (featuredType == GameData.FEATURED_TYPE.GOLD_PIG)
 		{
 			// Pet icons live in a separate atlas from character icons.
@@ -39,27 +34,6 @@ public class FeaturedPopupManager : MonoBehaviour, IPopupUI {
 			featuredIcon.atlas = Resources.Load("Atlas/Collection_Atlas", typeof(UIAtlas)) as UIAtlas;
 			featuredIcon.spriteName = Singleton<GameData>.Instance.CharacterPath[GameData.CHAR_ID.CHAR_ANIMAL].aniName.iconName;
 			nameLabel.text = Singleton<LanguageMgr>.Instance.getCharacterName(GameData.CHAR_ID.CHAR_ANIMAL, 0);
-		}
-	}
-
-	/// <summary>
-	/// The golden pig opens the gem shop over the result screen. The character shop opens on the
-	/// animal character, as the collection does when a character is picked there; the saved
-	/// selection changes only when the shop's select button confirms it.
-	/// </summary>
-	public void onSelectGoButton()
-	{
-		onSelectClose();
-
-		if (_featuredType == GameData.FEATURED_TYPE.GOLD_PIG)
-		{
-			Singleton<GameData>.Instance.showGemShop();
-		}
-		else
-		{
-			Singleton<GameData>.Instance.SelectCharacter = GameData.CHAR_ID.CHAR_ANIMAL;
-			Singleton<GameData>.Instance.selectedSkinIndex = Singleton<GameData>.Instance.CharacterPath[GameData.CHAR_ID.CHAR_ANIMAL].selectedSkinIndex;
-			Singleton<GameData>.Instance.GameManager.onShopButtonTouch();
 		}
 	}
 

@@ -47,11 +47,6 @@ public class GachaPopupManager : MonoBehaviour
 	/// </summary>
 	public void onSelectGachaButton()
 	{
-		if (Singleton<GameData>.Instance.isShowMysteryPopup)
-		{
-			return;
-		}
-
 		if (Singleton<UserData>.Instance.coinCount < _gachaPrice)
 		{
 			Singleton<GameData>.Instance.showCoinShop(_updateCoinLabel);
@@ -74,11 +69,6 @@ public class GachaPopupManager : MonoBehaviour
 	{
 		itemPopup.SetActive(true);
 		itemPopup.GetComponent<ItemPopupManager>().initItemPopup();
-	}
-
-	public void onSelectCoinBg()
-	{
-		Singleton<GameData>.Instance.showCoinShop(_updateCoinLabel);
 	}
 
 	public void onSelectClose()

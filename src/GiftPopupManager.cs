@@ -21,7 +21,6 @@ public class GiftPopupManager : MonoBehaviour {
 
 	public void onSelectCloseButton()
 	{
-		// The flag is cleared before destroying so that other code sees the popup as closed.
 		Singleton<GameData>.Instance.isActiveGiftPopup = false;
 		Destroy(this.gameObject);
 	}

@@ -1,6 +1,6 @@
 /// <summary>
 /// The status home room, as the furniture shop sees it. setFurniture shows one furniture item in the
-/// room; isSave false is a preview only, true keeps it as the chosen one.
+/// room.
 /// </summary>
 public interface IStatusHomeManager {
 

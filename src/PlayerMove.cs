@@ -34,8 +34,6 @@ public class PlayerMove : MonoBehaviour {
 	public GameObject				MoveEffectPrefab;
 	public GameObject				TrunEffectPrefab;
 
-	public GameObject				SpeedEffect;
-
 	int								_moveEffectIndex;
 	int								_turnEffectIndex;
 
@@ -61,8 +59,6 @@ public class PlayerMove : MonoBehaviour {
 
 	Renderer						_speedEffectRenderer;
 	tk2dSpriteAnimator				_speedEffectAnimation;
-
-	GameData.CHAR_ID				_charID;
 
 	string							_charName;
 
@@ -94,7 +90,6 @@ public class PlayerMove : MonoBehaviour {
 	{
 		public GameObject			obj;		
 		public tk2dSpriteAnimator	anim;
-		public tk2dSprite			sprite;
 		public Transform			transform;
 	}
 
@@ -130,13 +125,8 @@ public class PlayerMove : MonoBehaviour {
 		set { _transformAnimationName = value; }
 	}
 
-	/// <summary>
-	/// The step fall lasts 1.8 seconds; the argument is ignored, as in the other movers.
-	/// </summary>
 	IEnumerator IE_PlayerAni ( float WaitTime )
 	{
-		WaitTime = 1.8f;
-
 		while ( true )
 		{
 			if ( fTime >= WaitTime && _isPauseDrop == false )
@@ -157,13 +147,8 @@ public class PlayerMove : MonoBehaviour {
 	}
 
 
-	/// <summary>
-	/// A gauge or wave fall lasts 1 second; the argument is ignored.
-	/// </summary>
 	IEnumerator IE_PlayerAniDropGuage ( float WaitTime )
 	{
-		WaitTime = 1f;
-		
 		while ( true )
 		{
 			if ( fTime >= WaitTime && _isPauseDrop == false )
@@ -183,12 +168,10 @@ public class PlayerMove : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Waits 1.6 seconds on the finish line without moving, then shows the result.
+	/// Waits on the finish line without moving, then shows the result.
 	/// </summary>
 	IEnumerator IE_PlayerTimeFinish ( float WaitTime )
 	{
-		WaitTime = 1.6f;
-		
 		while ( true )
 		{
 			if ( fTime >= WaitTime )
@@ -250,14 +233,14 @@ public class PlayerMove : MonoBehaviour {
 
 		_audioSource = GetComponent<AudioSource>();
 
-		SpeedEffect = (GameObject)Instantiate( SpeedEffectPrefab );
-		SpeedEffect.transform.parent = _playerTransform;
-		SpeedEffect.transform.localPosition = new Vector3( 0, -0.1f, 0 );
+		GameObject speedEffect = (GameObject)Instantiate( SpeedEffectPrefab );
+		speedEffect.transform.parent = _playerTransform;
+		speedEffect.transform.localPosition = new Vector3( 0, -0.1f, 0 );
 
-		_speedEffectRenderer = SpeedEffect.GetComponent<Renderer>();
+		_speedEffectRenderer = speedEffect.GetComponent<Renderer>();
 		_speedEffectRenderer.enabled = false;
 
-		_speedEffectAnimation = SpeedEffect.GetComponent<tk2dSpriteAnimator>();
+		_speedEffectAnimation = speedEffect.GetComponent<tk2dSpriteAnimator>();
 		_speedEffectAnimation.AnimationCompleted = AnimationCompleted;
 
 		_moveEffectList = new EffectInfo[3];
@@ -278,7 +261,6 @@ public class PlayerMove : MonoBehaviour {
 
 		effectInfo.obj			= (GameObject)Instantiate( prefab );
 		effectInfo.anim			= effectInfo.obj.GetComponent<tk2dSpriteAnimator>();
-		effectInfo.sprite		= effectInfo.obj.GetComponent<tk2dSprite>();
 		effectInfo.transform	= effectInfo.obj.transform;
 
 		return effectInfo;
@@ -390,8 +372,6 @@ public class PlayerMove : MonoBehaviour {
 	/// </summary>
 	public void setAniName ( GameData.CHAR_ID charID, int skinIndex )
 	{
-		_charID		= charID;
-
 		bDrop		= false;
 
 		GameData.CharacterAniName		charAniName;
@@ -586,7 +566,7 @@ public class PlayerMove : MonoBehaviour {
 	/// Does nothing once the run has failed; a pending transform animation replaces one step and is
 	/// cleared after playing.
 	/// </summary>
-	void CharacterMove ( bool isEffect )
+	void CharacterMove ()
 	{
 		if ( Singleton<GameData>.Instance.Failed == true )
 		{
@@ -622,7 +602,7 @@ public class PlayerMove : MonoBehaviour {
 		}
 	}
 
-	public void PlayStairsSound ()
+	void PlayStairsSound ()
 	{
 		if ( Singleton<GameData>.Instance.Sound == true )
 		{
@@ -814,7 +794,7 @@ public class PlayerMove : MonoBehaviour {
 
 		anim.Play( _dropHpAniName );
 		
-		StartCoroutine( IE_PlayerAniDropGuage( 2 ) );
+		StartCoroutine( IE_PlayerAniDropGuage( 1f ) );
 	}
 
 	/// <summary>
@@ -871,7 +851,7 @@ public class PlayerMove : MonoBehaviour {
 
 		anim.Play( _dropAniName );
 		
-		StartCoroutine( IE_PlayerAni( 2 ) );
+		StartCoroutine( IE_PlayerAni( 1.8f ) );
 
 		if ( Singleton<GameData>.Instance.SelectMode == GameData.MODE_ID.REALTIME )
 		{
@@ -1001,7 +981,7 @@ public class PlayerMove : MonoBehaviour {
 			turnEffect.transform.localScale = new Vector3( _playerTransform.localScale.x * -1, 1, 1 );
 		}
 
-		CharacterMove( isShowEffect );
+		CharacterMove();
 
 		_completeStep();
 	}
@@ -1049,7 +1029,7 @@ public class PlayerMove : MonoBehaviour {
 			moveEffect.transform.localScale = _playerTransform.localScale;
 		}
 
-		CharacterMove( isShowEffect );
+		CharacterMove();
 
 		_completeStep();
 	}
@@ -1117,7 +1097,7 @@ public class PlayerMove : MonoBehaviour {
 
 		fTime = 0;
 
-		StartCoroutine( IE_PlayerTimeFinish( 2 ) );
+		StartCoroutine( IE_PlayerTimeFinish( 1.6f ) );
 	}
 
 	/// <summary>

@@ -52,11 +52,6 @@ public class PopupLockManager : MonoBehaviour, IPopupUI {
 				break;
 		}
 
-		// The count never shows past the goal.
-		if(nowCount > unlockCount) {
-			nowCount = unlockCount;
-		}
-
 		titleSprite.spriteName = Singleton<LanguageMgr>.Instance.LanguageLock();
 
 		if(Singleton<LanguageMgr>.Instance.LanguageType == LanguageMgr.LANGUAGE_TYPE.LANGUAGE_KOREAN) {

@@ -79,8 +79,7 @@ public class StatusHomeManager : MonoBehaviour, IPopupUI, IStatusHomeManager
 	}
 
 	/// <summary>
-	/// Shows one item in the room. The shop previews with isSave false; isSave keeps an owned item
-	/// as the category's choice.
+	/// Shows one item in the room; the shop previews its items through it.
 	/// </summary>
 	public void setFurniture(GameData.FURNITURE_ID furnitureID, string furnitureKey, bool isUnlock, bool isSave)
 	{
@@ -111,11 +110,6 @@ public class StatusHomeManager : MonoBehaviour, IPopupUI, IStatusHomeManager
 					_setFurnitureAnimation(decoObject, "status_deco_" + name);
 				}
 				break;
-		}
-
-		if (isSave && isUnlock)
-		{
-			Singleton<UserData>.Instance.setSelectFurniture(furnitureID, furnitureKey, true);
 		}
 	}
 

@@ -56,7 +56,6 @@ public class StatusPopupManager : MonoBehaviour, IPopupUI {
 	public UILabel pointLabel;
 
 	private List<GameObject> _cellList = new List<GameObject>();
-	private Action _onCloseStatusPopup;
 
 	void OnEnable() {
 		Singleton<GameData>.Instance.popupUIList.Add(this);
@@ -110,8 +109,6 @@ public class StatusPopupManager : MonoBehaviour, IPopupUI {
 	}
 
 	public void initStatusPopup(STATUS_TAP statusTap, Action onCloseStatusPopup) {
-		_onCloseStatusPopup = onCloseStatusPopup;
-
 		// Opening the status screen clears the main menu's "new" mark for it.
 		Singleton<UserData>.Instance.updateOnOff(GameData.ONOFF_ID.IS_NEW_STATUS, true, true);
 
@@ -222,10 +219,6 @@ public class StatusPopupManager : MonoBehaviour, IPopupUI {
 	}
 
 	public void onSelectClose() {
-		if(_onCloseStatusPopup != null) {
-			_onCloseStatusPopup();
-		}
-
 		Destroy(gameObject);
 	}
 }

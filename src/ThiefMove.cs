@@ -50,8 +50,7 @@ public class ThiefMove : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Drops for WaitTime seconds, then ends the run once through showRevivePopup, which leads
-	/// to the result (thief mode offers no revive).
+	/// Drops for WaitTime seconds, then calls showRevivePopup once.
 	/// </summary>
 	IEnumerator thiefDropAni(float WaitTime)
 	{
@@ -72,8 +71,8 @@ public class ThiefMove : MonoBehaviour {
 
 	public void ThiefCatch()
 	{
-		// Marking failure first stops the thief's own climb and the player's later inputs; the
-		// result reads isCatchThief to show the clear.
+		// Marking failure first stops later turn and up inputs from replaying walk animations over
+		// the drop.
 		Singleton<GameData>.Instance.Failed = true;
 		anim.Play("thief_drop");
 		StartCoroutine(thiefDropAni(2));

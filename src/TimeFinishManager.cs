@@ -14,9 +14,6 @@ public class TimeFinishManager : MonoBehaviour {
 		this.gameObject.SetActive (false);
 	}
 
-	/// <summary>
-	/// A rival may reach a goal stair that is not built yet, while this object is still hidden.
-	/// </summary>
 	public void playFinishAni () {
 		tk2dSpriteAnimator anim = GetComponent<tk2dSpriteAnimator> ();
 		// Spurt has its own finish clips (idle and failed are played by StageMgr and GameMgr).

@@ -2,9 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Megavolt mode's electric-shock stand-in for the player: StageMgr hides the player, puts this
-/// object on the struck stair and calls DropCharacter, which ends the run. Animation event 2
-/// starts the fall.
+/// Megavolt mode's shocked character: StageMgr hides the player, puts this object on the struck
+/// stair and calls DropCharacter, which ends the run. Animation event 2 starts the fall.
 /// </summary>
 public class VoltCharacterMove : MonoBehaviour {
 	tk2dSpriteAnimator anim;
@@ -40,7 +39,7 @@ public class VoltCharacterMove : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Drops for WaitTime seconds, then ends the run once through showRevivePopup.
+	/// Drops for WaitTime seconds, then calls showRevivePopup once.
 	/// </summary>
 	IEnumerator voltDropAni(float WaitTime)
 	{
@@ -61,7 +60,7 @@ public class VoltCharacterMove : MonoBehaviour {
 
 	public void DropCharacter()
 	{
-		// Marking failure first stops the volt timer and the player's inputs.
+		// The run is marked failed, so GameMgr takes no more input.
 		Singleton<GameData>.Instance.Failed = true;
 		bDrop = false;
 		anim.Play("megavolt_character_drop");

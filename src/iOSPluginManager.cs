@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The game's bridge to the iOS native plug-in. The engine stand-in has no iOS bridge, so the
-/// message is written to the log instead of shown in a native box.
+/// The game's bridge to the iOS native plug-in. The message is written to the log.
 /// </summary>
 public class iOSPluginManager {
 

@@ -12,14 +12,12 @@ namespace GooglePlayGames
 	{
 		static PlayGamesPlatform _instance;
 
-		readonly PlayGamesClientConfiguration _configuration;
 		readonly ISavedGameClient _savedGame;
 		readonly IRealTimeMultiplayerClient _realTime = new RealTimeClient();
 		readonly ITurnBasedMultiplayerClient _turnBased = new TurnBasedClient();
 
 		PlayGamesPlatform(PlayGamesClientConfiguration configuration)
 		{
-			_configuration = configuration;
 			// As in the plug-in, the saved-game client exists only when the configuration enabled it.
 			if (configuration.savedGamesEnabled)
 			{
@@ -50,10 +48,10 @@ namespace GooglePlayGames
 			_instance = new PlayGamesPlatform(configuration);
 		}
 
-		public static PlayGamesPlatform Activate()
+		// Makes the platform the one Social serves; here Social always is this plug-in's (UnityEngine.Social).
+		public static void Activate()
 		{
 			Debug.Log("[GPGS] Activate");
-			return Instance;
 		}
 
 		public ISavedGameClient SavedGame

@@ -1,6 +1,7 @@
 // Stand-in for the NGUI kit: the input camera, grid, scroll view, progress bar and button sound
 // (UICamera, UIGrid, UIScrollView, UIProgressBar, UIPlaySound). Touches arrive here as the host's
-// `press` commands, so these only keep what the code sets.
+// `press` commands, so nothing drags a view or a bar: these keep what the code sets, and a grid lays out
+// its children.
 using UnityEngine;
 
 public class UICamera : MonoBehaviour
@@ -43,12 +44,12 @@ public class UIScrollView : MonoBehaviour
 
 public class UIProgressBar : MonoBehaviour
 {
+	// NGUI's default value: nothing drags the bar here, so it stays there.
 	float _value = 1f;
 
 	public float value
 	{
 		get { return _value; }
-		set { _value = value; }
 	}
 }
 

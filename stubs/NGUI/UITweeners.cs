@@ -21,7 +21,7 @@ public abstract class UITweener : MonoBehaviour
 		OnUpdate(0f);
 	}
 
-	protected void Update()
+	void Update()
 	{
 		_factor = duration > 0f ? System.Math.Min(1f, _factor + Time.deltaTime / duration) : 1f;
 		OnUpdate(_factor);
@@ -29,7 +29,7 @@ public abstract class UITweener : MonoBehaviour
 			enabled = false;
 	}
 
-	protected abstract void OnUpdate(float factor);
+	internal abstract void OnUpdate(float factor);
 }
 
 public class TweenAlpha : UITweener
@@ -37,7 +37,7 @@ public class TweenAlpha : UITweener
 	public float from = 1f;
 	public float to = 1f;
 
-	protected override void OnUpdate(float factor)
+	internal override void OnUpdate(float factor)
 	{
 		UIRect rect = GetComponent<UIRect>();
 		if (rect != null)
@@ -56,7 +56,7 @@ public class TweenScale : UITweener
 		_to = _from;
 	}
 
-	protected override void OnUpdate(float factor)
+	internal override void OnUpdate(float factor)
 	{
 		transform.localScale = _from + (_to - _from) * factor;
 	}
@@ -73,7 +73,7 @@ public class TweenPosition : UITweener
 		_to = _from;
 	}
 
-	protected override void OnUpdate(float factor)
+	internal override void OnUpdate(float factor)
 	{
 		transform.localPosition = _from + (_to - _from) * factor;
 	}
@@ -94,7 +94,7 @@ public class TweenColor : UITweener
 		}
 	}
 
-	protected override void OnUpdate(float factor)
+	internal override void OnUpdate(float factor)
 	{
 		UIWidget widget = GetComponent<UIRect>() as UIWidget;
 		if (widget != null)

@@ -19,10 +19,10 @@ public class UIWidget : UIRect
 		set { _color = value; }
 	}
 
+	// NGUI's default size: the prefabs' sizes are not written.
 	public int width
 	{
 		get { return _width; }
-		set { _width = value; }
 	}
 
 	public override float alpha
@@ -93,7 +93,7 @@ public class UILabel : UIWidget
 
 public class UITexture : UIWidget
 {
-	public Texture mainTexture { get; set; }
+	public Texture2D mainTexture { get; set; }
 }
 
 public class UIPanel : UIRect

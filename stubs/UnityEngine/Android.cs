@@ -4,7 +4,7 @@ using System;
 
 namespace UnityEngine
 {
-	public class AndroidJavaObject : IDisposable
+	public class AndroidJavaObject
 	{
 		readonly string _className;
 
@@ -52,10 +52,6 @@ namespace UnityEngine
 		{
 			Engine.log("[Android] " + _className + "." + fieldName);
 			return answer<T>(fieldName);
-		}
-
-		public void Dispose()
-		{
 		}
 	}
 

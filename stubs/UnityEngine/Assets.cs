@@ -54,7 +54,6 @@ namespace UnityEngine
 		public Material material
 		{
 			get { return _material ?? (_material = new Material()); }
-			set { _material = value; }
 		}
 	}
 
@@ -74,17 +73,13 @@ namespace UnityEngine
 		public Vector3 size { get; set; }
 	}
 
-	public class Texture : Object
-	{
-	}
-
 	public enum TextureFormat
 	{
 		RGB24 = 3
 	}
 
 	// A texture of blank pixels: nothing is drawn here, so a screenshot reads a blank screen.
-	public class Texture2D : Texture
+	public class Texture2D : Object
 	{
 		readonly int _width;
 		readonly int _height;
@@ -172,9 +167,9 @@ namespace UnityEngine
 			return Engine.loadResource(path, systemTypeInstance);
 		}
 
-		public static AsyncOperation UnloadUnusedAssets()
+		// The placeholders hold nothing to free.
+		public static void UnloadUnusedAssets()
 		{
-			return new AsyncOperation();
 		}
 	}
 }

@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: Component, Behaviour and MonoBehaviour (Invoke, coroutines, messages).
-using System;
+// Stand-in for the Unity engine: Component, Behaviour and MonoBehaviour (Invoke, coroutines), and what a
+// coroutine yields to wait (WaitForSeconds, WaitForFixedUpdate, WaitForEndOfFrame).
 using System.Collections;
 using System.Reflection;
 
@@ -22,21 +22,6 @@ namespace UnityEngine
 		public T GetComponent<T>()
 		{
 			return owner.GetComponent<T>();
-		}
-
-		public Component GetComponent(Type type)
-		{
-			return owner.GetComponent(type);
-		}
-
-		// Calls the named method on every behaviour of this object that has it.
-		public void SendMessage(string methodName, object value)
-		{
-			foreach (Component c in owner.components.ToArray())
-			{
-				if (c is MonoBehaviour)
-					Engine.callByName(c, methodName, new object[] { value });
-			}
 		}
 	}
 
@@ -69,15 +54,15 @@ namespace UnityEngine
 			Engine.invoke(this, methodName, time);
 		}
 
-		public Coroutine StartCoroutine(IEnumerator routine)
+		public void StartCoroutine(IEnumerator routine)
 		{
-			return Engine.startCoroutine(this, routine, null);
+			Engine.startCoroutine(this, routine, null);
 		}
 
-		public Coroutine StartCoroutine(string methodName)
+		public void StartCoroutine(string methodName)
 		{
 			MethodInfo m = Engine.findMethod(GetType(), methodName, 0);
-			return Engine.startCoroutine(this, (IEnumerator)m.Invoke(this, null), methodName);
+			Engine.startCoroutine(this, (IEnumerator)m.Invoke(this, null), methodName);
 		}
 
 		public void StopCoroutine(string methodName)
@@ -91,16 +76,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class YieldInstruction
-	{
-	}
-
-	public sealed class Coroutine : YieldInstruction
-	{
-		internal bool done;
-	}
-
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal float seconds;
 
@@ -110,19 +86,11 @@ namespace UnityEngine
 		}
 	}
 
-	public sealed class WaitForFixedUpdate : YieldInstruction
+	public sealed class WaitForFixedUpdate
 	{
 	}
 
-	public sealed class WaitForEndOfFrame : YieldInstruction
+	public sealed class WaitForEndOfFrame
 	{
-	}
-
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone
-		{
-			get { return true; }
-		}
 	}
 }

@@ -123,10 +123,10 @@ namespace UnityEngine
 			}
 			foreach (Routine r in routines.ToArray())
 			{
-				if (!r.handle.done && r.ready())
+				if (!r.done && r.ready())
 					advance(r);
 			}
-			routines.RemoveAll(r => r.handle.done);
+			routines.RemoveAll(r => r.done);
 			keys.Clear();
 			endOfFrame();
 		}
@@ -391,7 +391,6 @@ namespace UnityEngine
 			g.placeholder = source.placeholder;
 			g.depth = source.depth;
 			g.layer = source.layer;
-			g.tag = source.tag;
 			map[source] = g;
 			map[source.transform] = g.transform;
 			g.transform.localPosition = source.transform.localPosition;
@@ -605,33 +604,29 @@ namespace UnityEngine
 			public MonoBehaviour owner;
 			public string name;
 			public readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
-			public readonly Coroutine handle = new Coroutine();
-			public object waitFor;
+			public bool done;
+			public WWW waitFor;
 			public float until;
 
 			public bool ready()
 			{
-				if (waitFor is Coroutine)
-					return ((Coroutine)waitFor).done;
-				if (waitFor is WWW)
-					return ((WWW)waitFor).isDone;
+				if (waitFor != null)
+					return waitFor.isDone;
 				return Time.time >= until;
 			}
 		}
 
-		internal static Coroutine startCoroutine(MonoBehaviour owner, IEnumerator routine, string name)
+		internal static void startCoroutine(MonoBehaviour owner, IEnumerator routine, string name)
 		{
-			Routine r = new Routine { owner = owner, name = name };
 			if (!owner.gameObject.activeInHierarchy)
 			{
 				log("Coroutine couldn't be started because the game object '" + owner.gameObject.name + "' is inactive!");
-				r.handle.done = true;
-				return r.handle;
+				return;
 			}
+			Routine r = new Routine { owner = owner, name = name };
 			r.stack.Push(routine);
 			routines.Add(r);
 			advance(r);
-			return r.handle;
 		}
 
 		static void advance(Routine r)
@@ -652,7 +647,7 @@ namespace UnityEngine
 					r.stack.Clear();
 					break;
 				}
-				if (r.handle.done)
+				if (r.done)
 					return;
 				if (!more)
 				{
@@ -667,11 +662,11 @@ namespace UnityEngine
 				}
 				if (y is WaitForSeconds)
 					r.until = Time.time + ((WaitForSeconds)y).seconds;
-				else if (y is Coroutine || y is WWW)
-					r.waitFor = y;
+				else if (y is WWW)
+					r.waitFor = (WWW)y;
 				return;
 			}
-			r.handle.done = true;
+			r.done = true;
 		}
 
 		internal static void stopCoroutines(MonoBehaviour owner, string name)
@@ -679,7 +674,7 @@ namespace UnityEngine
 			foreach (Routine r in routines)
 			{
 				if (r.owner == (object)owner && (name == null || r.name == name))
-					r.handle.done = true;
+					r.done = true;
 			}
 		}
 

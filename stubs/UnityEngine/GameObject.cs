@@ -15,10 +15,6 @@ namespace UnityEngine
 		internal bool asset;
 		internal int depth;
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -39,8 +35,6 @@ namespace UnityEngine
 		}
 
 		public int layer { get; set; }
-
-		public string tag { get; set; }
 
 		internal bool activeInHierarchy
 		{
@@ -67,7 +61,7 @@ namespace UnityEngine
 			return (T)AddComponent(typeof(T));
 		}
 
-		public Component AddComponent(Type type)
+		internal Component AddComponent(Type type)
 		{
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.owner = this;

@@ -35,12 +35,6 @@ namespace UnityEngine
 			return new Vector3(b.x == 0f ? 0f : a.x / b.x, b.y == 0f ? 0f : a.y / b.y, b.z == 0f ? 0f : a.z / b.z);
 		}
 
-		internal static Vector3 Lerp(Vector3 a, Vector3 b, float t)
-		{
-			t = Math.Max(0f, Math.Min(1f, t));
-			return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
-		}
-
 		public static Vector3 operator +(Vector3 a, Vector3 b)
 		{
 			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
@@ -56,6 +50,7 @@ namespace UnityEngine
 			return new Vector3(a.x * d, a.y * d, a.z * d);
 		}
 
+		// The code compares with != only; C# asks for == beside it.
 		public static bool operator ==(Vector3 a, Vector3 b)
 		{
 			Vector3 d = a - b;
@@ -65,21 +60,6 @@ namespace UnityEngine
 		public static bool operator !=(Vector3 a, Vector3 b)
 		{
 			return !(a == b);
-		}
-
-		public override bool Equals(object other)
-		{
-			return other is Vector3 && this == (Vector3)other;
-		}
-
-		public override int GetHashCode()
-		{
-			return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2);
-		}
-
-		public override string ToString()
-		{
-			return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z);
 		}
 	}
 
@@ -107,10 +87,10 @@ namespace UnityEngine
 
 	public struct Quaternion
 	{
-		public float x;
-		public float y;
-		public float z;
-		public float w;
+		internal float x;
+		internal float y;
+		internal float z;
+		internal float w;
 
 		public Quaternion(float x, float y, float z, float w)
 		{
@@ -134,7 +114,7 @@ namespace UnityEngine
 				(float)(cx * cy * sz - sx * sy * cz), (float)(cx * cy * cz + sx * sy * sz));
 		}
 
-		public static Quaternion operator *(Quaternion a, Quaternion b)
+		internal static Quaternion Multiply(Quaternion a, Quaternion b)
 		{
 			return new Quaternion(a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y, a.w * b.y + a.y * b.w + a.z * b.x - a.x * b.z,
 				a.w * b.z + a.z * b.w + a.x * b.y - a.y * b.x, a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
@@ -143,10 +123,10 @@ namespace UnityEngine
 
 	public struct Color
 	{
-		public float r;
-		public float g;
-		public float b;
-		public float a;
+		internal float r;
+		internal float g;
+		internal float b;
+		internal float a;
 
 		public Color(float r, float g, float b)
 		{
@@ -167,19 +147,12 @@ namespace UnityEngine
 		}
 	}
 
+	// The region a screenshot reads (Texture2D.ReadPixels). Nothing is drawn here, so every region reads blank
+	// and the region's size and place are not kept.
 	public struct Rect
 	{
-		public float x;
-		public float y;
-		public float width;
-		public float height;
-
 		public Rect(float x, float y, float width, float height)
 		{
-			this.x = x;
-			this.y = y;
-			this.width = width;
-			this.height = height;
 		}
 	}
 
@@ -187,7 +160,7 @@ namespace UnityEngine
 	{
 		Vector3 _size;
 
-		public Bounds(Vector3 center, Vector3 size)
+		internal Bounds(Vector3 size)
 		{
 			_size = size;
 		}
@@ -195,7 +168,6 @@ namespace UnityEngine
 		public Vector3 size
 		{
 			get { return _size; }
-			set { _size = value; }
 		}
 	}
 

@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine.Object): names, Destroy at the end of the frame, a destroyed
-// object comparing equal to null, and Instantiate copying a whole hierarchy.
+// Stand-in for the Unity engine (UnityEngine.Object and the SerializeField mark): names, Destroy at the end of
+// the frame, a destroyed object comparing equal to null, and Instantiate copying a whole hierarchy.
 using System;
 
 namespace UnityEngine
@@ -32,24 +32,9 @@ namespace UnityEngine
 			return !(x == y);
 		}
 
-		public static implicit operator bool(Object o)
-		{
-			return !isNull(o);
-		}
-
 		public override bool Equals(object other)
 		{
 			return other is Object ? this == (Object)other : (other == null && isNull(this));
-		}
-
-		public override int GetHashCode()
-		{
-			return base.GetHashCode();
-		}
-
-		public override string ToString()
-		{
-			return _name + " (" + GetType().Name + ")";
 		}
 
 		public static void Destroy(Object obj)

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: Time (a fixed frame step scaled by timeScale), Random (a real
 // generator), Debug, Application, Screen, Input and the device (Handheld, TouchScreenKeyboard).
-using System;
+using System.Net.NetworkInformation;
 
 namespace UnityEngine
 {
@@ -54,11 +54,6 @@ namespace UnityEngine
 		{
 			return max <= min ? min : _generator.Next(min, max);
 		}
-
-		public static float Range(float min, float max)
-		{
-			return min + (float)_generator.NextDouble() * (max - min);
-		}
 	}
 
 	public static class Debug
@@ -72,15 +67,15 @@ namespace UnityEngine
 	public enum NetworkReachability
 	{
 		NotReachable,
-		ReachableViaCarrierDataNetwork,
 		ReachableViaLocalAreaNetwork
 	}
 
 	public static class Application
 	{
+		// This machine's own answer: a network connection is up, or none is.
 		public static NetworkReachability internetReachability
 		{
-			get { return NetworkReachability.ReachableViaLocalAreaNetwork; }
+			get { return NetworkInterface.GetIsNetworkAvailable() ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable; }
 		}
 
 		public static bool isEditor
@@ -107,6 +102,7 @@ namespace UnityEngine
 		}
 	}
 
+	// The device's screen, a 720 x 1280 portrait phone: there is no screen here to measure.
 	public static class Screen
 	{
 		public static int width
@@ -151,7 +147,7 @@ namespace UnityEngine
 	{
 		internal static TouchScreenKeyboard current;
 
-		public string text { get; set; }
+		public string text { get; internal set; }
 
 		public bool done { get; internal set; }
 

@@ -76,7 +76,7 @@ namespace UnityEngine
 
 		public void Rotate(Vector3 eulers)
 		{
-			_localRotation = _localRotation * Quaternion.Euler(eulers);
+			_localRotation = Quaternion.Multiply(_localRotation, Quaternion.Euler(eulers));
 		}
 
 		public void Translate(Vector3 translation)
@@ -102,7 +102,6 @@ namespace UnityEngine
 
 	public enum Space
 	{
-		World,
-		Self
+		World
 	}
 }

@@ -20,7 +20,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class WWW : IDisposable
+	public class WWW
 	{
 		volatile bool _done;
 		string _text;
@@ -77,6 +77,7 @@ namespace UnityEngine
 			get { return _text; }
 		}
 
+		// The request's thread ends by itself: nothing is left to free.
 		public void Dispose()
 		{
 		}

@@ -1,5 +1,5 @@
-// Stand-in for Unity Analytics (UnityEngine.Analytics: Analytics.CustomEvent, AnalyticsResult): each custom
-// event is printed with its data.
+// Stand-in for Unity Analytics (UnityEngine.Analytics: Analytics.CustomEvent): each custom event is printed
+// with its data.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -7,15 +7,9 @@ namespace UnityEngine.Analytics
 {
 	public static class Analytics
 	{
-		public static AnalyticsResult CustomEvent(string customEventName, IDictionary<string, object> eventData)
+		public static void CustomEvent(string customEventName, IDictionary<string, object> eventData)
 		{
 			Debug.Log("[Analytics] CustomEvent " + customEventName + " {" + string.Join(", ", eventData.Select(pair => pair.Key + "=" + pair.Value)) + "}");
-			return AnalyticsResult.Ok;
 		}
-	}
-
-	public enum AnalyticsResult
-	{
-		Ok,
 	}
 }

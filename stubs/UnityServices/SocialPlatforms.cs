@@ -17,7 +17,7 @@ namespace UnityEngine.SocialPlatforms
 		void Authenticate(Action<bool> callback);
 	}
 
-	public class LocalUser : ILocalUser
+	class LocalUser : ILocalUser
 	{
 		bool _authenticated;
 

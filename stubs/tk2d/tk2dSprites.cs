@@ -1,29 +1,25 @@
 // Stand-in for the 2D Toolkit (tk2d): sprites (tk2dBaseSprite, tk2dSprite) and the camera (tk2dCamera).
-// The sprite collections are art and not written: a sprite draws nothing, keeps the name it was set to,
-// raises SpriteChanged when it is set, and measures one unit a side.
+// The sprite collections are art and not written: a sprite draws nothing, raises SpriteChanged when it is
+// set, and measures one unit a side.
 using System;
 using UnityEngine;
 
 public abstract class tk2dBaseSprite : MonoBehaviour
 {
-	string _spriteName;
-
 	public event Action<tk2dBaseSprite> SpriteChanged;
 
 	public int SortingOrder { get; set; }
 
-	public bool SetSprite(string spriteName)
+	public void SetSprite(string spriteName)
 	{
-		_spriteName = spriteName;
 		if (SpriteChanged != null)
 			SpriteChanged(this);
-		return true;
 	}
 
 	// The sprite's own (untransformed) bounds, as tk2d gives them.
 	public Bounds GetBounds()
 	{
-		return new Bounds(Vector3.zero, new Vector3(1f, 1f, 0f));
+		return new Bounds(new Vector3(1f, 1f, 0f));
 	}
 }
 

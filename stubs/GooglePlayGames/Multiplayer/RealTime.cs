@@ -1,7 +1,6 @@
 // Stand-in for the Google Play Games plug-in's real-time multiplayer (GooglePlayGames.BasicApi.Multiplayer):
 // the client and the listener the game implements. No other player can be reached from here, so a quick
 // game is set up but never connects; the game's own timeout ends the wait.
-using System.Collections.Generic;
 using UnityEngine;
 
 namespace GooglePlayGames.BasicApi.Multiplayer
@@ -15,21 +14,12 @@ namespace GooglePlayGames.BasicApi.Multiplayer
 		void LeaveRoom();
 	}
 
+	// The events this client sends: setup progress and leaving the room (no room ever connects here).
 	public interface RealTimeMultiplayerListener
 	{
 		void OnRoomSetupProgress(float percent);
 
-		void OnRoomConnected(bool success);
-
 		void OnLeftRoom();
-
-		void OnParticipantLeft(Participant participant);
-
-		void OnPeersConnected(string[] participantIds);
-
-		void OnPeersDisconnected(string[] participantIds);
-
-		void OnRealTimeMessageReceived(bool isReliable, string senderId, byte[] data);
 	}
 
 	class RealTimeClient : IRealTimeMultiplayerClient

@@ -74,7 +74,6 @@ namespace GooglePlayGames.BasicApi.Multiplayer
 	{
 		public enum InvType
 		{
-			TurnBased,
 		}
 
 		public string InvitationId { get; }

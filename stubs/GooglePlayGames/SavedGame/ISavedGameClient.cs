@@ -1,7 +1,6 @@
 // Stand-in for the Google Play Games plug-in (GooglePlayGames.BasicApi.SavedGame): the saved-game client's
 // interface, its metadata, the conflict resolver, the metadata update and the result codes.
 using System;
-using GooglePlayGames.BasicApi;
 
 namespace GooglePlayGames.BasicApi.SavedGame
 {

@@ -3,7 +3,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using GooglePlayGames.BasicApi;
 using UnityEngine;
 
 namespace GooglePlayGames.BasicApi.SavedGame
