@@ -14,12 +14,6 @@ public class MissionTests
 		get { return Singleton<GameData>.Instance; }
 	}
 
-	// The game starts in the given language and the device reports the clock as not changed.
-	static void start(Play play, string language = "en")
-	{
-		play.run("wait 1", "press Setup.DeviceLanguages " + language, "press Setup.SetDifferentTime False", "wait 1");
-	}
-
 	// A run of the infinite mode ends with the given stairs: the game's own result path.
 	static void result(Play play, int stairs)
 	{
@@ -75,7 +69,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start("en", true);
 			result(play, 1000);
 			string daily = play.run("press GameMgr.onMissionButtonTouch", "wait 1", "screen");
 			Assert.Contains("missionDailyBg/missionDailyCell1/conditionLabel: \"1000\"", daily);
@@ -95,7 +89,7 @@ public class MissionTests
 			Assert.Equal(1, user.getMissionData(GameData.MISSION_TYPE.TOTAL).level);
 			// The next day brings new daily missions: two, on the two characters now owned.
 			nextDay(play, SaveData.SAVE_DATA.MISSION_DAILY_COMPLETE_DATE);
-			start(play);
+			play.start("en", true);
 			string newDay = play.run("press GameMgr.onMissionButtonTouch", "wait 1", "screen");
 			Assert.Contains("missionDailyCell1/gaugeLabel: \"0/1500\"", newDay);
 			Assert.Contains("missionDailyCell2/gaugeLabel: \"0/1500\"", newDay);
@@ -111,7 +105,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start("en", true);
 			string roulette = play.run("press AttendPopupManager.onSelectClosePopup", "wait 1", "screen");
 			Assert.Contains("weeklySelectUIPrefab(Clone)/weeklyTitle: [ui_weekly_select_text_en]", roulette);
 			string weekly = play.run("press WeeklySelectPopupManager.onSelectStopButton", "wait 8", "screen");
@@ -140,7 +134,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start("en", true);
 			result(play, 320);
 			Assert.Contains("Character Mission", closeChain(play));
 			string target = play.run("press GameMgr.onShowSubMenuPopup", "wait 1", "press SubMenuPopupManager.onSelectCharMission", "wait 1",
@@ -180,7 +174,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start("en", true);
 			// The mad scientist, bought with coins, needs three runs of 200 stairs.
 			user.updateCharUnlock(GameData.CHAR_ID.CHAR_MADSCIENTIST, true);
 			game.SelectCharacter = GameData.CHAR_ID.CHAR_MADSCIENTIST;
@@ -206,7 +200,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start("en", true);
 			string first = play.run("press AttendPopupManager.onGetButtonTouch", "wait 1", "screen");
 			Assert.Contains("AttendRewardPopupPrefab(Clone)/rewardLabel: \"500\"", first);
 			Assert.Equal(600, user.coinCount);
@@ -232,7 +226,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start("en", true);
 			string first = play.run("press MainUIManager.onSelectEventButton", "wait 1", "press AttendanceEventPopupManager.onSelectDailyGet", "wait 1", "screen");
 			Assert.Contains("EventPopupPrefab(Clone)/dailyGaugeLabel: \"0/1000\"", first);
 			Assert.Contains("EventPopupPrefab(Clone)/iconSprite: [ui_event_icon_total]", first);
@@ -264,7 +258,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start("en", true);
 			// The runs picked up 30 lucky bags; the result saves them.
 			user.addEventData(GameData.EVENT_ID.EVENT_NEWYEAR_ITEM_COUNT, 30);
 			result(play, 10);
@@ -288,7 +282,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start("en", true);
 			// The runs picked up five rice cakes; the result saves them.
 			user.addEventData(GameData.EVENT_ID.EVENT_ITEM_COUNT, 5);
 			result(play, 10);
@@ -316,7 +310,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start("en", true);
 			result(play, 10);
 			play.run("press Setup.SetIsLoadedVideo True", "press RewardSlotButtonManager.onSelectRewardSlotButton", "wait 1",
 				"press RewardSlotPopupManager.onSelectRewardButton", "press Setup.CompleteRewardVideo True", "wait 1");
@@ -342,7 +336,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start("en", true);
 			result(play, 10);
 			string popup = play.run("press ResultPopupManager.onSelectStarButton", "wait 1", "screen");
 			Assert.Contains("dailySlotUIPrefab(Clone)/countLabel0: \"15\"", popup);
@@ -362,7 +356,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start("en", true);
 			user.TotalScore = 4800;
 			user.PlayCount = 20;
 			// The cat, bought and played with for long, is ready to grow.
@@ -401,7 +395,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play, "ko");
+			play.start("ko", true);
 			result(play, 4000);
 			Assert.DoesNotContain("unlockCharacterTitlePopup/titleLabel", play.screen());
 			result(play, 1000);
@@ -428,7 +422,7 @@ public class MissionTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start("en", true);
 			// Enough games, and time, since the last ad; the run is no best.
 			user.PlayCount = 20;
 			user.BestScore = 500;

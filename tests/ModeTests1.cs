@@ -10,24 +10,6 @@ public class ModeTests1
 	static GameData data { get { return Singleton<GameData>.Instance; } }
 	static UserData user { get { return Singleton<UserData>.Instance; } }
 
-	// Opens the mode-select popup and plays the n-th mode cell (ModePath order: 0 infinite, 1 time, 2 wave,
-	// 3 thief, 4 volt, 5 hard, 6 relay, 7 dragon, 8 battle).
-	static string choose(Play play, int cell)
-	{
-		return play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1", "press GameMgr.onSelectModeButtonTouch", "wait 0.5",
-			"press SelectModeCellManager#" + cell + ".onSelectPlayButton", "wait 1");
-	}
-
-	// The player looks at the stairs: a turn block asks for the turn button, any other for the climb button.
-	static void climb(Play play, int steps)
-	{
-		for (int i = 0; i < steps && !data.Failed; i++)
-		{
-			bool turn = data.GameManager.stageManager.listStageBlock[data.StaircaseCount].turn;
-			play.run(turn != user.bSwap ? "press GameMgr.onLeftButtonTouch" : "press GameMgr.onRightButtonTouch", "wait 0.05");
-		}
-	}
-
 	// A player who has played enough: the save holds what the game saved for them, read again on a restart.
 	static void played(Play play, int bestScore, int characters, int coins)
 	{
@@ -54,9 +36,9 @@ public class ModeTests1
 	{
 		using (Play play = new Play())
 		{
-			choose(play, 1);
+			play.choose(1);
 			Assert.Contains("timeModeLabel: \"0:00.00\"", play.screen());
-			climb(play, 200);
+			play.climb(200);
 			Assert.Equal(200, data.StaircaseCount);
 			play.run("wait 3");
 			int time = user.TimeScore;
@@ -76,8 +58,8 @@ public class ModeTests1
 	{
 		using (Play play = new Play())
 		{
-			choose(play, 2);
-			climb(play, 30);
+			play.choose(2);
+			play.climb(30);
 			play.run("wait 15");
 			string screen = play.screen();
 			Assert.Contains("OverUI/scoreSprite: [ui_gameover_wavescore]", screen);
@@ -94,9 +76,9 @@ public class ModeTests1
 	{
 		using (Play play = new Play())
 		{
-			choose(play, 3);
+			play.choose(3);
 			Assert.Contains("stageLabel: \"1\"", play.screen());
-			climb(play, 30);
+			play.climb(30);
 			Assert.True(data.isCatchThief);
 			play.run("wait 4");
 			string screen = play.screen();
@@ -118,8 +100,8 @@ public class ModeTests1
 	{
 		using (Play play = new Play())
 		{
-			choose(play, 4);
-			climb(play, 20);
+			play.choose(4);
+			play.climb(20);
 			play.run("wait 15");
 			int score = user.VoltScore;
 			Assert.True(score > 0);
@@ -139,13 +121,13 @@ public class ModeTests1
 	{
 		using (Play play = new Play())
 		{
-			choose(play, 5);
+			play.choose(5);
 			Assert.Equal(GameData.UI_SCENE.UI_START, data.UIScene);
 			Assert.NotEqual(GameData.MODE_ID.HARD, data.SelectMode);
 			played(play, 400, 1, 100);
-			choose(play, 5);
+			play.choose(5);
 			Assert.Equal(GameData.MODE_ID.HARD, data.SelectMode);
-			climb(play, 30);
+			play.climb(30);
 			play.run("wait 5");
 			string screen = play.screen();
 			Assert.Contains("OverUI/scoreSprite: [ui_gameover_hardscore]", screen);
@@ -163,8 +145,8 @@ public class ModeTests1
 	{
 		using (Play play = new Play())
 		{
-			choose(play, 6);
-			climb(play, 20);
+			play.choose(6);
+			play.climb(20);
 			Assert.Equal(1, data.relayModeCount);
 			play.run("wait 20");
 			string screen = play.screen();
@@ -184,17 +166,17 @@ public class ModeTests1
 		using (Play play = new Play())
 		{
 			played(play, 0, 50, 100);
-			choose(play, 7);
+			play.choose(7);
 			play.run("press DragonEggSelectPopupManager.onSelectStopButton", "wait 8", "press DragonModeUIManager.onPlayDragonModeButtonTouch", "wait 1");
 			Assert.Equal(100, user.coinCount);
 			Assert.Contains("coinShop", play.screen());
 			play.run("press DragonModeUIManager.onSelectDragonModeHomeButtonTouch", "wait 1");
 			played(play, 0, 50, 1500);
-			choose(play, 7);
+			play.choose(7);
 			Assert.Contains("dragonStartPrice: [ui_dragon_button_text_1]", play.screen());
 			play.run("press DragonModeUIManager.onPlayDragonModeButtonTouch", "wait 1");
 			Assert.Equal(500, user.coinCount);
-			climb(play, 110);
+			play.climb(110);
 			Assert.Equal(1, user.dragonEgg);
 			play.run("wait 3", "press RevivePopupManager.onSelectClose", "wait 3");
 			string screen = play.screen();
@@ -214,8 +196,8 @@ public class ModeTests1
 	{
 		using (Play play = new Play())
 		{
-			choose(play, 8);
-			climb(play, 50);
+			play.choose(8);
+			play.climb(50);
 			Assert.True(data.isClearStage);
 			play.run("wait 3");
 			string screen = play.screen();
@@ -224,8 +206,8 @@ public class ModeTests1
 			play.restart();
 			play.run("wait 1");
 			Assert.Equal(1, user.BattleScore);
-			choose(play, 8);
-			climb(play, 3);
+			play.choose(8);
+			play.climb(3);
 			play.run("wait 40");
 			screen = play.screen();
 			Assert.Contains("OverUI/resultTitle: [ui_gameover_title]", screen);

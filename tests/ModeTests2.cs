@@ -11,38 +11,6 @@ public class ModeTests2
 	static GameData data { get { return Singleton<GameData>.Instance; } }
 	static UserData user { get { return Singleton<UserData>.Instance; } }
 
-	// Starts the game and plays the n-th cell of the mode-select popup (ModePath order: 9 stage, 10 torch,
-	// 11 team, 12 glass, 13 spurt).
-	static void choose(Play play, int cell)
-	{
-		play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1", "press GameMgr.onSelectModeButtonTouch", "wait 0.5",
-			"press SelectModeCellManager#" + cell + ".onSelectPlayButton", "wait 1");
-	}
-
-	// The player looks at the stairs: a turn block asks for the turn button, any other for the climb button.
-	static void climb(Play play, int steps, float pause = 0.1f)
-	{
-		for (int i = 0; i < steps && !data.Failed; i++)
-			play.run(button(true), "wait " + pause.ToString(System.Globalization.CultureInfo.InvariantCulture));
-	}
-
-	// A wrong step: the button the stairs do not ask for.
-	static void misstep(Play play)
-	{
-		play.run(button(false), "wait 0.1");
-	}
-
-	static string button(bool right)
-	{
-		bool turn = data.GameManager.stageManager.listStageBlock[data.StaircaseCount].turn == right;
-		return turn != user.bSwap ? "press GameMgr.onLeftButtonTouch" : "press GameMgr.onRightButtonTouch";
-	}
-
-	static T newest<T>() where T : MonoBehaviour
-	{
-		return Engine.allBehaviours.OfType<T>().Last(b => Engine.isActive(b.gameObject));
-	}
-
 	// J14: the stage popup starts the stage it shows (one not reached yet refuses); the finish line clears it, the
 	// result shows the clear, and the stars and the next stage are saved.
 	[Fact]
@@ -50,14 +18,14 @@ public class ModeTests2
 	{
 		using (Play play = new Play())
 		{
-			choose(play, 9);
+			play.choose(9);
 			string popup = play.run("press StageModePopupManager.onSelectRightButton", "press StageModePopupManager.onSelectStart", "wait 1", "screen");
 			Assert.Contains("stagePopupPrefab(Clone)/stageLabel: \"2/74\"", popup);
 			Assert.Contains("stagePopupPrefab(Clone)/startButton: [ui_stage_button_start_en_off]", popup);
 			Assert.Equal(GameData.UI_SCENE.UI_START, data.UIScene);
 			play.run("press StageModePopupManager.onSelectLeftButton", "press StageModePopupManager.onSelectStart", "wait 1");
 			Assert.Equal(GameData.UI_SCENE.UI_GAMEING, data.UIScene);
-			climb(play, 15);
+			play.climb(15, 0.1f);
 			Assert.True(data.isClearStage);
 			string result = play.run("wait 3", "screen");
 			Assert.Contains("OverUI/resultTitle: [ui_result_clear]", result);
@@ -77,8 +45,8 @@ public class ModeTests2
 	{
 		using (Play play = new Play())
 		{
-			choose(play, 10);
-			climb(play, 20);
+			play.choose(10);
+			play.climb(20, 0.1f);
 			Assert.False(data.Failed);
 			string result = play.run("wait 22", "screen");
 			Assert.Contains("OverUI/bestSprite: [ui_gameover_torch]", result);
@@ -96,7 +64,7 @@ public class ModeTests2
 	{
 		using (Play play = new Play())
 		{
-			choose(play, 11);
+			play.choose(11);
 			Assert.DoesNotContain("teamModeUIPrefab", play.screen());
 
 			// A player who has collected 20 characters.
@@ -105,7 +73,7 @@ public class ModeTests2
 			Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.USER_CHARACTER, Singleton<SaveData>.Instance.getDictionaryToString(user.charDictionary));
 			Singleton<SaveData>.Instance.updateSaveData();
 			play.restart();
-			choose(play, 11);
+			play.choose(11);
 			string popup = play.run("press TeamModePopupUIManager.onSelectStart", "wait 1", "screen");
 			Assert.Contains("teamModeUIPrefab(Clone)/startButton: [ui_team_button_start_en_off]", popup);
 			for (int slot = 1; slot <= 3; slot++)
@@ -113,15 +81,15 @@ public class ModeTests2
 			Assert.Contains("teamModeUIPrefab(Clone)/startButton: [ui_team_button_start_en]", play.screen());
 			play.run("press TeamModePopupUIManager.onSelectStart", "wait 1");
 			GameData.CHAR_ID first = data.SelectCharacter;
-			climb(play, 10);
-			misstep(play);
+			play.climb(10, 0.1f);
+			play.misstep(0.1f);
 			Assert.False(data.Failed);
 			Assert.NotEqual(first, data.SelectCharacter);
 			Assert.Contains("TEAMUIPrefab(Clone)/icon: [" + data.CharacterPath[data.SelectCharacter].aniName.iconName + "]", play.screen());
-			climb(play, 10);
-			misstep(play);
-			climb(play, 10);
-			misstep(play);
+			play.climb(10, 0.1f);
+			play.misstep(0.1f);
+			play.climb(10, 0.1f);
+			play.misstep(0.1f);
 			Assert.True(data.Failed);
 			string result = play.run("wait 3", "screen");
 			Assert.Contains("OverUI/teamModePanel/scoreLabel: \"30\"", result);
@@ -137,8 +105,8 @@ public class ModeTests2
 	{
 		using (Play play = new Play())
 		{
-			choose(play, 12);
-			climb(play, 30);
+			play.choose(12);
+			play.climb(30, 0.1f);
 			play.run("wait 12");
 			string result = play.screen();
 			Assert.Contains("OverUI/bestSprite: [ui_gameover_glass]", result);
@@ -156,8 +124,8 @@ public class ModeTests2
 	{
 		using (Play play = new Play())
 		{
-			choose(play, 13);
-			climb(play, 10);
+			play.choose(13);
+			play.climb(10, 0.1f);
 			Assert.True(data.isClearStage);
 			string result = play.run("wait 3", "screen");
 			Assert.Contains("OverUI/resultTitle: [ui_result_clear]", result);
@@ -181,7 +149,7 @@ public class ModeTests2
 			Assert.Contains("eventModePopupPrefab(Clone)/wispLabel: \"100\"", popup);
 			play.run("press EventModePopupManager.onSelectStart", "wait 1");
 			Assert.Equal(GameData.MAP_ID.MAP_CEMETERY, data.SelectMap);
-			climb(play, 40);
+			play.climb(40, 0.1f);
 			Assert.True(data.virginghostInfo.isCatch);
 			string result = play.run("wait 3", "screen");
 			Assert.Contains("eventModeResultPrefab(Clone)/rewardLabel: \"200\"", result);
@@ -204,7 +172,7 @@ public class ModeTests2
 			play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1", "press GameMgr.onShowLimitedPopup", "wait 1",
 				"press LimitedPopupManager.onSelectStartButton", "wait 1");
 			Assert.True(data.isLimitedChallenge);
-			climb(play, 60, 0.05f);
+			play.climb(60);
 			int items = data.limitedItemCount;
 			Assert.True(items > 0);
 			string result = play.run("wait 10", "screen");
@@ -236,7 +204,7 @@ public class ModeTests2
 			{
 				play.run("press GameMgr.onShowSubMenuPopup", "wait 0.5", "press SubMenuPopupManager.onSelectDungeon", "wait 0.5",
 					"press DungeonPopupManager.onSelect" + dungeon);
-				bool open = !newest<DungeonPopupManager>().startButton.GetComponent<UISprite>().getIsGray();
+				bool open = !Play.newest<DungeonPopupManager>(true).startButton.GetComponent<UISprite>().getIsGray();
 				play.run("press DungeonPopupManager.onSelectStart", "wait 1");
 				if (!open)
 				{
@@ -247,7 +215,7 @@ public class ModeTests2
 				}
 				played++;
 				Assert.Equal(10 - played, user.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE));
-				climb(play, 600, 0.05f);
+				play.climb(600);
 				Assert.True(data.dungeonInfo.isSuccess);
 				Assert.Contains("bossRewardBoxPrefab(Clone)/coinLabel: \"300\"", play.run("wait 3", "screen"));
 				string result = play.run("press BossRewardBoxManager.onSelectClose", "wait 1", "screen");

@@ -9,31 +9,6 @@ public class RunTests
 	static GameData data { get { return Singleton<GameData>.Instance; } }
 	static UserData user { get { return Singleton<UserData>.Instance; } }
 
-	static void start(Play play)
-	{
-		play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1");
-	}
-
-	// The player looks at the stairs: a turn block asks for the turn button, any other for the climb button
-	// (the swap setting puts climb on the left).
-	static void climb(Play play, int steps)
-	{
-		for (int i = 0; i < steps && !data.Failed; i++)
-			play.run(button(true), "wait 0.05");
-	}
-
-	// A wrong step: the button the stairs do not ask for.
-	static void misstep(Play play)
-	{
-		play.run(button(false));
-	}
-
-	static string button(bool right)
-	{
-		bool turn = data.GameManager.stageManager.listStageBlock[data.StaircaseCount].turn == right;
-		return turn != user.bSwap ? "press GameMgr.onLeftButtonTouch" : "press GameMgr.onRightButtonTouch";
-	}
-
 	// J02: right steps score and pick up coins; a wrong step or an empty gauge ends the run on the result;
 	// retry and home; coins and best survive a restart.
 	[Fact]
@@ -41,16 +16,16 @@ public class RunTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start();
 			play.run("press GameMgr.onPlayButtonTouch", "wait 1");
 			Assert.Contains("Tutorial/tutoLeft/accountLeft", play.screen());
-			climb(play, 40);
+			play.climb(40);
 			Assert.Contains("GameMgr/guiCount: \"40\"", play.screen());
 			Assert.DoesNotContain("Tutorial/tutoLeft/accountLeft", play.screen());
 			Assert.True(data.gameScore.coin > 0);
 			int coins = user.coinCount;
 			Assert.Equal(100 + data.gameScore.coin, coins);
-			misstep(play);
+			play.misstep();
 			Assert.True(data.Failed);
 			play.run("wait 3");
 			string result = play.screen();
@@ -59,7 +34,7 @@ public class RunTests
 
 			// Retry, then wait until the gauge is empty.
 			play.run("press ResultPopupManager.onSelectPlayButton", "wait 1");
-			climb(play, 5);
+			play.climb(5);
 			play.run("wait 10");
 			result = play.screen();
 			Assert.Contains("OverUI/ScoreLabel: \"5\"", result);
@@ -81,13 +56,13 @@ public class RunTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start();
 			play.run("press GameMgr.onSettingButtonTouch", "wait 0.5", "press SettingManager.onSwapButtonTouch", "press SettingManager.onSelectClose",
 				"press GameMgr.onPlayButtonTouch", "wait 1");
 			Assert.True(user.bSwap);
-			climb(play, 20);
+			play.climb(20);
 			while (data.GameManager.stageManager.listStageBlock[data.StaircaseCount].turn)
-				climb(play, 1);
+				play.climb(1);
 			int stairs = data.StaircaseCount;
 			play.run("press GameMgr.onLeftButtonTouch", "wait 0.05");
 			Assert.Equal(stairs + 1, data.StaircaseCount);
@@ -102,13 +77,13 @@ public class RunTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start();
 			play.run("press GameMgr.onPlayButtonTouch", "wait 1");
-			climb(play, 160);
-			misstep(play);
+			play.climb(160);
+			play.misstep();
 			play.run("wait 3", "press ResultPopupManager.onSelectPlayButton", "wait 1");
-			climb(play, 150);
-			misstep(play);
+			play.climb(150);
+			play.misstep();
 			// The device answers that no video is ready.
 			play.run("wait 3", "press Setup.SetIsLoadedVideo False", "wait 0.5");
 			string popup = play.screen();
@@ -124,15 +99,15 @@ public class RunTests
 			Assert.DoesNotContain("reviveUIPrefab(Clone)", play.screen());
 			Assert.Equal(0, user.gemCount);
 			Assert.False(data.Failed);
-			climb(play, 5);
+			play.climb(5);
 			Assert.Equal(155, data.StaircaseCount);
 			Assert.False(data.Failed);
 
 			// Another run, another revive offer, given up.
-			misstep(play);
+			play.misstep();
 			play.run("wait 3", "press ResultPopupManager.onSelectPlayButton", "wait 1");
-			climb(play, 150);
-			misstep(play);
+			play.climb(150);
+			play.misstep();
 			play.run("wait 3", "press Setup.SetIsLoadedVideo False", "wait 0.5");
 			Assert.Contains("reviveUIPrefab(Clone)", play.screen());
 			play.run("press RevivePopupManager.onSelectClose", "wait 1");
@@ -146,13 +121,13 @@ public class RunTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start();
 			play.run("press GameMgr.onSelectModeButtonTouch", "wait 0.5", "press SelectModeCellManager#6.onSelectPlayButton", "wait 1");
 			Assert.Equal(GameData.MODE_ID.RELAY, data.SelectMode);
-			climb(play, 60);
+			play.climb(60);
 			Assert.True(data.relayModeCount >= 3);
 			int stairs = data.StaircaseCount;
-			misstep(play);
+			play.misstep();
 			play.run("wait 3");
 			Assert.Contains("reviveUIPrefab(Clone)/coinLabel", play.screen());
 
@@ -163,7 +138,7 @@ public class RunTests
 			play.run("press RevivePopupManager.onSelectUseCoin", "wait 0.5");
 			Assert.Equal(10, user.coinCount);
 			Assert.False(data.Failed);
-			climb(play, 3);
+			play.climb(3);
 			Assert.Equal(stairs + 3, data.StaircaseCount);
 		}
 	}
@@ -174,9 +149,9 @@ public class RunTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start();
 			play.run("press GameMgr.onPlayButtonTouch", "wait 1");
-			climb(play, 10);
+			play.climb(10);
 			play.run("press GameMgr.onPauseButtonTouch", "wait 5");
 			string screen = play.screen();
 			Assert.Contains("pauseUIPrefab(Clone)/modeLabel: \"Infinite Mode\"", screen);
@@ -187,7 +162,7 @@ public class RunTests
 
 			play.run("press PauseManager.onSelectResumeButton", "wait 0.5");
 			Assert.DoesNotContain("pauseUIPrefab", play.screen());
-			climb(play, 1);
+			play.climb(1);
 			Assert.Equal(11, data.StaircaseCount);
 
 			play.run("press GameMgr.onPauseButtonTouch", "press PauseManager.onSelectHomeButton", "wait 1");
@@ -204,7 +179,7 @@ public class RunTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start();
 			play.run("press GameMgr.onSelectModeButtonLockTouch", "wait 0.5");
 			Assert.Contains("guageLabel: \"0/5000\"", play.screen());
 			play.run("press PopupLockManager.onSelectClose", "wait 0.5");
@@ -233,7 +208,7 @@ public class RunTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start();
 			play.run("press GameMgr.onBonusButtonTouch", "wait 1");
 			Assert.Contains("GameMgr/bonusTimeLabel: \"10.00\"", play.screen());
 			for (int i = 0; i < 30; i++)
@@ -264,7 +239,7 @@ public class RunTests
 			Assert.Equal(data.ELEVATOR_MAX_COUNT, data.StaircaseCount);
 			Assert.Equal(1, user.integerDictionary[GameData.INTEGER_ID.ELEVATOR_COUNT]);
 			Assert.Contains("GameUI/upButton", play.screen());
-			climb(play, 3);
+			play.climb(3);
 			Assert.Equal(data.ELEVATOR_MAX_COUNT + 3, data.StaircaseCount);
 			play.run("press GameMgr.onPauseButtonTouch", "press PauseManager.onSelectHomeButton", "wait 1");
 
@@ -276,7 +251,7 @@ public class RunTests
 			play.run("wait 12");
 			Assert.False(data.isDashCharacter);
 			Assert.Equal(data.ELEVATOR_MAX_COUNT, data.StaircaseCount);
-			climb(play, 3);
+			play.climb(3);
 			Assert.False(data.Failed);
 		}
 	}

@@ -4,12 +4,6 @@ using Xunit;
 
 public class ServiceTests
 {
-	// The game starts; the device's language answer (and with it the attendance popup) is left out.
-	static string start(Play play)
-	{
-		return play.run("wait 1");
-	}
-
 	// Runs the commands, then "wait 0.5" until the output holds the text: a request to the game's server
 	// fails on another thread, within its 10 s timeout.
 	static string waitFor(Play play, string text, params string[] commands)
@@ -30,29 +24,19 @@ public class ServiceTests
 		return play.run(playButton, "wait 1", "press GameMgr.onRightButtonTouch", "wait 12");
 	}
 
-	// Takes n steps as a player who looks at the stairs, then lets the gauge run out.
-	static string climb(Play play, int n)
-	{
-		string log = play.run("press GameMgr.onPlayButtonTouch", "wait 1", "press TutorialManager.onSelectCloseButton");
-		for (int i = 0; i < n && !Singleton<GameData>.Instance.Failed; i++)
-		{
-			GameData g = Singleton<GameData>.Instance;
-			bool turn = g.GameManager.stageManager.listStageBlock[g.StaircaseCount].turn;
-			log += play.run(turn != Singleton<UserData>.Instance.bSwap ? "press GameMgr.onLeftButtonTouch" : "press GameMgr.onRightButtonTouch", "wait 0.1");
-		}
-		return log + play.run("wait 12");
-	}
-
-	// A player with ten games behind him (the saved play count), who then climbs 105 stairs.
+	// A player with ten games behind him (the saved play count), who then climbs 105 stairs looking at the stairs
+	// and lets the gauge run out.
 	static string bestRunAfterTenGames(Play play)
 	{
-		start(play);
+		play.start(null);
 		Singleton<UserData>.Instance.PlayCount = 10;
 		Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.PLAY_COUNT, "10");
 		Singleton<SaveData>.Instance.updateSaveData();
 		play.restart();
-		start(play);
-		return climb(play, 105);
+		play.start(null);
+		string log = play.run("press GameMgr.onPlayButtonTouch", "wait 1", "press TutorialManager.onSelectCloseButton");
+		log += play.climb(105, 0.1f);
+		return log + play.run("wait 12");
 	}
 
 	// J47: music, sound, vibration and swap change and are saved on close; mail, community page and status open.
@@ -61,7 +45,7 @@ public class ServiceTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start(null);
 			GameData g = Singleton<GameData>.Instance;
 			bool[] before = { g.Music, g.Sound, g.Vibration, Singleton<UserData>.Instance.bSwap };
 			string log = play.run("press GameMgr.onSettingButtonTouch", "wait 1", "press SettingManager.onMusicButtonTouch",
@@ -110,7 +94,7 @@ public class ServiceTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start(null);
 			play.run("press GameMgr.onAchievementButtonTouch", "wait 2");
 			string run = shortRun(play, "press GameMgr.onPlayButtonTouch");
 			Assert.Contains("[Social] ReportScore LEADERBOARD_ID_NORMAL 1", run);
@@ -129,7 +113,7 @@ public class ServiceTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start(null);
 			string popup = play.run("press GameMgr.onPlayRealTimeButtonTouch", "wait 2", "screen");
 			Assert.Contains("matchUIPrefab(Clone)/nextLevelLabel: \"0/10\"", popup);
 			Assert.Contains("matchGamePanel/descriptionLabel: \"Finding Opponent...\"", play.run("press MatchPopup.onStartPVP", "wait 1", "screen"));
@@ -159,7 +143,7 @@ public class ServiceTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start(null);
 			string refused = play.run("press GameMgr.onSettingButtonTouch", "wait 1", "press SettingManager.onCouponButtonTouch", "type ", "wait 1",
 				"press SettingManager.onCouponButtonTouch", "type ABC", "wait 1");
 			Assert.DoesNotContain("[WWW]", refused);
@@ -177,7 +161,7 @@ public class ServiceTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start(null);
 			Assert.Contains("AndroidMessageBox(" + (int)GameData.MESSAGE_TYPE.NETWORK_ERROR + ")", waitFor(play, "AndroidMessageBox(", "press GameMgr.onOpenInvitePopupButtonTouch"));
 			string shortCode = play.run("press GameMgr.onOpenInviteInsertCodeButtonTouch", "wait 0.5", "type abc", "wait 0.5");
 			Assert.Contains("AndroidMessageBox(" + (int)GameData.MESSAGE_TYPE.INVITE_ERROR_CODE_LENGTH + ")", shortCode);
@@ -195,7 +179,7 @@ public class ServiceTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start(null);
 			shortRun(play, "press GameMgr.onPlayButtonTouch");
 			for (int i = 1; i < 9; i++)
 				Assert.DoesNotContain("nextPopup/descriptionLabel", shortRun(play, "press ResultPopupManager.onSelectPlayButton") + play.screen());
@@ -281,7 +265,7 @@ public class ServiceTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start(null);
 			Assert.Contains("ExitUI/titleLabel: \"End the game?\"", play.run("press Setup.showExitPopup x", "wait 1", "screen"));
 			Assert.DoesNotContain("ExitUI", play.run("press ExitManager.onSelectNoButton", "wait 1", "screen"));
 			Assert.DoesNotContain("ExitUI", play.run("press Setup.showExitPopup x", "wait 1", "key escape", "wait 1", "screen"));
@@ -306,7 +290,7 @@ public class ServiceTests
 	{
 		using (Play play = new Play())
 		{
-			start(play);
+			play.start(null);
 			play.restart();
 			Assert.Contains("MainUI/noticeNewAnimation", play.run("wait 1", "screen"));
 			string notice = play.run("press GameMgr.onShowNoticeUI", "wait 1", "press NoticeUIManager.onSelectCafe", "press NoticeUIManager.onSelectClose", "wait 1", "screen");

@@ -4,28 +4,9 @@ using Xunit;
 
 public class ShopTests1
 {
-	// The player earned money in earlier games: the save holds it when the game starts again.
-	static void earn(Play play, int coins, int gems, int crystals)
-	{
-		UserData user = Singleton<UserData>.Instance;
-		user.coinCount += coins;
-		user.gemCount += gems;
-		user.crystalCount += crystals;
-		user.updateCoinCount(false);
-		user.updateGemCount(false);
-		user.updateCrystalCount(true);
-		play.restart();
-		play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1");
-	}
-
 	static string[] press(string handler, int times)
 	{
 		return Enumerable.Repeat("press " + handler, times).ToArray();
-	}
-
-	static T newest<T>() where T : MonoBehaviour
-	{
-		return Engine.allBehaviours.OfType<T>().Last();
 	}
 
 	// J23: the character shop, browsed from the main menu: too few gems or coins opens the gem or the
@@ -47,7 +28,7 @@ public class ShopTests1
 			Assert.Contains("characterNameLabel: \"Beekeeper\"", poor);
 			Assert.Contains("coinShopUIPrefab(Clone)", poor);
 
-			earn(play, 3000, 1000, 0);
+			play.earn(3000, 1000, 0);
 			play.run("press GameMgr.onShopButtonTouch", "wait 1");
 			play.run(press("CharacterShopManager.onShopLeftButtonTouch", 3));
 			string bought = play.run("press CharacterShopManager.onSelectButtonTouch", "press CharacterShopManager.onShopBuyGemButton", "wait 2", "screen");
@@ -77,7 +58,7 @@ public class ShopTests1
 		using (Play play = new Play())
 		{
 			play.run("wait 1");
-			earn(play, 0, 200, 0);
+			play.earn(0, 200, 0);
 			play.run("press GameMgr.onShopButtonTouch", "wait 1", "press CharacterShopManager.onSelectButtonCharCollection", "wait 1");
 			string skin = play.run("press CollectionSkinCellManager#0.onSelectSkin1", "wait 1", "screen");
 			Assert.DoesNotContain("CollectionUIPrefab", skin);
@@ -88,7 +69,7 @@ public class ShopTests1
 
 			// A skin ticket won later pays for a skin of any price.
 			Singleton<UserData>.Instance.setTicketCount(GameData.TICKET_ID.SKIN, 1);
-			earn(play, 0, 0, 0);
+			play.earn(0, 0, 0);
 			play.run("press GameMgr.onShopButtonTouch", "wait 1");
 			string ticket = play.run("press CharacterShopManager.onSelectSkinIcon4", "screen");
 			Assert.Contains("select: [ui_shop_skin_ticket]", ticket);
@@ -120,7 +101,7 @@ public class ShopTests1
 		{
 			play.run("wait 1");
 			Singleton<UserData>.Instance.addCharTitleCondition(GameData.CHAR_ID.CHAR_SALESMAN, "n2", 5000, false);
-			earn(play, 0, 1000, 0);
+			play.earn(0, 1000, 0);
 			play.run("press Setup.DeviceLanguages ko", "wait 1", "press GameMgr.onShopButtonTouch", "wait 1", "press CharacterShopManager.onSelectCharTitleUI", "wait 1");
 			string title = play.run("press CharacterTitleCellManager#1.onSelectCell", "press CharacterTitleCellManager#1.onSelectCell", "screen");
 			Assert.Contains("shopUIPrefab(Clone)/shop_coin: \"600\"", title);
@@ -174,7 +155,7 @@ public class ShopTests1
 			Assert.Contains("PetCoinBuyLabel: \"1000\"", cat);
 			Assert.Contains("coinShopUIPrefab(Clone)", cat);
 
-			earn(play, 900, 0, 0);
+			play.earn(900, 0, 0);
 			play.run("press GameMgr.onPetShopButtonTouch", "wait 1");
 			play.run(press("PetShopManager.onPetShopRightButtonTouch", 2));
 			string bought = play.run("press PetShopManager.onPetSelectButtonTouch", "press PetShopManager.onPetBuyButton", "wait 2", "screen");
@@ -212,7 +193,7 @@ public class ShopTests1
 			Assert.Contains("stairsSkinUIPrefab(Clone)/priceButton: [ui_collection_stair_button_off]", poor);
 			Assert.False(Singleton<UserData>.Instance.getIsUnlockStairs(GameData.STAIRS_ID.CHRISTMAS));
 
-			earn(play, 1900, 0, 100);
+			play.earn(1900, 0, 100);
 			play.run("press GameMgr.onMapShopButtonTouch", "wait 1");
 			string bought = play.run("press MapShopManager.onMapShopRightButtonTouch", "press MapShopManager.onMapSelectButtonTouch", "press MapShopManager.onMapBuyButton", "wait 2",
 				"press MapShopManager.onMapShopRightButtonTouch", "press MapShopManager.onSelectMapCollectionButton", "wait 1", "screen");
@@ -244,9 +225,9 @@ public class ShopTests1
 			string poor = play.run("press StairsSkinShopManager.onButtonSkinRightButtonTouch", "press StairsSkinShopManager.onButtonSkinSelectButtonTouch", "screen");
 			Assert.Contains("stairsNameLabel: \"Christmas Stair\"", poor);
 			Assert.Contains("stairsCoinBuyLabel: \"100\"", poor);
-			Assert.False(newest<StairsSkinShopManager>().isActiveStairsBuyButton);
+			Assert.False(Play.newest<StairsSkinShopManager>().isActiveStairsBuyButton);
 
-			earn(play, 0, 0, 300);
+			play.earn(0, 0, 300);
 			play.run("press GameMgr.onShowSubMenuPopup", "wait 1", "press SubMenuPopupManager.onSelectStairsSkin", "wait 1");
 			string bought = play.run("press StairsSkinShopManager.onButtonSkinRightButtonTouch", "press StairsSkinShopManager.onButtonSkinSelectButtonTouch",
 				"press StairsSkinShopManager.onButtonSkinBuyButton", "wait 2", "screen");
@@ -277,9 +258,9 @@ public class ShopTests1
 			string poor = play.run("press ButtonSkinShopManager.onButtonSkinSelectButtonTouch", "screen");
 			Assert.Contains("buttonNameLabel: \"Yellow Candy Button\"", poor);
 			Assert.Contains("buttonSelect: [ui_button_crystal_buy_off]", poor);
-			Assert.False(newest<ButtonSkinShopManager>().isActiveButtonBuyButton);
+			Assert.False(Play.newest<ButtonSkinShopManager>().isActiveButtonBuyButton);
 
-			earn(play, 0, 0, 100);
+			play.earn(0, 0, 100);
 			play.run("press GameMgr.onShowSubMenuPopup", "wait 1", "press SubMenuPopupManager.onSelectButtonSkin", "wait 1");
 			play.run(press("ButtonSkinShopManager.onButtonSkinRightButtonTouch", 4));
 			string bought = play.run("press ButtonSkinShopManager.onButtonSkinSelectButtonTouch", "press ButtonSkinShopManager.onButtonSkinBuyButton", "wait 2", "screen");
@@ -306,10 +287,10 @@ public class ShopTests1
 		using (Play play = new Play())
 		{
 			play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1", "press GameMgr.onCoinBgButtonTouch", "wait 1", "press CoinShopManager.onSelectItem1");
-			Assert.False(newest<CoinShopManager>().isShowConfirmationPanel);
+			Assert.False(Play.newest<CoinShopManager>().isShowConfirmationPanel);
 			Assert.Contains("MainUI/MainUICoin: \"100\"", play.run("press CoinShopManager.onExitCoinShop", "wait 1", "screen"));
 
-			earn(play, 0, 500, 0);
+			play.earn(0, 500, 0);
 			play.run("press GameMgr.onShopButtonTouch", "wait 1", "press CharacterShopManager.onSelectCoinShop", "wait 1");
 			string bought = play.run("press CoinShopManager.onSelectItem3", "press CoinShopManager.onBuyCoinConfirmationYes", "screen");
 			Assert.Contains("coinShopUIPrefab(Clone)/gemLabel: \"0\"", bought);

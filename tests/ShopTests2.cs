@@ -4,19 +4,6 @@ using Xunit;
 
 public class ShopTests2
 {
-	// The player has earned money: the game's own saved balances, read again at the next start.
-	static void earn(Play play, int coins, int gems, int crystals)
-	{
-		UserData user = Singleton<UserData>.Instance;
-		user.coinCount += coins;
-		user.gemCount += gems;
-		user.crystalCount += crystals;
-		user.updateCoinCount(false);
-		user.updateGemCount(false);
-		user.updateCrystalCount(true);
-		play.restart();
-	}
-
 	// J29: a gem purchase starts and stays unpaid (the shop cannot close while it waits); the device's
 	// failure answer shows the code's message and lets the shop close, with no gems given.
 	[Fact]
@@ -46,7 +33,7 @@ public class ShopTests2
 		using (Play play = new Play())
 		{
 			play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1");
-			earn(play, 0, 300, 0);
+			play.earn(0, 300, 0, false);
 			// Cells in the shop's order: 0 empty, 1-5 the basic ones, 6 ballerinatears (200 gems), 7 draculasigh (200 gems).
 			string bought = play.run("wait 1", "press GameMgr.onPlayRealTimeButtonTouch", "wait 3", "press MatchPopup.onSelectEmoticonShop", "wait 1",
 				"press EmoticonShopManager.onSelectSlot3", "press EmoticonShopCellManager#6.onSelectCell", "press EmoticonShopManager.onSelectPriceButton",
@@ -71,7 +58,7 @@ public class ShopTests2
 		using (Play play = new Play())
 		{
 			play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1");
-			earn(play, 5000, 0, 0);
+			play.earn(5000, 0, 0, false);
 			string browse = play.run("wait 1", "press GameMgr.onShowSubMenuPopup", "wait 1", "press SubMenuPopupManager.onSelectHome", "wait 1",
 				"press StatusHomeManager.onSelectShopButton", "press StatusHomeShopManager.onSelectRightButton", "wait 1", "screen");
 			Assert.Contains("homeShop/nameLabel: \"Chic modern wall\"", browse);
@@ -130,7 +117,7 @@ public class ShopTests2
 			play.run(toResult);
 			Assert.Contains("coinShopUIPrefab", play.run("press SpecialBoxIconManager.onSelectSpecialBox", "wait 1",
 				"press SpecialBoxManager.onSelectBuyButton", "press SpecialBoxManager.onSelectBuyOn", "wait 1", "screen"));
-			earn(play, 2000, 0, 0);
+			play.earn(2000, 0, 0, false);
 			play.run(toResult);
 			string box = play.run("press SpecialBoxIconManager.onSelectSpecialBox", "wait 1", "press SpecialBoxManager.onSelectBuyButton",
 				"press SpecialBoxManager.onSelectBuyOn", "wait 2", "screen");
@@ -157,7 +144,7 @@ public class ShopTests2
 		{
 			Assert.Contains("PopupLock_Prefab(Clone)/guageLabel: \"1/70\"", play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1",
 				"press GameMgr.onShowGachaPopupLock", "wait 1", "screen"));
-			earn(play, 1000, 0, 0);
+			play.earn(1000, 0, 0, false);
 			string draw = play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1", "press GameMgr.onShowGachaPopup", "wait 1",
 				"press GachaPopupManager.onSelectGachaButton", "wait 2", "screen");
 			Assert.Contains("gachaUIPrefab(Clone)/coinLabel: \"100\"", draw);
