@@ -18,8 +18,10 @@ using UnityEngine;
 /// </summary>
 public static class Program
 {
-	// The device's purchase answers: nothing here pays, so they are refused (only a test's own call delivers one).
-	static readonly string[] refused = { "completePurchaseItem", "resumePurchaseItem", "completeBuyGem", "completeBuyCoin" };
+	// The device's purchase answers and the paid arcade map's grant: nothing here pays, so they are refused (only a
+	// test's own call delivers one), as are the code's own helpers (named `_...`), which no button or device calls.
+	static readonly string[] refused = { "Setup.completePurchaseItem", "Setup.resumePurchaseItem", "Setup.completeBuyGem",
+		"Setup.completeBuyCoin", "GameMgr.getArcadeMap" };
 
 	public static int Main(string[] args)
 	{
@@ -111,9 +113,9 @@ public static class Program
 			index = int.Parse(typeName.Substring(hash + 1));
 			typeName = typeName.Substring(0, hash);
 		}
-		if (typeName == "Setup" && refused.Contains(methodName))
+		if (refused.Contains(typeName + "." + methodName) || methodName.StartsWith("_"))
 		{
-			output.WriteLine("refused: no purchase is paid here");
+			output.WriteLine("refused: no purchase is paid here, and no helper is a button");
 			return;
 		}
 		List<MonoBehaviour> found = Engine.allBehaviours.Where(b => b.GetType().Name == typeName && Engine.isActive(b.gameObject)).ToList();
@@ -171,11 +173,27 @@ public static class Program
 		return null;
 	}
 
-	// What is drawn now: each active label's text and each active sprite's name, with the object's path.
+	// What is drawn now: each active label's text and each active sprite's name, with the object's path; during a
+	// run, the player and the stairs ahead.
 	public static void screen(TextWriter output)
 	{
 		foreach (GameObject root in Engine.rootObjects)
 			draw(root, root.name, output);
+		GameData data = Singleton<GameData>.Instance;
+		if (data == null || data.UIScene != GameData.UI_SCENE.UI_GAMEING || data.GameManager.Player == null)
+			return;
+		Transform player = data.GameManager.Player.transform;
+		output.WriteLine("player: " + place(player.position) + (player.localScale.x < 0 ? " facing right" : " facing left"));
+		List<BlockInfo> blocks = data.GameManager.stageManager.listStageBlock;
+		string ahead = "";
+		for (int i = data.StaircaseCount + 1; i <= data.StaircaseCount + 5 && i < blocks.Count; i++)
+			ahead += " " + place(blocks[i].objBlock.transform.position);
+		output.WriteLine("stairs ahead:" + ahead);
+	}
+
+	static string place(Vector3 position)
+	{
+		return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:0.0}, {1:0.0})", position.x, position.y);
 	}
 
 	static void draw(GameObject obj, string path, TextWriter output)

@@ -48,6 +48,8 @@ public static class Scene
 		Engine.listLengths["EventRicecakeMortarPopupManager.giftList"] = 3;
 		// The daily star slot's three reward tiers.
 		Engine.listLengths["DailyStarSlotPopupManager.iconInfoList"] = 3;
+		// The lucky bag's turn clip loops until the bag is picked up (its end hides the bag).
+		tk2dSpriteAnimator.loopingClips.Add("event_newyear_turn");
 		GameObject camera = new GameObject("Camera");
 		camera.AddComponent<Camera>();
 		camera.AddComponent<UICamera>();

@@ -3,8 +3,8 @@ using System;
 
 /// <summary>
 /// Dungeon entry popup: the three boss dungeons (one a day from Tuesday to Thursday, all three at
-/// the weekend), a difficulty, the lives left and today's clears. Entering takes a life; start
-/// switches to the dungeon's mode and map and runs it.
+/// the weekend), a difficulty, the lives left and today's clears. A failed run takes a life (the
+/// result does that); start switches to the dungeon's mode and map and runs it.
 /// </summary>
 public class DungeonPopupManager : MonoBehaviour, IPopupUI
 {
@@ -186,8 +186,6 @@ public class DungeonPopupManager : MonoBehaviour, IPopupUI
 		Singleton<GameData>.Instance.dungeonInfo.dungeonID = _dungeonID;
 		Singleton<GameData>.Instance.dungeonInfo.dungeonLevel = _dungeonLevel;
 		Singleton<GameData>.Instance.dungeonInfo.initInfo();
-
-		Singleton<UserData>.Instance.addIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE, -1, true);
 
 		onSelectClose();
 

@@ -19,11 +19,6 @@ public class DungeonResultBottomManager : MonoBehaviour {
 	// active retry button
 	//////////////////////////////
 	public void activeRetryButton(bool isActive) {
-		// A dungeon turns the retry off when today's clears are used up, and here when no life is
-		// left, since a retry enters the dungeon again.
-		if (_isDungeon() && Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE) == 0) {
-			isActive = false;
-		}
 		_isActiveRetry = isActive;
 
 		string spriteName = "ui_limited_button_retry";
@@ -65,11 +60,9 @@ public class DungeonResultBottomManager : MonoBehaviour {
 		}
 
 		// The dungeon result was reset with the retry flag, so the dungeon, its level and its map
-		// are still selected; only the outcome of the last run is cleared, and the entry takes a
-		// life as the dungeon popup's does.
+		// are still selected; only the outcome of the last run is cleared.
 		if (_isDungeon()) {
 			Singleton<GameData>.Instance.dungeonInfo.initInfo();
-			Singleton<UserData>.Instance.addIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE, -1, true);
 		}
 
 		// Started as from the result screen, so the stage and team popups keep the mode on close.

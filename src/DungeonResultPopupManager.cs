@@ -38,8 +38,7 @@ public class DungeonResultPopupManager : MonoBehaviour
 			// The break animation stays hidden until the delayed coroutine starts it, so a
 			// reopened popup never shows a leftover frame.
 			lifeAnimation.SetActive(false);			
-				// The count before the entry took this run's life, which the break shows lost.
-				int nowDungeonLife = Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE) + 1;
+				int nowDungeonLife = Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE);
 				_nowDungeonLife = nowDungeonLife;
 				lifeLabel.text = nowDungeonLife.ToString();
 				lifeOn.SetActive(true);

@@ -75,7 +75,7 @@ public class GameCenter : MonoBehaviour {
 			
 			// The leaderboard call gets the new score only. A pending score kept from an earlier
 			// signed-out run is zeroed below without being sent here.
-			GPGSManager.getInstance().setScore(Singleton<GameData>.Instance.SelectMode, score);
+			AndroidPluginManager.GetInstance().AndroidPluginSetLeaderboard(score);
 			
 			switch (Singleton<GameData>.Instance.SelectMode)
 			{

@@ -1768,10 +1768,15 @@ public class ResultPopupManager : MonoBehaviour
         }
         _dungeonResultPanel.GetComponent<DungeonResultPopupManager>().initDungeonResultPopup(Singleton<GameData>.Instance.dungeonInfo.isSuccess);
 
-        // The entry took this run's life, so a failure takes no other.
+        // 실패하면 생명 차감.
         if(!Singleton<GameData>.Instance.dungeonInfo.isSuccess)
         {
             int dungeonLifeCount = Singleton<UserData>.Instance.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE);
+            if(dungeonLifeCount > 0)
+            {
+                dungeonLifeCount--;
+                Singleton<UserData>.Instance.setIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE, dungeonLifeCount, true);
+            }
 
             // 생명이 하나도 남지 않았다면.
             if(dungeonLifeCount == 0)

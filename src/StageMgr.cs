@@ -531,6 +531,7 @@ public class StageMgr : MonoBehaviour {
 		}
 
 		_initWeeklyMissionItem();
+		_initLuckybagItem();
 		_initBonusItem();
 		_initDragonEggItem();
 		_initTorchItem();
@@ -1895,6 +1896,8 @@ public class StageMgr : MonoBehaviour {
             else if (_bonusItemInfo.isActiveBonusItem && _createBonusItem(block)) {
 			}
 			else if (_createWeeklyItem(block)) {
+			}
+			else if (_createLuckybag(block)) {
 			}
 			else if (_createGoldPigItem(block)) {
             }

@@ -252,16 +252,28 @@ public class MissionTests
 		}
 	}
 
-	// J40: lucky bags from runs buy a reward of the coin track (10 bags); the character track needs 40.
+	// J40: a Korean run picks up lucky bags, which the save keeps; ten buy a reward of the coin track, the character
+	// track needs 40.
 	[Fact]
 	public void NewYearBags()
 	{
 		using (Play play = new Play())
 		{
-			play.start("en", true);
-			// The runs picked up 30 lucky bags; the result saves them.
-			user.addEventData(GameData.EVENT_ID.EVENT_NEWYEAR_ITEM_COUNT, 30);
-			result(play, 10);
+			play.start("ko");
+			// The stairs laid before the device told the language hold no bag; those of the next run do.
+			play.run("press GameMgr.onPlayButtonTouch", "wait 1");
+			play.misstep(3);
+			play.run("press ResultPopupManager.onSelectPlayButton", "wait 1");
+			for (int i = 0; i < 1000 && user.getEventData(GameData.EVENT_ID.EVENT_NEWYEAR_ITEM_COUNT) == 0; i++)
+				play.climb(1);
+			int bags = user.getEventData(GameData.EVENT_ID.EVENT_NEWYEAR_ITEM_COUNT);
+			Assert.True(bags > 0);
+			play.misstep(3);
+			play.restart();
+			play.start("ko");
+			Assert.Equal(bags, user.getEventData(GameData.EVENT_ID.EVENT_NEWYEAR_ITEM_COUNT));
+			// Earlier runs picked up the rest of 30.
+			user.addEventData(GameData.EVENT_ID.EVENT_NEWYEAR_ITEM_COUNT, 30 - bags);
 			string popup = play.run("press GameMgr.onShowEventNewyearPopup", "wait 1", "press EventNewyearCellManager#2.onSelectCell", "press EventNewyearManager.onSelectGetButton", "wait 1", "screen");
 			Assert.Contains("eventNewyearPopupPrefab(Clone)/luckybagLabel: \"30\"", popup);
 			Assert.Contains("eventNewyearPopupPrefab(Clone)/getButton: [ui_event_reward_button_off]", popup);

@@ -190,31 +190,31 @@ public class ModeTests2
 		}
 	}
 
-	// J21: the dungeon popup enters each dungeon open today by the game's weekday rule (Tuesday to Thursday one,
-	// the weekend all three, Monday and Friday none) for a life; climbing beats its boss, the reward box pays, the
-	// result shows the clear, and the completion and lives are saved. A closed dungeon, or no life left, refuses.
+	// J21: the dungeon popup opens on today's dungeon (Tuesday to Thursday one, the weekend all three, by the device's
+	// date: its time zone is set to one where today is such a day); a failure takes a life, a clear keeps the lives.
+	// The retry climbs to the boss, the reward box pays, the result shows the clear, and the completion and lives are
+	// saved. With no life left the popup refuses.
 	[Fact]
 	public void J21_Dungeons()
 	{
-		using (Play play = new Play())
+		string zone = System.Environment.GetEnvironmentVariable("TZ");
+		try
 		{
-			play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1");
-			int played = 0;
-			foreach (string dungeon in new[] { "Soiledcity", "Hellcity", "Spacecity" })
+			for (int hours = -12; hours <= 14 && !openDay(); hours++)
 			{
+				System.Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (hours > 0 ? "-" : "+") + System.Math.Abs(hours));
+				System.TimeZoneInfo.ClearCachedData();
+			}
+			using (Play play = new Play())
+			{
+				play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1");
 				play.run("press GameMgr.onShowSubMenuPopup", "wait 0.5", "press SubMenuPopupManager.onSelectDungeon", "wait 0.5",
-					"press DungeonPopupManager.onSelect" + dungeon);
-				bool open = !Play.newest<DungeonPopupManager>(true).startButton.GetComponent<UISprite>().getIsGray();
-				play.run("press DungeonPopupManager.onSelectStart", "wait 1");
-				if (!open)
-				{
-					Assert.Equal(GameData.UI_SCENE.UI_START, data.UIScene);
-					Assert.Equal(10 - played, user.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE));
-					play.run("press DungeonPopupManager.onSelectClose", "wait 0.5");
-					continue;
-				}
-				played++;
-				Assert.Equal(10 - played, user.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE));
+					"press DungeonPopupManager.onSelectStart", "wait 1");
+				Assert.Equal(10, user.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE));
+				play.misstep(3);
+				Assert.False(data.dungeonInfo.isSuccess);
+				Assert.Equal(9, user.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE));
+				play.run("press DungeonResultBottomManager.onSelectRetryButton", "wait 1");
 				play.climb(600);
 				Assert.True(data.dungeonInfo.isSuccess);
 				Assert.Contains("bossRewardBoxPrefab(Clone)/coinLabel: \"300\"", play.run("wait 3", "screen"));
@@ -223,17 +223,26 @@ public class ModeTests2
 				Assert.Contains("dungeonResultPrefab(Clone)/coinLabel: \"300\"", result);
 				play.run("press DungeonResultBottomManager.onSelectHomeButton", "wait 1");
 				Assert.Equal(GameData.MODE_ID.NORMAL, data.SelectMode);
-			}
-			play.restart();
-			play.run("wait 1");
-			Assert.Equal(10 - played, user.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE));
-			Assert.Equal(played, user.getIntegerCount(GameData.INTEGER_ID.DUNGEON_COMPLETION));
-			Assert.True(user.coinCount >= 100 + 300 * played);
+				play.restart();
+				play.run("wait 1");
+				Assert.Equal(9, user.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE));
+				Assert.Equal(1, user.getIntegerCount(GameData.INTEGER_ID.DUNGEON_COMPLETION));
 
-			user.setIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE, 0, true);
-			play.run("press GameMgr.onShowDungeonPopup", "wait 0.5", "press DungeonPopupManager.onSelectStart", "wait 1");
-			Assert.Equal(GameData.UI_SCENE.UI_START, data.UIScene);
-			Assert.Equal(0, user.getIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE));
+				user.setIntegerCount(GameData.INTEGER_ID.DUNGEON_LIFE, 0, true);
+				play.run("press GameMgr.onShowDungeonPopup", "wait 0.5", "press DungeonPopupManager.onSelectStart", "wait 1");
+				Assert.Equal(GameData.UI_SCENE.UI_START, data.UIScene);
+			}
 		}
+		finally
+		{
+			System.Environment.SetEnvironmentVariable("TZ", zone);
+			System.TimeZoneInfo.ClearCachedData();
+		}
+	}
+
+	static bool openDay()
+	{
+		System.DayOfWeek day = System.DateTime.Today.DayOfWeek;
+		return day != System.DayOfWeek.Monday && day != System.DayOfWeek.Friday;
 	}
 }

@@ -9,8 +9,8 @@ public class RunTests
 	static GameData data { get { return Singleton<GameData>.Instance; } }
 	static UserData user { get { return Singleton<UserData>.Instance; } }
 
-	// J02: right steps score and pick up coins; a wrong step or an empty gauge ends the run on the result;
-	// retry and home; coins and best survive a restart.
+	// J02: the screen shows the player and the stairs ahead; right steps score and pick up coins; a wrong step or an
+	// empty gauge ends the run on the result; retry and home; coins and best survive a restart.
 	[Fact]
 	public void J02_NormalRun()
 	{
@@ -18,7 +18,10 @@ public class RunTests
 		{
 			play.start();
 			play.run("press GameMgr.onPlayButtonTouch", "wait 1");
-			Assert.Contains("Tutorial/tutoLeft/accountLeft", play.screen());
+			string screen = play.screen();
+			Assert.Contains("Tutorial/tutoLeft/accountLeft", screen);
+			Assert.Contains("player: (0.3, 100.1) facing left", screen);
+			Assert.Contains("stairs ahead: (-1.0, 101.0)", screen);
 			play.climb(40);
 			Assert.Contains("GameMgr/guiCount: \"40\"", play.screen());
 			Assert.DoesNotContain("Tutorial/tutoLeft/accountLeft", play.screen());

@@ -88,7 +88,8 @@ public class ServiceTests
 		}
 	}
 
-	// J50: after a run the score and the achievement are recorded, and the leaderboard and achievements show them.
+	// J50: after a signed-in run the score goes to the device's leaderboard and the achievement is recorded; the
+	// achievements show it.
 	[Fact]
 	public void LeaderboardsAndAchievements()
 	{
@@ -97,11 +98,9 @@ public class ServiceTests
 			play.start(null);
 			play.run("press GameMgr.onAchievementButtonTouch", "wait 2");
 			string run = shortRun(play, "press GameMgr.onPlayButtonTouch");
-			Assert.Contains("[Social] ReportScore LEADERBOARD_ID_NORMAL 1", run);
+			Assert.Contains("currentActivity.AndroidPluginSetLeaderboard(1)", run);
 			Assert.Contains("[Social] ReportProgress ACHIEVEMENT_ID_01 100", run);
-			string shown = play.run("press ResultPopupManager.onSelectSettingButton", "wait 1", "press SettingManager.onRankingTouch", "press SettingManager.onAchievementTouch");
-			// The stand-in keeps each board's best, which an earlier game of this process may have raised.
-			Assert.Contains("[Social]   LEADERBOARD_ID_NORMAL ", shown);
+			string shown = play.run("press ResultPopupManager.onSelectSettingButton", "wait 1", "press SettingManager.onAchievementTouch");
 			Assert.Contains("[Social]   ACHIEVEMENT_ID_01 100", shown);
 		}
 	}

@@ -15,6 +15,9 @@ public class ShopTests2
 			Assert.Contains("gemShopUIPrefab(Clone)/gemLabel: \"0\"", open);
 			Assert.Contains("AndroidPluginBuyItem(" + (int)GameData.INAPP_ID.GEM_01 + ")", play.run("press GemShopManager.onSelectBuyGemItem1"));
 			Assert.Contains("refused", play.run("press Setup.completeBuyGem 4"));
+			// Nor does a helper of the purchase path, or the paid map's grant.
+			Assert.Contains("refused", play.run("press Setup._provideItem GEM_05"));
+			Assert.Contains("refused", play.run("press GameMgr.getArcadeMap"));
 			Assert.Contains("gemShopUIPrefab", play.run("press GemShopManager.onSelectCloseButton", "wait 10", "screen"));
 
 			string failed = play.run("press Setup.failedPurchaseItem x");

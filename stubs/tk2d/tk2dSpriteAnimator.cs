@@ -1,8 +1,10 @@
 // Stand-in for the 2D Toolkit (tk2d): sprite animation (tk2dSpriteAnimator, tk2dSpriteAnimation,
 // tk2dSpriteAnimationClip, tk2dSpriteAnimationFrame). The animation libraries are art and not written:
 // Play(name) plays a placeholder clip of that name once (one blank frame, 0.2 s of game time, counted
-// in Update) and then reports AnimationCompleted. Placeholder frames carry no events.
+// in Update) and then reports AnimationCompleted, unless the scene names the clip as one its art loops.
+// Placeholder frames carry no events.
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 public class tk2dSpriteAnimator : MonoBehaviour
@@ -12,6 +14,9 @@ public class tk2dSpriteAnimator : MonoBehaviour
 
 	public Action<tk2dSpriteAnimator, tk2dSpriteAnimationClip> AnimationCompleted;
 	public Action<tk2dSpriteAnimator, tk2dSpriteAnimationClip, int> AnimationEventTriggered;
+
+	// The clips whose art loops: they play until another clip is played, and never complete.
+	public static readonly HashSet<string> loopingClips = new HashSet<string>();
 
 	tk2dSpriteAnimationClip _clip;
 	float _clipTime;
@@ -54,7 +59,7 @@ public class tk2dSpriteAnimator : MonoBehaviour
 		if (!_playing)
 			return;
 		_clipTime += Time.deltaTime;
-		if (_clipTime < _clip.frames.Length / _clip.fps)
+		if (_clipTime < _clip.frames.Length / _clip.fps || loopingClips.Contains(_clip.name))
 			return;
 		_playing = false;
 		if (AnimationCompleted != null)
