@@ -14,6 +14,7 @@ using UnityEngine;
 ///   key escape                     the back key, for one frame
 ///   type TEXT                      the player types TEXT into the open on-screen keyboard
 ///   screen                         each active label's text and sprite's name, with its path
+///                                  (during a run, the player and the stairs ahead)
 ///   quit
 /// </summary>
 public static class Program

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -197,13 +198,13 @@ public class ModeTests2
 	[Fact]
 	public void J21_Dungeons()
 	{
-		string zone = System.Environment.GetEnvironmentVariable("TZ");
+		string zone = Environment.GetEnvironmentVariable("TZ");
 		try
 		{
 			for (int hours = -12; hours <= 14 && !openDay(); hours++)
 			{
-				System.Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (hours > 0 ? "-" : "+") + System.Math.Abs(hours));
-				System.TimeZoneInfo.ClearCachedData();
+				Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (hours > 0 ? "-" : "+") + Math.Abs(hours));
+				TimeZoneInfo.ClearCachedData();
 			}
 			using (Play play = new Play())
 			{
@@ -235,14 +236,14 @@ public class ModeTests2
 		}
 		finally
 		{
-			System.Environment.SetEnvironmentVariable("TZ", zone);
-			System.TimeZoneInfo.ClearCachedData();
+			Environment.SetEnvironmentVariable("TZ", zone);
+			TimeZoneInfo.ClearCachedData();
 		}
 	}
 
 	static bool openDay()
 	{
-		System.DayOfWeek day = System.DateTime.Today.DayOfWeek;
-		return day != System.DayOfWeek.Monday && day != System.DayOfWeek.Friday;
+		DayOfWeek day = DateTime.Today.DayOfWeek;
+		return day != DayOfWeek.Monday && day != DayOfWeek.Friday;
 	}
 }
