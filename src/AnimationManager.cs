@@ -60,6 +60,7 @@ public class AnimationManager : MonoBehaviour {
 	private bool _isPlayLoop = false;
 	private string _currentAnimationName = null;
 	private SPRITE_TYPE _spriteType;
+	private Coroutine _startDelayCoroutine = null;
 	
 	// Use this for initialization
 	void Start () {
@@ -180,6 +181,7 @@ public class AnimationManager : MonoBehaviour {
 	}
 
 	public void playAnimationStartDelay(string aniName, float startDelay){
+		_cancelStartDelay();
 		_isPlayLoop = false;
 		_completeAnimation = null;
 		// The sprite is hidden during the delay so that no stale frame shows before playback
@@ -189,11 +191,12 @@ public class AnimationManager : MonoBehaviour {
 		}else if(_spriteType == SPRITE_TYPE.TK2D){
 			GetComponent<tk2dSprite>().enabled = false;
 		}
-		StartCoroutine(playStartDelay(startDelay, aniName));
+		_startDelayCoroutine = StartCoroutine(playStartDelay(startDelay, aniName));
 	}
 	
 	private IEnumerator playStartDelay(float delayTime, string aniName){
 		yield return new WaitForSeconds(delayTime);
+		_startDelayCoroutine = null;
 		
 		if(_spriteType == SPRITE_TYPE.NGUI){
 			GetComponent<UISprite>().enabled = true;
@@ -212,7 +215,9 @@ public class AnimationManager : MonoBehaviour {
 	}
 	
 	private void _playAnimation(string aniName){
+		_cancelStartDelay();
 		_currentAnimationName = aniName;
+		_aniDic[_currentAnimationName].nowAniName = null;
 		_nowAniTime = _aniDic[_currentAnimationName].maxAniTime;
 		_isPlayAnimation = true;
 	}
@@ -224,6 +229,20 @@ public class AnimationManager : MonoBehaviour {
 	
 	public void stopAnimation(){
 		// Leaves the current sprite on screen and does not invoke the completion callback.
+		_cancelStartDelay();
 		_isPlayAnimation = false;
+	}
+
+	private void _cancelStartDelay(){
+		if(_startDelayCoroutine == null){
+			return;
+		}
+		StopCoroutine(_startDelayCoroutine);
+		_startDelayCoroutine = null;
+		if(_spriteType == SPRITE_TYPE.NGUI){
+			GetComponent<UISprite>().enabled = true;
+		}else if(_spriteType == SPRITE_TYPE.TK2D){
+			GetComponent<tk2dSprite>().enabled = true;
+		}
 	}
 }

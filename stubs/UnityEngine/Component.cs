@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: Component, Behaviour and MonoBehaviour (Invoke, coroutines), and what a
-// coroutine yields to wait (WaitForSeconds, WaitForFixedUpdate, WaitForEndOfFrame).
+// coroutine's handle (Coroutine) and what it yields to wait (WaitForSeconds, WaitForFixedUpdate, WaitForEndOfFrame).
 using System.Collections;
 using System.Reflection;
 
@@ -54,9 +54,9 @@ namespace UnityEngine
 			Engine.invoke(this, methodName, time);
 		}
 
-		public void StartCoroutine(IEnumerator routine)
+		public Coroutine StartCoroutine(IEnumerator routine)
 		{
-			Engine.startCoroutine(this, routine, null);
+			return Engine.startCoroutine(this, routine, null);
 		}
 
 		public void StartCoroutine(string methodName)
@@ -70,10 +70,21 @@ namespace UnityEngine
 			Engine.stopCoroutines(this, methodName);
 		}
 
+		public void StopCoroutine(Coroutine routine)
+		{
+			routine.done = true;
+		}
+
 		public void StopAllCoroutines()
 		{
 			Engine.stopCoroutines(this, null);
 		}
+	}
+
+	// What StartCoroutine hands back, so that the one routine can be stopped.
+	public class Coroutine
+	{
+		internal bool done;
 	}
 
 	public sealed class WaitForSeconds

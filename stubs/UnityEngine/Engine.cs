@@ -599,12 +599,11 @@ namespace UnityEngine
 			public float due;
 		}
 
-		class Routine
+		class Routine : Coroutine
 		{
 			public MonoBehaviour owner;
 			public string name;
 			public readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
-			public bool done;
 			public WWW waitFor;
 			public float until;
 
@@ -616,17 +615,18 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void startCoroutine(MonoBehaviour owner, IEnumerator routine, string name)
+		internal static Coroutine startCoroutine(MonoBehaviour owner, IEnumerator routine, string name)
 		{
 			if (!owner.gameObject.activeInHierarchy)
 			{
 				log("Coroutine couldn't be started because the game object '" + owner.gameObject.name + "' is inactive!");
-				return;
+				return null;
 			}
 			Routine r = new Routine { owner = owner, name = name };
 			r.stack.Push(routine);
 			routines.Add(r);
 			advance(r);
+			return r;
 		}
 
 		static void advance(Routine r)
