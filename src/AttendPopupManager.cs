@@ -193,6 +193,8 @@ public class AttendPopupManager : MonoBehaviour {
 			// saved together.
 			if (Singleton<UserData>.Instance.attendSetCount < Singleton<GameData>.Instance.MAX_ATTEND_SET - 1) {
 				Singleton<UserData>.Instance.attendSetCount ++;
+				rewardList[13] = new AttendRewardInfo(Singleton<UserData>.Instance.attendSetCount >= 7 ? AttendRewardType.MYSTERYBOX : AttendRewardType.WEEKLY_MYSTERYBOX, 1);
+				rewardList[MAX_ATTEND_DATE - 1] = new AttendRewardInfo(Singleton<UserData>.Instance.attendSetCount == 12 ? AttendRewardType.TRANSFORM_PET : AttendRewardType.TRANSFORM_CHARACTER, 1);
 				Singleton<UserData>.Instance.attendCount = 0;
 				Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.ATTEND_COUNT,Singleton<UserData>.Instance.attendCount.ToString());
 				Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.ATTEND_SET_COUNT,Singleton<UserData>.Instance.attendSetCount.ToString());

@@ -216,6 +216,13 @@ public class MissionTests
 			play.run("press AttendPopupManager.onGetButtonTouch", "wait 1");
 			Assert.Equal(1600, user.coinCount);
 			Assert.Equal(2, user.attendCount);
+			// The sixth set done, the seventh's fourteenth day pays a mystery box, no weekly box.
+			Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.ATTEND_COUNT, "21");
+			Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.ATTEND_SET_COUNT, "6");
+			nextDay(play, SaveData.SAVE_DATA.ATTEND_DATE);
+			string seventh = play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1", "screen");
+			Assert.Contains("cellPrefab(Clone)/dateLabel: \"14\"", seventh);
+			Assert.DoesNotContain("[ui_attend_weeklybox]", seventh);
 		}
 	}
 
