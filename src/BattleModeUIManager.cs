@@ -46,9 +46,9 @@ public class BattleModeUIManager : MonoBehaviour {
 		stageInfoBg.SetActive(true);
 
 		battleIcon.spriteName = Singleton<GameData>.Instance.CharacterPath[stageModeInfo.charID].aniName.iconName;
-		// Shows the stage number as one more than the stored battle score, so a score of 0
+		// Shows the stage number as one more than the given stage index, so a stage of 0
 		// displays stage 1.
-		battleLabel.text = (Singleton<UserData>.Instance.BattleScore + 1).ToString();
+		battleLabel.text = (stage + 1).ToString();
 		conditionLabel.text = stageModeInfo.condition1.ToString();
 	}
 
