@@ -406,9 +406,9 @@ public class BossDemonPlayerMove : MonoBehaviour {
 
 
 
-            // Checks the current block but reads the position of the next one; when null the
+            // Checks and reads the position of the next block; when null the
             // position is left unchanged.
-            if (Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[_nowStairsCount].objBlock != null)
+            if (Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[_nowStairsCount + 1].objBlock != null)
                 vPos = Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[_nowStairsCount + 1].objBlock.transform.position
                             - new Vector3(0, StaircaseSize.y / 2, 0);
 
