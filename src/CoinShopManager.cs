@@ -75,6 +75,9 @@ public class CoinShopManager : MonoBehaviour, IPopupUI
 	private float _nowUpdateTime = 0;
 	private bool _isOffVideo = false;
 
+	// 젬 부족 효과로 터치가 꺼져 있는지
+	private bool _isNeedGemRunning = false;
+
 	private Action _onCloseCoinShop = null;
 	public void Awake()
 	{
@@ -119,7 +122,19 @@ public class CoinShopManager : MonoBehaviour, IPopupUI
 	/// since it may be torn down first.
 	/// </summary>
 	void OnEnable()	{Singleton<GameData>.Instance.popupUIList.Add(this);}
-	void OnDisable(){if(Singleton<GameData>.Instance != null && Singleton<GameData>.Instance.popupUIList.Contains(this) == true)Singleton<GameData>.Instance.popupUIList.Remove(this);}
+	void OnDisable(){if(Singleton<GameData>.Instance != null && Singleton<GameData>.Instance.popupUIList.Contains(this) == true)Singleton<GameData>.Instance.popupUIList.Remove(this); _restoreTouchIfNeeded();}
+
+	// 젬 부족 효과 도중 꺼지면 터치를 다시 켬
+	private void _restoreTouchIfNeeded()
+	{
+		if(!_isNeedGemRunning)
+			return;
+
+		_isNeedGemRunning = false;
+		GameObject cam = GameObject.Find("Camera");
+		if(cam != null)
+			cam.GetComponent<UICamera>().useTouch = true;
+	}
 
 	// 비디오를 볼 수 있는지 갱신
 	private void	_updateNextVideoTime()
@@ -173,8 +188,9 @@ public class CoinShopManager : MonoBehaviour, IPopupUI
 				gemLabel.GetComponent<TweenColor>().enabled = false;
 				coinOn.SetActive(false);
 
-				// Touch on the "Camera" object was turned off in _runNeedGemAction; this is the
-				// only place shown that turns it back on.
+				// Touch on the "Camera" object was turned off in _runNeedGemAction; it is turned
+				// back on here, or in OnDisable if the popup goes away first.
+				_isNeedGemRunning = false;
 				GameObject.Find("Camera").GetComponent<UICamera>().useTouch = true;
 				break;
 			}
@@ -189,6 +205,7 @@ public class CoinShopManager : MonoBehaviour, IPopupUI
 		gemBgOn.SetActive(true);
 		gemLabel.GetComponent<TweenColor>().enabled = true;
 
+		_isNeedGemRunning = true;
 		StartCoroutine(NeedGemAction(0.5f, gemLabel, gemOn));
 
 		// Blocks taps until NeedGemAction finishes so the effect cannot be restarted mid-run.
@@ -296,6 +313,9 @@ public class CoinShopManager : MonoBehaviour, IPopupUI
 		cellVideo.SetActive(true);
 
 		_checkVideoCell();
+
+		if(!cellVideo.activeSelf)
+			return;
 
 		cell1.transform.localPosition = new Vector3(0.0f, -80.0f, 0.0f);
 		cell2.transform.localPosition = new Vector3(0.0f, -270.0f, 0.0f);

@@ -289,6 +289,8 @@ public class ShopTests1
 			play.run("wait 1", "press Setup.DeviceLanguages en", "wait 1", "press GameMgr.onCoinBgButtonTouch", "wait 1", "press CoinShopManager.onSelectItem1");
 			Assert.False(Play.newest<CoinShopManager>().isShowConfirmationPanel);
 			Assert.Contains("MainUI/MainUICoin: \"100\"", play.run("press CoinShopManager.onExitCoinShop", "wait 1", "screen"));
+			// Closed while its short-of-gems effect runs, the shop gives touch back.
+			Assert.True(GameObject.Find("Camera").GetComponent<UICamera>().useTouch);
 
 			play.earn(0, 500, 0);
 			play.run("press GameMgr.onShopButtonTouch", "wait 1", "press CharacterShopManager.onSelectCoinShop", "wait 1");

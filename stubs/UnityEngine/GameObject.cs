@@ -8,7 +8,7 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool activeSelf = true;
+		public bool activeSelf { get; internal set; } = true;
 		// A placeholder stands for scene or prefab content that is not written: GetComponent adds what is asked.
 		internal bool placeholder;
 		// An asset (a prefab or a loaded resource) is not in the scene: its behaviours never run.
