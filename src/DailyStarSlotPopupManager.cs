@@ -63,6 +63,8 @@ public class DailyStarSlotPopupManager : MonoBehaviour, IPopupUI
             return;
         }
         
+        _isLockRewardButton = true;
+
         // The slot is parented under this popup so that it is destroyed along with it.
         GameObject gameObj = (GameObject)Instantiate(slotPrefab);
         gameObj.transform.parent = this.transform;
@@ -82,6 +84,7 @@ public class DailyStarSlotPopupManager : MonoBehaviour, IPopupUI
     /// </summary>
     private void _completeGetReward()
     {
+        _isLockRewardButton = false;
         initDailyStarSlotPopup();
     }
 

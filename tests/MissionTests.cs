@@ -360,7 +360,8 @@ public class MissionTests
 			string popup = play.run("press ResultPopupManager.onSelectStarButton", "wait 1", "screen");
 			Assert.Contains("dailySlotUIPrefab(Clone)/countLabel0: \"15\"", popup);
 			Assert.Contains("dailySlotUIPrefab(Clone)/countLabel2: \"90\"", popup);
-			string spin = play.run("press DailyStarSlotPopupManager.onSelectRewardButton", "wait 1", "screen");
+			// A second tap while the slot runs starts no second slot.
+			string spin = play.run("press DailyStarSlotPopupManager.onSelectRewardButton", "press DailyStarSlotPopupManager.onSelectRewardButton", "wait 1", "screen");
 			Assert.Contains("slotPrefab(Clone)/iconPanel/iconPrefab(Clone): [ui_slot_icon_", spin);
 			string reward = play.run("press StarSlotManager.onSelectStopButton", "wait 8", "screen");
 			Assert.Contains("rewardPrefab(Clone)/", reward);
