@@ -165,6 +165,7 @@ public class EventEggBrokenPopupManager : MonoBehaviour, IPopupUI
     public void initEventEggBrokenPopup(EventEggPopupManager.EVENT_EGG_TYPE eggType, System.Action<int> updateGoldHammer, System.Action<bool> completeCloseEventPopup)
     {
         _isOpenEgg = false;
+        egg.SetActive(true);
         egg.transform.localPosition = new Vector3(0.0f, -100.0f, 0.0f);
         
         _updateGoldHammer = updateGoldHammer;
