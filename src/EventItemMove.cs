@@ -116,8 +116,9 @@ public class EventItemMove : MonoBehaviour {
         Vector2 stairSize = Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().StaircaseSize;
         Vector3? pos = null;
         // The target sits half a stair height below the next block's position. When the current
-        // block has no object the creature does not move, but the counter still advances.
-        if (Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[_nowStairsCount].objBlock != null) {
+        // or the next block has no object the creature does not move, but the counter still advances.
+        if (Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[_nowStairsCount].objBlock != null
+            && Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[_nowStairsCount + 1].objBlock != null) {
             pos = Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[_nowStairsCount + 1].objBlock.transform.position - new Vector3(0.0f, stairSize.y / 2, 0.0f);
             itemAnimation(_isWalking);
             setPosition((Vector3)pos, isTurn);
