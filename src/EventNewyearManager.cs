@@ -116,16 +116,16 @@ public class EventNewyearManager : MonoBehaviour, IPopupUI
 		//랜덤값이 저장되어 있지 않다면 새로 가져옴
 		if (randomCoin == 0)
 		{
-			// The integer overload of Random.Range excludes the max, so this gives 0..4. Values
-			// 0..3 pick a table and 4 falls to the default table.
-			randomCoin = Random.Range(0, 5);
+			// The integer overload of Random.Range excludes the max, so this gives 1..5. Taken
+			// modulo 5, values 0..3 pick a table and 4 falls to the default table.
+			randomCoin = Random.Range(1, 6);
 			Singleton<UserData>.Instance.setEventData(GameData.EVENT_ID.EVENT_NEWYEAR_RANDOM_COIN, randomCoin);
 			isChangeRandom = true;
 		}
 
 		if (randomGem == 0)
 		{
-			randomGem = Random.Range(0, 5);
+			randomGem = Random.Range(1, 6);
 			Singleton<UserData>.Instance.setEventData(GameData.EVENT_ID.EVENT_NEWYEAR_RANDOM_GEM, randomGem);
 			isChangeRandom = true;
 		}
@@ -138,8 +138,8 @@ public class EventNewyearManager : MonoBehaviour, IPopupUI
 			isChangeRandom = true;
 		}
 
-		_setCoinRandomList(randomCoin);
-		_setGemRandomList(randomGem);
+		_setCoinRandomList(randomCoin % 5);
+		_setGemRandomList(randomGem % 5);
 		_setCharacterRandomList(randomCharacter);
 		_updateLuckybagLabel();
 
