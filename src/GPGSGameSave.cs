@@ -172,6 +172,7 @@ public class GPGSGameSave
 		ISavedGameClient savedGameClient = PlayGamesPlatform.Instance.SavedGame;
 
 		SavedGameMetadataUpdate.Builder builder = new SavedGameMetadataUpdate.Builder ();
+		builder = builder.WithUpdatedPlayedTime (totalPlayTime);
 
 		SavedGameMetadataUpdate updatedMetadata = builder.Build ();
 		// Committing needs _metaData from an open that succeeded.

@@ -41,11 +41,16 @@ namespace GooglePlayGames.BasicApi.SavedGame
 		UserClosedUI,
 	}
 
-	// The game commits its updates with an empty builder, so an update carries no change of metadata.
+	// The game's updates carry only the played time, which settles conflicts; one device has none, so it is not kept.
 	public struct SavedGameMetadataUpdate
 	{
 		public struct Builder
 		{
+			public Builder WithUpdatedPlayedTime(TimeSpan newPlayedTime)
+			{
+				return this;
+			}
+
 			public SavedGameMetadataUpdate Build()
 			{
 				return new SavedGameMetadataUpdate();
