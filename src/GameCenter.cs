@@ -253,6 +253,11 @@ public class GameCenter : MonoBehaviour {
 				Singleton<UserData>.Instance.uploadSpurtScore = score;
 				Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.UPLOAD_SPURT_SCORE, Singleton<UserData>.Instance.uploadSpurtScore.ToString());
 				break;
+				
+			case GameData.MODE_ID.TORCH:
+				Singleton<UserData>.Instance.uploadTorchScore = score;
+				Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.UPLOAD_TORCH_SCORE, Singleton<UserData>.Instance.uploadTorchScore.ToString());
+				break;
 			}
 		}
 		
