@@ -83,7 +83,7 @@ public partial class GameData : Singleton<GameData> {
 		g_mapPetInfo[PET_ID.PET_MIMIC] = new PetAniInfo(PET_ID.PET_MIMIC, "mimic", 5000, new List<int>{35000,50000}, PET_UNLOCK_TYPE.COIN);
 		g_mapPetInfo[PET_ID.PET_SHRIMP] = new PetAniInfo(PET_ID.PET_SHRIMP, "shrimp", 5000, new List<int>{35000,50000}, PET_UNLOCK_TYPE.COIN);
 		g_mapPetInfo[PET_ID.PET_BEE] = new PetAniInfo(PET_ID.PET_BEE, "bee", 5000, new List<int>{35000,50000}, PET_UNLOCK_TYPE.COIN);
-		g_mapPetInfo[PET_ID.PET_SHOOTINGSTAR] = new PetAniInfo(PET_ID.PET_SHOOTINGSTAR, "shootingstar", 6000, new List<int>{4000,60000}, PET_UNLOCK_TYPE.COIN);
+		g_mapPetInfo[PET_ID.PET_SHOOTINGSTAR] = new PetAniInfo(PET_ID.PET_SHOOTINGSTAR, "shootingstar", 6000, new List<int>{40000,60000}, PET_UNLOCK_TYPE.COIN);
 		g_mapPetInfo[PET_ID.PET_TANK] = new PetAniInfo(PET_ID.PET_TANK, "tank", 6000, new List<int>{40000,60000}, PET_UNLOCK_TYPE.COIN);
 		g_mapPetInfo[PET_ID.PET_LUGGAGE] = new PetAniInfo(PET_ID.PET_LUGGAGE, "luggage", 6000, new List<int>{40000,60000}, PET_UNLOCK_TYPE.COIN);
 		g_mapPetInfo[PET_ID.PET_UDON] = new PetAniInfo(PET_ID.PET_UDON, "udon", 6000, new List<int>{40000,60000}, PET_UNLOCK_TYPE.COIN);
