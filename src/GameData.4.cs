@@ -811,7 +811,7 @@ public partial class GameData : Singleton<GameData>
         this.GameManager.Player.GetComponent<PlayerMove>().setMoveEffectName("effect_" + name + "_move");
         this.GameManager.Player.GetComponent<PlayerMove>().setTurnEffectName("effect_" + name + "_turn");
         this.GameMgr.GetComponent<GameMgr>().Player.GetComponent<PlayerMove>().isTransformAnimation = true;
-        this.GameMgr.GetComponent<GameMgr>().Player.GetComponent<PlayerMove>().transformAnimationName = "werewolf_" + name + "_off";
+        this.GameMgr.GetComponent<GameMgr>().Player.GetComponent<PlayerMove>().transformAnimationName = name + "_transform_off";
     }
 
     public void updateTransformPet(GameData.PET_ID petID, bool isTransform)
