@@ -331,7 +331,7 @@ public class GameMgr : MonoBehaviour
         }
         set
         {
-            _isActiveScoreNew = value;
+            _isActiveTutorial = value;
         }
     }
 
@@ -3408,6 +3408,7 @@ public class GameMgr : MonoBehaviour
 
     private void onHardButtonTouch()
     {
+        Singleton<UserData>.Instance.gameMode = GameData.MODE_ID.HARD;
         this.updateGameModeButton();
 
         this._removeStage();
