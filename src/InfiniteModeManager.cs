@@ -319,7 +319,8 @@ public class InfiniteModeManager : MonoBehaviour
         {
             _offElevatorItemWithSave();
         }
-        else if (Singleton<GameData>.Instance.gameItemInfoDic[GameData.GAME_ITEM.ELEVATOR].price <= Singleton<UserData>.Instance.coinCount)
+        else if (Singleton<GameData>.Instance.gameItemInfoDic[GameData.GAME_ITEM.ELEVATOR].price <= Singleton<UserData>.Instance.coinCount
+            || Singleton<UserData>.Instance.onOffDictionary[GameData.ONOFF_ID.NEXT_ELEVATOR])
         {
             // Coin and gem elevators exclude each other: enabling one always switches off and
             // saves the other.
