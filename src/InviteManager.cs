@@ -22,13 +22,18 @@ public class InviteManager : MonoBehaviour {
         private TouchScreenKeyboard _keyboard;
 
         /// <summary>
-        /// Handlers are added here and never removed, so each live instance gets every invite
-        /// response from RequestServer.
+        /// Handlers are added here and removed in OnDestroy, so each live instance gets every
+        /// invite response from RequestServer.
         /// </summary>
         void Start() {
                 _isInsertCode = false;
                 Singleton<RequestServer>.Instance.OnHttpRequestInviteCount += HandleOnHttpRequestInviteCount;
                 Singleton<RequestServer>.Instance.OnHttpRequestInviteUser += HandleOnHttpRequestInviteUser;
+        }
+
+        void OnDestroy() {
+                Singleton<RequestServer>.Instance.OnHttpRequestInviteCount -= HandleOnHttpRequestInviteCount;
+                Singleton<RequestServer>.Instance.OnHttpRequestInviteUser -= HandleOnHttpRequestInviteUser;
         }
 
         /// <summary>
