@@ -418,7 +418,7 @@ public partial class LanguageMgr : Singleton<LanguageMgr> {
             case LANGUAGE_TYPE.LANGUAGE_RUSSIAN: { return "Соединение былО разорвано."; } break;
             case LANGUAGE_TYPE.LANGUAGE_JAPANESE: { return "通信が切断されました。"; } break;
             case LANGUAGE_TYPE.LANGUAGE_KOREAN: { return "연결이 끊어졌습니다."; } break;
-            case LANGUAGE_TYPE.LANGUAGE_SPANISH: { return "Opponent has left the game."; } break;
+            case LANGUAGE_TYPE.LANGUAGE_SPANISH: { return "You were disconnected."; } break;
             case LANGUAGE_TYPE.LANGUAGE_PORTUGAL: { return "Você foi desconectado."; } break;
             default: { return "You were disconnected."; } break;
         }
