@@ -502,10 +502,10 @@ public partial class LanguageMgr : Singleton<LanguageMgr>
                             return "Último";
                         case LanguageMgr.LANGUAGE_TYPE.LANGUAGE_PORTUGAL:
                             return "Ultimate";
-                        // The default for level 17 returns the same text as the default for level
-                        // 18. In that language the two levels cannot be told apart by title alone.
+                        // The default for level 17 returns its own text, distinct from the default
+                        // for level 18, so the two levels can be told apart by title alone.
                         default:
-                            return "GOD";
+                            return "ULTIMATE";
                     }
                 }
             // Level 18 is the highest case. Any level above it, for example 19, gets an empty
