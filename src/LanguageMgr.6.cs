@@ -24,12 +24,12 @@ public partial class LanguageMgr : Singleton<LanguageMgr>
 				"洞穴人, 恐龍蛋",
 				"Caveman, Dinosaur egg",
 				"Caveman, Dinosaur egg",
-				"Homem das cavernas, Oeuf de dinosaure",
-				"Homme des cavernes, Uovo di dinosauro",
+				"Homme des cavernes, Oeuf de dinosaure",
+				"Cavernicolo, Uovo di dinosauro",
 				"Пещерный человек, Динозавр яйцо",
-				"Cavernicolo,  Dinosaurier-Ei",
-				"Höhlenmensch, Huevo de dinosaurio",
-				"Cavernícola, Ovo de dinossauro"
+				"Höhlenmensch, Dinosaurier-Ei",
+				"Cavernícola, Huevo de dinosaurio",
+				"Homem das cavernas, Ovo de dinossauro"
 			};
 			break;
 		case GameData.PET_EXP_ITEM_ID.SLED:
@@ -145,12 +145,12 @@ public partial class LanguageMgr : Singleton<LanguageMgr>
 				"獵人, 瑞士軍刀",
 				"Hunter, Swiss Army knife",
 				"Hunter, Swiss Army knife",
-				"Caçador, Couteau suisse",
-				"Chasseur, Coltellino svizzero",
+				"Chasseur, Couteau suisse",
+				"Cacciatore, Coltellino svizzero",
 				"Охотник, Швейцарский армейский нож",
-				"Cacciatore, Schweizer Taschenmesser",
-				"Jäger, Navaja suiza",
-				"Cazador, Canivete suíço"
+				"Jäger, Schweizer Taschenmesser",
+				"Cazador, Navaja suiza",
+				"Caçador, Canivete suíço"
 			};
 			break;
 		case GameData.PET_EXP_ITEM_ID.HAT:
