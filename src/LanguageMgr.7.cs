@@ -122,7 +122,7 @@ public partial class LanguageMgr : Singleton<LanguageMgr> {
 
 	/// <summary>
 	/// Returns the furniture category name. Every array here has exactly one entry, the Korean
-	/// name, so only a LanguageType that converts to 0 returns a value.
+	/// name, which is returned for any language whose slot the array does not have.
 	/// </summary>
 	public string getFurnitureTypeName(GameData.FURNITURE_ID furnitureType)
 	{
@@ -130,19 +130,20 @@ public partial class LanguageMgr : Singleton<LanguageMgr> {
 		
 		switch (furnitureType)
 		{
-		// This array has one entry, for slot 0 only. It must grow to the full 12-slot order before
-		// this method can be called with any other language.
+		// This array has one entry, for slot 0 only. Other languages get this entry until it grows
+		// to the full 12-slot order.
 		case GameData.FURNITURE_ID.WALL: strings = new string[] { "벽" }; break;
 		case GameData.FURNITURE_ID.FLOOR: strings = new string[] { "바닥" }; break;
 		case GameData.FURNITURE_ID.BED: strings = new string[] { "침대" }; break;
 		case GameData.FURNITURE_ID.SHELF: strings = new string[] { "진열장" }; break;
 		case GameData.FURNITURE_ID.DECO: strings = new string[] { "장식" }; break;
 		}
-		// With the one-element arrays above, any LanguageType above 0 throws
-		// IndexOutOfRangeException. A furniture ID with no case throws for every language. Adding
+		// With the one-element arrays above, any LanguageType above 0 returns slot 0.
+		// A furniture ID with no case throws for every language. Adding
 		// languages means widening each array to match the 12-slot order used by the other
 		// methods.
-		return strings[System.Convert.ToInt32(LanguageType)];
+		int index = System.Convert.ToInt32(LanguageType);
+		return index < strings.Length ? strings[index] : strings[0];
 	}
 
 }
