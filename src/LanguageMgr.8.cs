@@ -135,13 +135,13 @@ public partial class LanguageMgr : Singleton<LanguageMgr>
                     else if (furnitureID == Singleton<GameData>.Instance.FURNITURE_BED_LUXURY)
                         return new string[] { "고급스런 침대", "豪華なベッド", "豪华的床", "豪華的床", "Luxury bed", "Luxury bed", "Lit de luxe", "Letto di lusso", "роскошная кровать", "luxuriöses Bett", "cama de lujo", "cama luxuosa" }[language_index];
                     else if (furnitureID == Singleton<GameData>.Instance.FURNITURE_BED_ROBOT)
-                        return new string[] { "로봇 침대", "ロボットベッド", "机器人床", "機器人床", "Robot bed", "Robot bed", "lit Robot", "Letto robot", "Робот-кровать", "Hase Vitrine", "Cama de robot", "Cama robô" }[language_index];
+                        return new string[] { "로봇 침대", "ロボットベッド", "机器人床", "機器人床", "Robot bed", "Robot bed", "lit Robot", "Letto robot", "Робот-кровать", "Roboterbett", "Cama de robot", "Cama robô" }[language_index];
                     else if (furnitureID == Singleton<GameData>.Instance.FURNITURE_BED_FAIRY)
-                        return new string[] { "요정 침대", "妖精のベッド", "童话床", "童話床", "Fairy bed", "Fairy bed", "Lit de fée", "Letto delle fate", "Сказочная кровать", "Eisen Vitrine", "Cama de hadas", "Cama de fada" }[language_index];
+                        return new string[] { "요정 침대", "妖精のベッド", "童话床", "童話床", "Fairy bed", "Fairy bed", "Lit de fée", "Letto delle fate", "Сказочная кровать", "Feenbett", "Cama de hadas", "Cama de fada" }[language_index];
                     else if (furnitureID == Singleton<GameData>.Instance.FURNITURE_BED_SCALLOP)
-                        return new string[] { "가리비 침대", "ホタテ貝ベッド", "扇贝床", "扇貝床", "Scallop bed", "Scallop bed", "Lit pétoncle", "Letto conchiglia", "гребешок кровать", "Jakobsmuschel Vitrine", "Cama vieira", "Cama Scallop" }[language_index];
+                        return new string[] { "가리비 침대", "ホタテ貝ベッド", "扇贝床", "扇貝床", "Scallop bed", "Scallop bed", "Lit pétoncle", "Letto conchiglia", "гребешок кровать", "Jakobsmuschel Bett", "Cama vieira", "Cama Scallop" }[language_index];
                     else if (furnitureID == Singleton<GameData>.Instance.FURNITURE_BED_LOG)
-                        return new string[] { "통나무 침대", "丸太ベッド", "原木床", "原木床", "Log bed", "Log bed", "Lit log", "Letto tronco", "Через деревья кровать", "Holzblock Vitrine", "Cama tronco", "Cama log" }[language_index];
+                        return new string[] { "통나무 침대", "丸太ベッド", "原木床", "原木床", "Log bed", "Log bed", "Lit log", "Letto tronco", "Через деревья кровать", "Holzblock Bett", "Cama tronco", "Cama log" }[language_index];
                     else if (furnitureID == Singleton<GameData>.Instance.FURNITURE_BED_COFFIN)
                         return new string[] { "관 침대", "棺のベッド", "棺材床", "棺材床", "Coffin bed", "Coffin bed", "Lit de cercueil", "Letto di bara", "Гроб кровать", "Sargbett", "Cama Ataúd", "Cama do caixão" }[language_index];
                     else if (furnitureID == Singleton<GameData>.Instance.FURNITURE_BED_NEST)
