@@ -33,7 +33,7 @@ public class LittleDemonManager : MonoBehaviour {
 
 		// Scale and rotation are reset because the kick animation grows and spins the object.
 		littleDemonObject.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
-		littleDemonObject.transform.localRotation = new Quaternion(0.0f, 0.0f, 0.0f, 0.0f);
+		littleDemonObject.transform.localRotation = Quaternion.identity;
 		
 		_isActive = false;
 		littleDemonObject.SetActive(false);
