@@ -130,6 +130,9 @@ public class MatchPopup :MonoBehaviour {
             // Fill is the share of the daily target, e.g. 3 of 5 wins gives 0.6.
             nextLevelGauge.fillAmount = (float)dailyCount / (float)dailyMissionCount;
             nextLevelLabel.text = dailyText;
+            nextLevelLabel.enabled = true;
+            dailyMissionComplete.SetActive(false);
+            dailyWin.SetActive(true);
             // The next-level icon name is built from the level number, so a sprite must exist for
             // each level up to MAX_PVP_LEVEL.
             nextLevelIcon.spriteName = "ui_pvp_level" + (pvpLevel + 1);
