@@ -107,6 +107,7 @@ public class MissionCharacterManager : MonoBehaviour
 	{
 		for (int i = 0; i < this._missionCompleteList.Count; i++)
 		{
+			this._missionCompleteList[i].transform.parent = null;
 			UnityEngine.Object.Destroy(this._missionCompleteList[i]);
 		}
 		this._missionCompleteList.Clear();
