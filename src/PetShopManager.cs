@@ -739,7 +739,7 @@ public class PetShopManager : MonoBehaviour
 			_updatePetSkinIcon(petID);
 			// The skin arrows were hidden above. This shows them again only when there are more
 			// skins than visible icons.
-			_updatePetSkinSelectButton(evolutionCount);
+			_updatePetSkinSelectButton(evolutionCount + 1);
 		}
 		PetEvolutionGauge.fillAmount = fill;
 		PetEvolutionLabel.GetComponent<UILabel>().text = remaining + "/" + needCount;
