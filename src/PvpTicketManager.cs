@@ -15,9 +15,9 @@ public class PvpTicketManager : MonoBehaviour
         get { return _isActiveItem; }
     }
     
-	void Start ()
+	void Awake ()
 	{
-	    // anim is assigned only in Start, so calling either animation method before Start has run
+	    // anim is assigned only in Awake, so calling either animation method before Awake has run
 	    // would dereference null.
 	    anim = GetComponent<tk2dSpriteAnimator>();
 
@@ -26,8 +26,8 @@ public class PvpTicketManager : MonoBehaviour
 
     public void turnAnimation()
     {
-        _isActiveItem = true;
         gameObject.SetActive(true);
+        _isActiveItem = true;
         anim.Play("pvp_turn");
     }
 
