@@ -277,7 +277,15 @@ public class RequestServer : Singleton<RequestServer>
 
 	private string decript(string text)
 	{
-		byte[] textData = Convert.FromBase64String(text);
+		byte[] textData;
+		try
+		{
+			textData = Convert.FromBase64String(text);
+		}
+		catch (FormatException)
+		{
+			return string.Empty;
+		}
 
 		string plainText = string.Empty;
 
