@@ -560,7 +560,7 @@ public class ResultPopupManager : MonoBehaviour
                 strSS = "0" + SS;
             }
 
-            string nowTimeString = M + ":" + strSS + "." + MS;
+            string nowTimeString = M + ":" + strSS + "." + MS.ToString("00");
             ScoreLabel.text = nowTimeString;
 
             // A stored best of 0 means no time has been recorded yet. Otherwise lower is better,
@@ -587,7 +587,7 @@ public class ResultPopupManager : MonoBehaviour
         {
             strBestSS = "0" + bestSS;
         }
-        string nowBestTimeString = bestM + ":" + strBestSS + "." + bestMS;
+        string nowBestTimeString = bestM + ":" + strBestSS + "." + bestMS.ToString("00");
         BestScoreLabel.text = nowBestTimeString;
     }
 

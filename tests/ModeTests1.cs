@@ -42,7 +42,7 @@ public class ModeTests1
 			Assert.Equal(200, data.StaircaseCount);
 			play.run("wait 3");
 			int time = user.TimeScore;
-			string shown = (time / 6000) + ":" + (time / 100 % 60).ToString("00") + "." + (time % 100);
+			string shown = (time / 6000) + ":" + (time / 100 % 60).ToString("00") + "." + (time % 100).ToString("00");
 			string screen = play.screen();
 			Assert.Contains("OverUI/scoreSprite: [ui_gameover_time]", screen);
 			Assert.Contains("OverUI/ScoreLabel: \"" + shown + "\"", screen);
