@@ -20,6 +20,7 @@ public class ScreenCaptureManager
 	public IEnumerator TakeSnapshot(int width, int height, Texture2D snapshot) 
 	{
 		yield return new WaitForSeconds(0.1f);
+		yield return new WaitForEndOfFrame();
 
 		Texture2D texture = new Texture2D(width, height, TextureFormat.RGB24, true); 
 
