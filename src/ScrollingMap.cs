@@ -275,6 +275,7 @@ public class ScrollingMap: MonoBehaviour {
 	public void initScrollingMap(MAP_ID mapID) {
 		nextMap = 0;
 		countIndex = 0;
+		endBg = 3;
 		_isAnimationMap = false;
 
 		// The tiles are rebuilt only when the map changes. Calling again with the same map reuses
