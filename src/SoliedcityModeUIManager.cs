@@ -120,7 +120,6 @@ public class SoliedcityModeUIManager : MonoBehaviour {
 	public void setDamage()
 	{
 		_damageEffect();
-		_nowHp --;
 	}
 
 	/// <summary>
