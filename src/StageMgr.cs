@@ -817,7 +817,7 @@ public class StageMgr : MonoBehaviour {
         // Without the opponent's character, aniName stays empty and the sprite is set by that
         // empty name.
         if (Singleton<UserData>.Instance.existCharacter(GPGSManager.getInstance().enemyInfo.charID)) {
-            aniName = Singleton<GameData>.Instance.CharacterPath[Singleton<GameData>.Instance.SelectCharacter].aniName.bestName;
+            aniName = Singleton<GameData>.Instance.CharacterPath[GPGSManager.getInstance().enemyInfo.charID].aniName.bestName;
         }
 
         dropObject.GetComponent<tk2dSprite>().SetSprite(aniName);
@@ -1302,7 +1302,7 @@ public class StageMgr : MonoBehaviour {
     public void dropEnemyObject() {
         int enemyCount = Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().PlayerEnemy.GetComponent<PlayerEnemyMove>().stairsCount;
         if (enemyCount < _stageBlock.listBlockInfo.Count && _stageBlock.listBlockInfo[enemyCount].objBlock.gameObject != null) {
-            GameObject targetBlock = _stageBlock.listBlockInfo[Singleton<GameData>.Instance.StaircaseCount].objBlock;
+            GameObject targetBlock = _stageBlock.listBlockInfo[enemyCount].objBlock;
             _dropEnemyObject.SetActive(true);
             _dropEnemyObject.transform.localPosition = targetBlock.transform.localPosition + new Vector3(0, -0.3f, 0);
 
