@@ -114,13 +114,10 @@ public class StatusInfoPopupManager : MonoBehaviour, IPopupUI {
 							scoreLabel.text = "00.00";
 						}
 						else {
-							// Time scores are stored in hundredths; this takes the first two and
-							// last two digits, so 1234 shows "12.34". Scores with fewer than two
-							// digits would throw here.
-							string tempString = score.ToString();
-							
-							string tempStringFront = tempString.Substring(0, 2);
-							string tempStringRear = tempString.Substring(tempString.Length - 2);
+							// Time scores are stored in hundredths; this splits whole seconds and
+							// hundredths, so 1234 shows "12.34" and 5 shows "00.05".
+							string tempStringFront = (score / 100).ToString("00");
+							string tempStringRear = (score % 100).ToString("00");
 							
 							scoreLabel.text = tempStringFront + "." + tempStringRear;
 						}

@@ -106,6 +106,12 @@ public class ShopTests2
 			Assert.Contains("statusInfoUIPrefab(Clone)/icon: [ui_status_icon_character]", medal);
 			Assert.Contains("statusInfoUIPrefab(Clone)/goldLabel: \"0\"", medal);
 			Assert.DoesNotContain("statusInfoUIPrefab", play.run("key escape", "wait 1", "screen"));
+			// A best time over 100 seconds rates in whole seconds and hundredths.
+			Singleton<SaveData>.Instance.setData(SaveData.SAVE_DATA.TIME_SCORE, "12345");
+			Singleton<SaveData>.Instance.updateSaveData();
+			play.restart();
+			string time = play.run("wait 1", "press GameMgr.onShowStatusUI", "wait 1", "press StatusPopupCellManager#6.onSelectCell", "wait 1", "screen");
+			Assert.Contains("statusInfoUIPrefab(Clone)/scoreLabel: \"123.45\"", time);
 		}
 	}
 
