@@ -40,11 +40,12 @@ public class TorchModeManager : MonoBehaviour {
 	}
 
 	public void updateGauge() {
-		// The stored gauge keeps dropping below zero; only the shown rate is clamped. At speed
+		// The stored gauge and the shown rate are both clamped at zero. At speed
 		// 0.05 a full gauge lasts about 20 seconds.
 		float rate = (_nowGauge -= _gaugeSpeed * Time.deltaTime);
 		if (rate < 0.0f) {
 			rate = 0.0f;
+			_nowGauge = 0.0f;
 		}
 		gaugeBar.fillAmount = rate;
 		updateNowScale(rate);
