@@ -40,13 +40,13 @@ public class TorchModeUIManager : MonoBehaviour {
 	}
 
 	public void updateGauge() {
-		// The stored gauge keeps dropping below zero; only the shown rate is clamped. At speed
+		// The stored gauge and the shown rate are both clamped at zero. At speed
 		// 0.05 a full gauge lasts about 20 seconds.
 		float rate = (_nowGauge -= _gaugeSpeed * Time.deltaTime);
 		// This counter also advances when this runs from initTorchModeUI or setGaugeMax.
 		Singleton<GameData>.Instance.characterEffectDelay += Time.deltaTime;
 		if (rate < 0.0f) {
-			rate = 0.0f;
+			rate = _nowGauge = 0.0f;
 		}
 		gaugeBar.fillAmount = rate;
 		updateNowScale(rate);
