@@ -270,9 +270,9 @@ public class BattlePlayerMove : MonoBehaviour {
 		Vector2 vecSize = Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().StaircaseSize;
 		Vector3? vec = null;
 
-		// The null check is on the current block, but the position is read from the next block,
-		// half a stair height below it.
-		if (Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[_nowStairsCount].objBlock != null)
+		// The position is read from the next block, half a stair height below it, when that block
+		// has an object.
+		if (Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[_nowStairsCount+1].objBlock != null)
 			vec = Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[_nowStairsCount+1].objBlock.transform.position -  new Vector3(0, vecSize.y/2,0);
 
 		if (isTurn) {

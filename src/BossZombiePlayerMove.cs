@@ -512,9 +512,9 @@ public class BossZombiePlayerMove : MonoBehaviour
         Vector2 sizeStaircase = Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().StaircaseSize;
         Vector3? p = null;
 
-        // Checks the current block but moves to the next one, index _nowStairsCount + 1, kept in
-        // range by the check above.
-        if( Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[ _nowStairsCount ].objBlock != null )
+        // Checks and moves to the next block, index _nowStairsCount + 1, kept in range by the
+        // check above.
+        if( Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[ _nowStairsCount + 1 ].objBlock != null )
             p = Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr>().stageObj.GetComponent<StageMgr>().listStageBlock[ _nowStairsCount + 1 ].objBlock.transform.position - new Vector3( 0, sizeStaircase.y / 2, 0 );
 
         if( bTurn )

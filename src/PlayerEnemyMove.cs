@@ -420,7 +420,7 @@ public class PlayerEnemyMove : MonoBehaviour {
 				Vector3? nextBlockPos = null;
 				// A null block gives a null position, and the character then animates in place
 				// without moving.
-				if( Singleton<GameData>.Instance.GameManager.stageManager.listStageBlock[_nowStairsCount].objBlock != null) {
+				if( Singleton<GameData>.Instance.GameManager.stageManager.listStageBlock[_nowStairsCount + 1].objBlock != null) {
 					nextBlockPos = Singleton<GameData>.Instance.GameManager.stageManager.listStageBlock[_nowStairsCount + 1].objBlock.transform.position
 						- new Vector3(0, staircaseSize.y / 2, 0);
 				}

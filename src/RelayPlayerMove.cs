@@ -146,7 +146,7 @@ public class RelayPlayerMove : MonoBehaviour {
 		Vector2 stairsSize = Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr> ().StaircaseSize;
 		Vector3 ? playerPosition = null;
 
-		if (Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr> ().stageObj.GetComponent<StageMgr> ().listStageBlock [_nowStairsCount].objBlock != null) {
+		if (Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr> ().stageObj.GetComponent<StageMgr> ().listStageBlock [_nowStairsCount+1].objBlock != null) {
 			// Stands the rival half a stair height below the center of the next block.
 			playerPosition = Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr> ().stageObj.GetComponent<StageMgr> ().listStageBlock [_nowStairsCount+1].objBlock.transform.position - new Vector3 (0,stairsSize.y/2,0);
 		}
