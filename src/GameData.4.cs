@@ -43,8 +43,8 @@ public partial class GameData : Singleton<GameData>
         {
             return;
         }
-        Dictionary<string, GameData.CharacterTitleConditionInfo> dictionary = this.characterTitleConditionDic[selectCharacter];
-        foreach (KeyValuePair<string, GameData.CharacterTitleConditionInfo> current in dictionary)
+        Dictionary<string, GameData.CharacterTitleConditionInfo> titleConditionDic = this.characterTitleConditionDic[selectCharacter];
+        foreach (KeyValuePair<string, GameData.CharacterTitleConditionInfo> current in titleConditionDic)
         {
             GameData.CHARACTER_TITLE_CONDITION_TYPE conditionType = current.Value.conditionType;
             switch (conditionType)
@@ -54,25 +54,25 @@ public partial class GameData : Singleton<GameData>
                         GameData.MODE_ID modeID = (GameData.MODE_ID)current.Value.condition1;
                         if (Singleton<GameData>.Instance.SelectMode == modeID)
                         {
-                            int num = this.gameScore.score;
+                            int playRecord = this.gameScore.score;
                             int condition = current.Value.condition2;
                             if (modeID == GameData.MODE_ID.TIME_ATTACK)
                             {
-                                num = (int)(Singleton<GameData>.Instance.timeModeStartTime * 100f);
-                                if (Singleton<GameData>.Instance.timeModeCount == 0 && num < condition)
+                                playRecord = (int)(Singleton<GameData>.Instance.timeModeStartTime * 100f);
+                                if (Singleton<GameData>.Instance.timeModeCount == 0 && playRecord < condition)
                                 {
                                     Singleton<UserData>.Instance.addCharTitleCondition(selectCharacter, current.Key, 1, false);
                                 }
                             }
                             else if (modeID == GameData.MODE_ID.RELAY)
                             {
-                                num = Singleton<GameData>.Instance.relayModeCount;
-                                if (num >= condition)
+                                playRecord = Singleton<GameData>.Instance.relayModeCount;
+                                if (playRecord >= condition)
                                 {
                                     Singleton<UserData>.Instance.addCharTitleCondition(selectCharacter, current.Key, 1, false);
                                 }
                             }
-                            else if (num >= condition)
+                            else if (playRecord >= condition)
                             {
                                 Singleton<UserData>.Instance.addCharTitleCondition(selectCharacter, current.Key, 1, false);
                             }
@@ -288,11 +288,11 @@ public partial class GameData : Singleton<GameData>
         list.Add(new GameData.EmoticonInfo(GameData.EMOTICON_ID.bunnykiss, GameData.MONEY_TYPE.CRYSTAL, 200));
         list.Add(new GameData.EmoticonInfo(GameData.EMOTICON_ID.saleswomantears, GameData.MONEY_TYPE.CRYSTAL, 200));
         list.Add(new GameData.EmoticonInfo(GameData.EMOTICON_ID.devilsmile, GameData.MONEY_TYPE.CRYSTAL, 200));
-        int num = 1;
+        int sequence = 1;
         for (int i = 0; i < list.Count; i++)
         {
-            list[i].setSequence(num);
-            num++;
+            list[i].setSequence(sequence);
+            sequence++;
         }
         return list;
     }
@@ -305,44 +305,44 @@ public partial class GameData : Singleton<GameData>
         }
         if (petID != default(GameData.PET_ID) && petID != GameData.PET_ID.PET_NON && petID != GameData.PET_ID.PET_MAX)
         {
-            string text = Singleton<GameData>.Instance.PetPath[petID].name;
+            string petSoundName = Singleton<GameData>.Instance.PetPath[petID].name;
             if (petID == GameData.PET_ID.PET_RAIKY || petID == GameData.PET_ID.PET_FOX)
             {
-                int num = Singleton<UserData>.Instance.petSkinSelectDictionary[petID];
-                if (num == 0)
+                int skinLevel = Singleton<UserData>.Instance.petSkinSelectDictionary[petID];
+                if (skinLevel == 0)
                 {
-                    num = Singleton<UserData>.Instance.getPetLevel(petID);
+                    skinLevel = Singleton<UserData>.Instance.getPetLevel(petID);
                 }
-                if (num == 3)
+                if (skinLevel == 3)
                 {
-                    text += "3";
+                    petSoundName += "3";
                 }
             }
             else if (petID == GameData.PET_ID.PET_CHICKEN)
             {
-                int num2 = Singleton<UserData>.Instance.petSkinSelectDictionary[petID];
-                if (num2 == 0)
+                int skinLevel = Singleton<UserData>.Instance.petSkinSelectDictionary[petID];
+                if (skinLevel == 0)
                 {
-                    num2 = Singleton<UserData>.Instance.getPetLevel(petID);
+                    skinLevel = Singleton<UserData>.Instance.getPetLevel(petID);
                 }
-                if (num2 == 1)
+                if (skinLevel == 1)
                 {
-                    text += "1";
+                    petSoundName += "1";
                 }
                 else
                 {
-                    text += "2";
+                    petSoundName += "2";
                 }
             }
-            string text2 = "pet/sound_pet_" + text;
+            string soundPath = "pet/sound_pet_" + petSoundName;
             if (isPlaySound)
             {
-                AudioClip clip = Resources.Load("Sound/" + text2, typeof(AudioClip)) as AudioClip;
+                AudioClip clip = Resources.Load("Sound/" + soundPath, typeof(AudioClip)) as AudioClip;
                 Singleton<GameData>.Instance.GameManager.playAudioClip(clip);
             }
             else
             {
-                Singleton<GameData>.Instance.soundName = text2;
+                Singleton<GameData>.Instance.soundName = soundPath;
             }
         }
     }
@@ -355,114 +355,114 @@ public partial class GameData : Singleton<GameData>
         }
         if (charID != GameData.CHAR_ID.CHAR_NON && charID != GameData.CHAR_ID.CHAR_MAX)
         {
-            string text = Singleton<GameData>.Instance.CharacterPath[charID].aniName.name;
+            string characterSoundName = Singleton<GameData>.Instance.CharacterPath[charID].aniName.name;
             if (charID == GameData.CHAR_ID.CHAR_KNIGHT && skinIndex == 2)
             {
-                text = "female";
+                characterSoundName = "female";
             }
             else if (charID == GameData.CHAR_ID.CHAR_SURFER && skinIndex == 1)
             {
-                text = "shark";
+                characterSoundName = "shark";
             }
             else if (charID == GameData.CHAR_ID.CHAR_RAPPER)
             {
                 if (skinIndex == 2)
                 {
-                    text = "dj";
+                    characterSoundName = "dj";
                 }
                 else if (skinIndex == 3)
                 {
-                    text = "bandrapper";
+                    characterSoundName = "bandrapper";
                 }
             }
             else if (charID == GameData.CHAR_ID.CHAR_PIZZA && skinIndex == 2)
             {
-                text = "girlpizza";
+                characterSoundName = "girlpizza";
             }
             else if (charID == GameData.CHAR_ID.CHAR_KUNGFU && skinIndex == 1)
             {
-                text = "kungfuteacher";
+                characterSoundName = "kungfuteacher";
             }
             else if (charID == GameData.CHAR_ID.CHAR_CHEERLEADER && skinIndex == 1)
             {
-                text = "bikinicheerleader";
+                characterSoundName = "bikinicheerleader";
             }
             else if (charID == GameData.CHAR_ID.CHAR_SALESWOMAN)
             {
                 if (skinIndex == 1)
                 {
-                    text = "bikinisecretary";
+                    characterSoundName = "bikinisecretary";
                 }
                 else if (skinIndex == 2)
                 {
-                    text = "bandsaleswoman";
+                    characterSoundName = "bandsaleswoman";
                 }
             }
             else if (charID == GameData.CHAR_ID.CHAR_ELF && skinIndex == 1)
             {
-                text = "waterelf";
+                characterSoundName = "waterelf";
             }
             else if (charID == GameData.CHAR_ID.CHAR_ELF && skinIndex == 2)
             {
-                text = "fireelf";
+                characterSoundName = "fireelf";
             }
             else if (charID == GameData.CHAR_ID.CHAR_ELF && skinIndex == 3)
             {
-                text = "windelf";
+                characterSoundName = "windelf";
             }
             else if (charID == GameData.CHAR_ID.CHAR_RACINGDRIVER && skinIndex == 1)
             {
-                text = "motorcycleracer";
+                characterSoundName = "motorcycleracer";
             }
             else if (charID == GameData.CHAR_ID.CHAR_VAMPIRE && skinIndex == 1)
             {
-                text = "draculawife";
+                characterSoundName = "draculawife";
             }
             else if (charID == GameData.CHAR_ID.CHAR_PLUMBER && skinIndex == 1)
             {
-                text = "apprentice";
+                characterSoundName = "apprentice";
             }
             else if (charID == GameData.CHAR_ID.CHAR_TAEKWONDO && skinIndex == 1)
             {
-                text = "taekwonboy";
+                characterSoundName = "taekwonboy";
             }
             else if (charID == GameData.CHAR_ID.CHAR_SALESMAN && skinIndex == 3)
             {
-                text = "littlebusinessman";
+                characterSoundName = "littlebusinessman";
             }
             else if (charID == GameData.CHAR_ID.CHAR_SWORDSMEN && skinIndex == 3)
             {
-                text = "littleswordsman";
+                characterSoundName = "littleswordsman";
             }
             else if (charID == GameData.CHAR_ID.CHAR_SHERIFF && skinIndex == 2)
             {
-                text = "sheriffgirl";
+                characterSoundName = "sheriffgirl";
             }
             else if (charID == GameData.CHAR_ID.CHAR_SPACECOP && skinIndex == 1)
             {
-                text = "lovespacecop";
+                characterSoundName = "lovespacecop";
             }
             else if (charID == GameData.CHAR_ID.CHAR_WUSHU && skinIndex == 2)
             {
-                text = "wushusword";
+                characterSoundName = "wushusword";
             }
             else if (charID == GameData.CHAR_ID.CHAR_CYBORG && skinIndex == 1)
             {
-                text = "mancyborg";
+                characterSoundName = "mancyborg";
             }
             else if (charID == GameData.CHAR_ID.CHAR_WITCH && skinIndex == 1)
             {
-                text = "littlewitch";
+                characterSoundName = "littlewitch";
             }
-            string text2 = "character/sound_" + text;
+            string soundPath = "character/sound_" + characterSoundName;
             if (isPlaySound)
             {
-                AudioClip clip = Resources.Load("Sound/" + text2, typeof(AudioClip)) as AudioClip;
+                AudioClip clip = Resources.Load("Sound/" + soundPath, typeof(AudioClip)) as AudioClip;
                 Singleton<GameData>.Instance.GameManager.playAudioClip(clip);
             }
             else
             {
-                Singleton<GameData>.Instance.soundName = text2;
+                Singleton<GameData>.Instance.soundName = soundPath;
             }
         }
     }
@@ -496,7 +496,7 @@ public partial class GameData : Singleton<GameData>
 
     public int getRewardVideoTime(int count)
     {
-        int[] array = new int[]
+        int[] rewardVideoTimes = new int[]
         {
             0,
             120,
@@ -512,7 +512,7 @@ public partial class GameData : Singleton<GameData>
         };
         if (count < 10)
         {
-            return array[count];
+            return rewardVideoTimes[count];
         }
         return 3600;
     }
@@ -566,12 +566,12 @@ public partial class GameData : Singleton<GameData>
 
     public bool checkIsAllClearChuseokEvent()
     {
-        bool flag = true;
+        bool isAllClear = true;
         if (!this.getIsUnlockCharacter(GameData.CHAR_ID.CHAR_NEWBRIDE))
         {
-            flag = false;
+            isAllClear = false;
         }
-        return flag;
+        return isAllClear;
     }
 
     public bool isAllSoldOutVacationEvent()
@@ -592,8 +592,7 @@ public partial class GameData : Singleton<GameData>
         {
             return false;
         }
-        bool flag = true;
-        return flag;
+        return true;
     }
 
     public void checkCharacterTransformMission(GameData.CHAR_ID charID)
@@ -638,7 +637,7 @@ public partial class GameData : Singleton<GameData>
 
     private bool _isActiveCharacterMission(GameData.CHAR_ID charID)
     {
-        int num = 0;
+        int incompleteCount = 0;
         Dictionary<GameData.CHAR_ID, UserData.CharacterMissionData> characterMissionData = Singleton<UserData>.Instance.getCharacterMissionData();
         foreach (KeyValuePair<GameData.CHAR_ID, UserData.CharacterMissionData> current in characterMissionData)
         {
@@ -648,14 +647,14 @@ public partial class GameData : Singleton<GameData>
                 {
                     break;
                 }
-                num++;
-                if (num >= 4)
+                incompleteCount++;
+                if (incompleteCount >= 4)
                 {
                     break;
                 }
             }
         }
-        return num < 4;
+        return incompleteCount < 4;
     }
 
     public GameData.CharacterSkinUnlockInfo getCharacterSkinUnlockInfo(GameData.CHAR_ID charID, int skinIndex)

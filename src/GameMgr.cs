@@ -706,10 +706,10 @@ public class GameMgr : MonoBehaviour
             pos = this.stageObj.GetComponent<StageMgr>().listStageBlock[stairsCount].objBlock.transform.position;
         }
 
-        GameObject obj = (GameObject)Instantiate(this.RelayPlayerPrefab);
-        obj.transform.parent = this.transform;
-        obj.GetComponent<RelayPlayerMove>().transform.position = pos - new Vector3(-0.34f, this.StaircaseSize.y / 2 - 0.6f, 0);
-        obj.GetComponent<RelayPlayerMove>().setCharacterID(charID, skinIndex, updateTime, decreaseUpdateTime, stairsCount);
+        GameObject relayPlayer = (GameObject)Instantiate(this.RelayPlayerPrefab);
+        relayPlayer.transform.parent = this.transform;
+        relayPlayer.GetComponent<RelayPlayerMove>().transform.position = pos - new Vector3(-0.34f, this.StaircaseSize.y / 2 - 0.6f, 0);
+        relayPlayer.GetComponent<RelayPlayerMove>().setCharacterID(charID, skinIndex, updateTime, decreaseUpdateTime, stairsCount);
 
         string relayEnemyIconName = Singleton<GameData>.Instance.CharacterPath[charID].skinList[skinIndex].aniName.iconName;
 
@@ -722,11 +722,11 @@ public class GameMgr : MonoBehaviour
         // The new runner fills whichever slot _isNextPlayer currently points to.
         if (this._isNextPlayer == false)
         {
-            this.RelayEnemyPlayer = obj;
+            this.RelayEnemyPlayer = relayPlayer;
         }
         else
         {
-            this.NextRelayEnemyPlayer = obj;
+            this.NextRelayEnemyPlayer = relayPlayer;
         }
     }
 
@@ -830,10 +830,10 @@ public class GameMgr : MonoBehaviour
         } 
         else
         {
-            GameObject obj = (GameObject)Instantiate(this.PlayerDropPrefab);
-            obj.transform.parent = this.transform;
-            obj.GetComponent<PlayerMoveDrop>().setAniName(charID, skinIndex);
-            this._playerDropList.Add(new PlayerDropInfo(charID, skinIndex, obj.GetComponent<PlayerMoveDrop>()));
+            GameObject playerDrop = (GameObject)Instantiate(this.PlayerDropPrefab);
+            playerDrop.transform.parent = this.transform;
+            playerDrop.GetComponent<PlayerMoveDrop>().setAniName(charID, skinIndex);
+            this._playerDropList.Add(new PlayerDropInfo(charID, skinIndex, playerDrop.GetComponent<PlayerMoveDrop>()));
         }
         this._playerDropList[index].playerMoveDrop.gameObject.SetActive(false);
     }
@@ -894,16 +894,16 @@ public class GameMgr : MonoBehaviour
 
     public void updatePlayerName(string name)
     {
-        GameObject obj = (GameObject)Instantiate(this.PlayerNamePrefab);
-        obj.transform.parent = this.Player.transform;
-        obj.GetComponent<UILabel>().text = name;
+        GameObject nameLabel = (GameObject)Instantiate(this.PlayerNamePrefab);
+        nameLabel.transform.parent = this.Player.transform;
+        nameLabel.GetComponent<UILabel>().text = name;
     }
 
     public void updateEnemyName(string name)
     {
-        GameObject obj = (GameObject)Instantiate(this.PlayerNamePrefab);
-        obj.transform.parent = this.PlayerEnemy.transform;
-        obj.GetComponent<UILabel>().text = name;
+        GameObject nameLabel = (GameObject)Instantiate(this.PlayerNamePrefab);
+        nameLabel.transform.parent = this.PlayerEnemy.transform;
+        nameLabel.GetComponent<UILabel>().text = name;
     }
 
 	/// <summary>
@@ -3709,10 +3709,10 @@ public class GameMgr : MonoBehaviour
         if (Singleton<UserData>.Instance.isGetDailyMissionReward)
         {
             bool isAllComplete = true;
-            List<UserData.WeeklyMissionData> list = Singleton<UserData>.Instance.getWeeklyMissionData();
-            for (int i = 0; i < list.Count; i++)
+            List<UserData.WeeklyMissionData> weeklyMissionList = Singleton<UserData>.Instance.getWeeklyMissionData();
+            for (int i = 0; i < weeklyMissionList.Count; i++)
             {
-                if (list[i].isGetReward == false)
+                if (weeklyMissionList[i].isGetReward == false)
                 {
                     isAllComplete = false;
                 }
@@ -3893,12 +3893,12 @@ public class GameMgr : MonoBehaviour
     {
         if (Singleton<GameData>.Instance.UIMgr.GetComponent<UISpriteMgr>().GachaPopupUI == null)
         {
-            GameObject obj = (GameObject)Instantiate(this.gachaUIPrefab);
-            obj.transform.parent = Singleton<GameData>.Instance.UIMgr.transform;
-            obj.transform.localScale = new Vector3(1f, 1f, 1f);
-            obj.transform.localPosition = new Vector3(0f, 0f, 0f);
+            GameObject gachaUI = (GameObject)Instantiate(this.gachaUIPrefab);
+            gachaUI.transform.parent = Singleton<GameData>.Instance.UIMgr.transform;
+            gachaUI.transform.localScale = new Vector3(1f, 1f, 1f);
+            gachaUI.transform.localPosition = new Vector3(0f, 0f, 0f);
 
-            Singleton<GameData>.Instance.UIMgr.GetComponent<UISpriteMgr>().GachaPopupUI = obj;
+            Singleton<GameData>.Instance.UIMgr.GetComponent<UISpriteMgr>().GachaPopupUI = gachaUI;
         }
         AnalyticsEventManager.getInstance().sendTouchCount(GameData.ANALYTICS_TOUCH_TYPE.gacha);
         Singleton<GameData>.Instance.UIMgr.GetComponent<UISpriteMgr>().GachaPopupUI.SetActive(true);

@@ -65,7 +65,7 @@ public class MissionCellManager : MonoBehaviour
 
             UserData.MissionData missionData = Singleton<UserData>.Instance.getMissionData(this._missionType);
             int level = missionData.level;
-            int num = missionData.count;
+            int nowCount = missionData.count;
 
             this.conditionSprite.spriteName = spriteName;
             this.conditionLabel.text = condition.ToString();
@@ -75,18 +75,18 @@ public class MissionCellManager : MonoBehaviour
 
             // Progress is clamped so the label never shows more than the goal, e.g. 12 of 10 shows
             // "10/10" and a full bar.
-            if (num > count)
+            if (nowCount > count)
             {
-                num = count;
+                nowCount = count;
             }
-            this.gaugeLabel.text = num.ToString() + "/" + count.ToString();
+            this.gaugeLabel.text = nowCount.ToString() + "/" + count.ToString();
             this.rewardLabel.text = now.rewardCount.ToString();
             // A count of 0 in the mission table would divide by zero here; with 0 progress NGUI
             // gets NaN, otherwise infinity.
-            float fillAmount = (float)num / (float)count;
+            float fillAmount = (float)nowCount / (float)count;
             this.gaugeBar.fillAmount = fillAmount;
 
-            this._checkIsActiveRewardButton(this._missionType, num, count);
+            this._checkIsActiveRewardButton(this._missionType, nowCount, count);
         }
         else
         {
@@ -95,16 +95,16 @@ public class MissionCellManager : MonoBehaviour
 
             UserData.MissionData missionData = Singleton<UserData>.Instance.getMissionData(this._missionType);
             int level = missionData.level;
-            int num = missionData.count;
-            int num2 = Singleton<GameData>.Instance.MissionPath[this._missionType].Count;
+            int nowCount = missionData.count;
+            int maxLevel = Singleton<GameData>.Instance.MissionPath[this._missionType].Count;
 
             // Level equals the number of entries once every step is claimed; indexing MissionPath
             // with it would throw, so the row shows the complete state instead.
-            if (level >= num2)
+            if (level >= maxLevel)
             {
                 this.gaugeLabel.enabled = false;
                 this.gaugeComplete.SetActive(true);
-                this.levelLabel.text = num2.ToString();
+                this.levelLabel.text = maxLevel.ToString();
                 this.conditionLabel.enabled = false;
                 this.rewardButton.SetActive(false);
             }
@@ -139,8 +139,8 @@ public class MissionCellManager : MonoBehaviour
                 {
                     // Looks the entry up again by the saved level, which is the same entry as now
                     // since both read getMissionData for this type.
-                    GameData.MissionInfo missionInfo2 = Singleton<GameData>.Instance.MissionPath[GameData.MISSION_TYPE.MODE][Singleton<UserData>.Instance.getMissionData(this._missionType).level];
-                    if (missionInfo2.modeID == GameData.MODE_ID.TIME_ATTACK)
+                    GameData.MissionInfo modeMissionInfo = Singleton<GameData>.Instance.MissionPath[GameData.MISSION_TYPE.MODE][Singleton<UserData>.Instance.getMissionData(this._missionType).level];
+                    if (modeMissionInfo.modeID == GameData.MODE_ID.TIME_ATTACK)
                     {
                         spriteName = "ui_mission_text_besttime";
                         // Time conditions are stored in hundredths of a second: 1234 shows as
@@ -148,11 +148,11 @@ public class MissionCellManager : MonoBehaviour
                         float timeValue = (float)condition / 100f;
                         conditionValue = string.Format("{0:F2}", timeValue);
                     }
-                    else if (missionInfo2.modeID == GameData.MODE_ID.WAVE)
+                    else if (modeMissionInfo.modeID == GameData.MODE_ID.WAVE)
                     {
                         spriteName = "ui_mission_text_wavebest";
                     }
-                    else if (missionInfo2.modeID == GameData.MODE_ID.MEGAVOLT)
+                    else if (modeMissionInfo.modeID == GameData.MODE_ID.MEGAVOLT)
                     {
                         spriteName = "ui_mission_text_voltbest";
                     }
@@ -167,16 +167,16 @@ public class MissionCellManager : MonoBehaviour
                 }	
                 this.conditionLabel.text = conditionValue;
 
-                if (num > count)
+                if (nowCount > count)
                 {
-                    num = count;
+                    nowCount = count;
                 }
-                this.gaugeLabel.text = num.ToString() + "/" + count.ToString();
+                this.gaugeLabel.text = nowCount.ToString() + "/" + count.ToString();
                 this.rewardLabel.text = now.rewardCount.ToString();
-                float fillAmount = (float)num / (float)count;
+                float fillAmount = (float)nowCount / (float)count;
                 this.gaugeBar.fillAmount = fillAmount;
 
-                this._checkIsActiveRewardButton(this._missionType, num, count);
+                this._checkIsActiveRewardButton(this._missionType, nowCount, count);
             }
         }
 

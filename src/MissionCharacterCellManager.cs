@@ -43,7 +43,7 @@ public class MissionCharacterCellManager : MonoBehaviour
 		string staircaseName = string.Empty;
 		// Controls whether the numeric condition label is shown; the "TOTAL" style missions,
 		// PVP_WIN and TRANSFORM hide it.
-		bool flag = true;
+		bool isShowCondition = true;
 		switch (missionData.characterMissionType)
 		{
 		case GameData.CHARACTER_MISSION_TYPE.BEST:
@@ -66,59 +66,59 @@ public class MissionCharacterCellManager : MonoBehaviour
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.CANDY_TOTAL:
 			staircaseName = "Staircase_candy";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.CEMETERY_TOTAL:
 			staircaseName = "Staircase_cemetery";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.CHINA_TOTAL:
 			staircaseName = "Staircase_china";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.JUNGLE_TOTAL:
 			staircaseName = "Staircase_jungle";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.TREE_TOTAL:
 			staircaseName = "Staircase_beanstalk";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.TOWER_TOTAL:
 			staircaseName = "Staircase_tower";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.SPACE_TOTAL:
 			staircaseName = "Staircase_future";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.TOTAL:
 			spriteName = "ui_mission_text_total";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.HARD_TOTAL:
 			spriteName = "ui_mission_text_hardtotal";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.RELAY_TOTAL:
 			spriteName = "ui_mission_text_relaytotal";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.THIEF_TOTAL:
 			spriteName = "ui_mission_text_thieftotal";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.TIME_TOTAL:
 			spriteName = "ui_mission_text_timetotal";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.VOLT_TOTAL:
 			spriteName = "ui_mission_text_volttotal";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.WAVE_TOTAL:
 			spriteName = "ui_mission_text_wavetotal";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.SET_SCORE:
 			spriteName = "ui_mission_text_infinitescore";
@@ -137,11 +137,11 @@ public class MissionCharacterCellManager : MonoBehaviour
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.TRANSFORM:
 			spriteName = "ui_mission_text_transform";
-			flag = false;
+			isShowCondition = false;
 			break;
 		case GameData.CHARACTER_MISSION_TYPE.PVP_WIN:
 			spriteName = "ui_mission_text_pvpwin";
-			flag = false;
+			isShowCondition = false;
 			break;
 		}
 		// A type not listed in the switch leaves both names empty, and neither the text nor the
@@ -156,7 +156,7 @@ public class MissionCharacterCellManager : MonoBehaviour
 			this.stairs.SetActive(true);
 			this.stairs.GetComponent<UISprite>().spriteName = staircaseName;
 		}
-		if (flag)
+		if (isShowCondition)
 		{
 			this.conditionLabel.enabled = true;
 		}
@@ -176,8 +176,8 @@ public class MissionCharacterCellManager : MonoBehaviour
 			nowCount = achieveCount;
 		}
 		this.conditionLabel.text = missionData.condition.ToString();
-		string text = nowCount.ToString() + "/" + achieveCount.ToString();
-		this.guageLabel.text = text;
+		string gaugeText = nowCount.ToString() + "/" + achieveCount.ToString();
+		this.guageLabel.text = gaugeText;
 		// An achieveCount of 0 would divide by zero here.
 		this.guageBar.fillAmount = (float)nowCount / (float)achieveCount;
 		if (missionData.isComplete)

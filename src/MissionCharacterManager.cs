@@ -25,11 +25,11 @@ public class MissionCharacterManager : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
-		float num = 63f;
-		float num2 = -40f;
-		float num3 = num - num2;
+		float topY = 63f;
+		float bottomY = -40f;
+		float rangeY = topY - bottomY;
 		float value = this.scrollBar.GetComponent<UIProgressBar>().value;
-		this.scrollBar.transform.localPosition = new Vector3(49f, num - num3 * value, 0f);
+		this.scrollBar.transform.localPosition = new Vector3(49f, topY - rangeY * value, 0f);
 	}
 
 	public void showMissionCharacterBg(Action<GameData.CHAR_ID> moveCharacterShop)
@@ -126,14 +126,14 @@ public class MissionCharacterManager : MonoBehaviour
 		{
 			if (current.Value.isComplete)
 			{
-				GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(this.completePrefab);
-				this.grid.GetComponent<UIGrid>().AddChild(gameObject.transform);
-				gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
+				GameObject completeCell = (GameObject)UnityEngine.Object.Instantiate(this.completePrefab);
+				this.grid.GetComponent<UIGrid>().AddChild(completeCell.transform);
+				completeCell.transform.localScale = new Vector3(1f, 1f, 1f);
 				// Each entry sits 165 units lower from 280, but index is never incremented here,
 				// so all get 280 until UIGrid.Reposition lays them out.
-				gameObject.transform.localPosition = new Vector3(0f, 280f - 165f * index, 0f);
-				gameObject.GetComponent<MissionCharacterCompleteManager>().updateCharacterIcon(current.Key);
-				this._missionCompleteList.Add(gameObject);
+				completeCell.transform.localPosition = new Vector3(0f, 280f - 165f * index, 0f);
+				completeCell.GetComponent<MissionCharacterCompleteManager>().updateCharacterIcon(current.Key);
+				this._missionCompleteList.Add(completeCell);
 			}
 		}
 		this.grid.GetComponent<UIGrid>().Reposition();

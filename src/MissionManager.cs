@@ -64,12 +64,12 @@ public class MissionManager : MonoBehaviour, IPopupUI
 				// index error here.
 				for(int i=0; i<missionTypeList.Count; i++){
 						GameData.MISSION_TYPE type = missionTypeList[i];
-						GameObject gameObject = missionLevelList[i];
+						GameObject levelCell = missionLevelList[i];
 						// Each cell gets the notice-badge refresh and gem-label refresh as
 						// callbacks, so a reward claimed in a cell updates the popup without a
 						// full redraw.
-						gameObject.GetComponent<MissionCellManager>().initMissionCell(type, _updateMissionNew, _updateGemLabel); 		
-						_cellList.Add(gameObject);
+						levelCell.GetComponent<MissionCellManager>().initMissionCell(type, _updateMissionNew, _updateGemLabel); 		
+						_cellList.Add(levelCell);
 				}		
 		}		
 		

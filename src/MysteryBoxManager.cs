@@ -336,11 +336,11 @@ public class MysteryBoxManager : MonoBehaviour
 						{
 							// Skin 0 is the default skin, so only skins from index 1 upward can be
 							// drawn.
-							for (int value = 1; value < characterPair.Value.skinList.Count; value++)
+							for (int skinIndex = 1; skinIndex < characterPair.Value.skinList.Count; skinIndex++)
 							{
-								if (!this._getIsBanSkin(value, characterPair.Key) && !Singleton<UserData>.Instance.charSkinIsUnlockDictionary[characterPair.Key].Contains(value))
+								if (!this._getIsBanSkin(skinIndex, characterPair.Key) && !Singleton<UserData>.Instance.charSkinIsUnlockDictionary[characterPair.Key].Contains(skinIndex))
 								{
-									this._skinList.Add(new KeyValuePair<GameData.CHAR_ID, int>(characterPair.Key, value));
+									this._skinList.Add(new KeyValuePair<GameData.CHAR_ID, int>(characterPair.Key, skinIndex));
 								}
 							}
 						}
@@ -368,17 +368,17 @@ public class MysteryBoxManager : MonoBehaviour
 					// Weighting: 4 copies of an item owned fewer than 5 times, 2 copies at 5 to 9,
 					// 1 copy at 10 or more. With counts 0 and 12, the pool holds 4 + 1 = 5
 					// entries, so the scarce item comes up 4 times in 5.
-					int num = 4;
+					int copyCount = 4;
 					int itemCount = this._getItemCount(itemPair.Key);
 					if (itemCount >= 10)
 					{
-						num = 1;
+						copyCount = 1;
 					}
 					else if (itemCount >= 5)
 					{
-						num = 2;
+						copyCount = 2;
 					}
-					for (int i = 0; i < num; i++)
+					for (int i = 0; i < copyCount; i++)
 					{
 						this._itemList.Add(itemPair.Key);
 					}
@@ -386,17 +386,17 @@ public class MysteryBoxManager : MonoBehaviour
 				this._petExpItemList.Clear();
 				foreach (KeyValuePair<GameData.PET_EXP_ITEM_ID, GameData.PetExpItemInfo> petExpItemPair in Singleton<GameData>.Instance.PetExpItemPath)
 				{
-					int num2 = 4;
+					int copyCount = 4;
 					int petExpItemCount = this._getPetExpItemCount(petExpItemPair.Key);
 					if (petExpItemCount >= 10)
 					{
-						num2 = 1;
+						copyCount = 1;
 					}
 					else if (petExpItemCount >= 5)
 					{
-						num2 = 2;
+						copyCount = 2;
 					}
-					for (int j = 0; j < num2; j++)
+					for (int j = 0; j < copyCount; j++)
 					{
 						this._petExpItemList.Add(petExpItemPair.Key);
 					}
@@ -404,12 +404,12 @@ public class MysteryBoxManager : MonoBehaviour
 			}
 			// Each false result either refills an empty queue or drops a head whose pool is empty,
 			// so the loop ends once a drawable type or GEM/GOLD reaches the front.
-			bool flag;
+			bool isShowReward;
 			do
 			{
-				flag = this._getMysteryBoxReward();
+				isShowReward = this._getMysteryBoxReward();
 			}
-			while (!flag);
+			while (!isShowReward);
 		}
 	}
 
@@ -450,12 +450,12 @@ public class MysteryBoxManager : MonoBehaviour
 	private bool _getMysteryBoxReward()
 	{
 		// Counts unlocked visible characters; this decides which mystery queue mix is built.
-		int num = 0;
+		int haveCharacterCount = 0;
 		foreach (KeyValuePair<GameData.CHAR_ID, bool> current in Singleton<UserData>.Instance.charDictionary)
 		{
 			if (!Singleton<GameData>.Instance.getIsInvisibleCharacter(current.Key) && current.Value)
 			{
-				num++;
+				haveCharacterCount++;
 			}
 		}
 		GameData.MYSTERY_ITEM_TYPE itemType = GameData.MYSTERY_ITEM_TYPE.GEM;
@@ -463,7 +463,7 @@ public class MysteryBoxManager : MonoBehaviour
 		{
 			if (Singleton<UserData>.Instance.mysteryItemList.Count == 0)
 			{
-				this._setMysteryItemList(num);
+				this._setMysteryItemList(haveCharacterCount);
 				return false;
 			}
 			itemType = Singleton<UserData>.Instance.mysteryItemList[0];
@@ -484,13 +484,13 @@ public class MysteryBoxManager : MonoBehaviour
 			if (!Singleton<UserData>.Instance.iconDictionary[GameData.ICON_ID.IS_UPDATE_ONLY_ITEM_SET])
 			{
 				Singleton<UserData>.Instance.gachaItemList.Clear();
-				this._setGachaItemList(num);
+				this._setGachaItemList(haveCharacterCount);
 				Singleton<UserData>.Instance.updateIconNew(GameData.ICON_ID.IS_UPDATE_ONLY_ITEM_SET, true);
 				return false;
 			}
 			if (Singleton<UserData>.Instance.gachaItemList.Count == 0)
 			{
-				this._setGachaItemList(num);
+				this._setGachaItemList(haveCharacterCount);
 				return false;
 			}
 			itemType = Singleton<UserData>.Instance.gachaItemList[0];
@@ -806,7 +806,7 @@ public class MysteryBoxManager : MonoBehaviour
 	/// </summary>
 	private void _checkItemReward()
 	{
-		bool flag = false;
+		bool isGetReward = false;
 		GameData.MYSTERY_ITEM_TYPE itemType = GameData.MYSTERY_ITEM_TYPE.CHARACTER;
 		int index = 0;
 		GameData.ITEM_ID? conditionItemID = null;
@@ -814,7 +814,7 @@ public class MysteryBoxManager : MonoBehaviour
 		int count = 0;
 		if (this._checkItemHiddenCharacter(GameData.ITEM_ID.SOCCERBALL))
 		{
-			flag = true;
+			isGetReward = true;
 			this._characterList.Add(GameData.CHAR_ID.CHAR_SOCCER);
 			index = this._characterList.Count - 1;
 			conditionItemID = new GameData.ITEM_ID?(GameData.ITEM_ID.SOCCERBALL);
@@ -822,7 +822,7 @@ public class MysteryBoxManager : MonoBehaviour
 		}
 		else if (this._checkItemHiddenCharacter(GameData.ITEM_ID.EARTHWORM))
 		{
-			flag = true;
+			isGetReward = true;
 			this._characterList.Add(GameData.CHAR_ID.CHAR_FISHERMAN);
 			index = this._characterList.Count - 1;
 			conditionItemID = new GameData.ITEM_ID?(GameData.ITEM_ID.EARTHWORM);
@@ -830,7 +830,7 @@ public class MysteryBoxManager : MonoBehaviour
 		}
 		else if (this._checkItemHiddenCharacter(GameData.ITEM_ID.MOUSE))
 		{
-			flag = true;
+			isGetReward = true;
 			this._characterList.Add(GameData.CHAR_ID.CHAR_PROGAMER);
 			index = this._characterList.Count - 1;
 			conditionItemID = new GameData.ITEM_ID?(GameData.ITEM_ID.MOUSE);
@@ -838,7 +838,7 @@ public class MysteryBoxManager : MonoBehaviour
 		}
 		else if (this._checkItemHiddenCharacter(GameData.ITEM_ID.JOYSTICK))
 		{
-			flag = true;
+			isGetReward = true;
 			itemType = GameData.MYSTERY_ITEM_TYPE.MAP;
 			this._mapList.Add(GameData.MAP_ID.MAP_ARCADE);
 			index = this._mapList.Count - 1;
@@ -847,7 +847,7 @@ public class MysteryBoxManager : MonoBehaviour
 		}
 		else if (this._checkItemHiddenCharacter(GameData.ITEM_ID.GLOVE))
 		{
-			flag = true;
+			isGetReward = true;
 			itemType = GameData.MYSTERY_ITEM_TYPE.SKIN;
 			this._skinList.Add(new KeyValuePair<GameData.CHAR_ID, int>(GameData.CHAR_ID.CHAR_BOXER, 3));
 			index = this._skinList.Count - 1;
@@ -856,7 +856,7 @@ public class MysteryBoxManager : MonoBehaviour
 		}
 		else if (this._checkItemHiddenCharacter(GameData.ITEM_ID.HELMET))
 		{
-			flag = true;
+			isGetReward = true;
 			itemType = GameData.MYSTERY_ITEM_TYPE.SKIN;
 			this._skinList.Add(new KeyValuePair<GameData.CHAR_ID, int>(GameData.CHAR_ID.CHAR_PIZZA, 2));
 			index = this._skinList.Count - 1;
@@ -865,7 +865,7 @@ public class MysteryBoxManager : MonoBehaviour
 		}
 		else if (this._checkItemHiddenCharacter(GameData.ITEM_ID.KNUCKLE))
 		{
-			flag = true;
+			isGetReward = true;
 			this._characterList.Add(GameData.CHAR_ID.CHAR_FIGHTER);
 			index = this._characterList.Count - 1;
 			conditionItemID = new GameData.ITEM_ID?(GameData.ITEM_ID.KNUCKLE);
@@ -873,7 +873,7 @@ public class MysteryBoxManager : MonoBehaviour
 		}
 		else if (this._checkItemHiddenCharacter(GameData.ITEM_ID.JUGGLING))
 		{
-			flag = true;
+			isGetReward = true;
 			this._characterList.Add(GameData.CHAR_ID.CHAR_JUGGLER);
 			index = this._characterList.Count - 1;
 			conditionItemID = new GameData.ITEM_ID?(GameData.ITEM_ID.JUGGLING);
@@ -881,7 +881,7 @@ public class MysteryBoxManager : MonoBehaviour
 		}
 		else if (this._checkPetExpItemHiddenCharacter(GameData.PET_EXP_ITEM_ID.BASEBALLS))
 		{
-			flag = true;
+			isGetReward = true;
 			this._characterList.Add(GameData.CHAR_ID.CHAR_CATCHER);
 			index = this._characterList.Count - 1;
 			conditionPetExpItemID = new GameData.PET_EXP_ITEM_ID?(GameData.PET_EXP_ITEM_ID.BASEBALLS);
@@ -889,7 +889,7 @@ public class MysteryBoxManager : MonoBehaviour
 		}
 		else if (this._checkPetExpItemHiddenCharacter(GameData.PET_EXP_ITEM_ID.BOUQUET))
 		{
-			flag = true;
+			isGetReward = true;
 			this._characterList.Add(GameData.CHAR_ID.CHAR_FLORIST);
 			index = this._characterList.Count - 1;
 			conditionPetExpItemID = new GameData.PET_EXP_ITEM_ID?(GameData.PET_EXP_ITEM_ID.BOUQUET);
@@ -897,7 +897,7 @@ public class MysteryBoxManager : MonoBehaviour
 		}
 		// Each bonus closes through onSelectClosePopup, which comes back here, so bonuses come one
 		// after another until none apply; then the callback runs and the object is destroyed.
-		if (flag)
+		if (isGetReward)
 		{
 			this._showRewardPopup(itemType, index, conditionItemID, conditionPetExpItemID, count);
 		}
@@ -994,20 +994,20 @@ public class MysteryBoxManager : MonoBehaviour
 				this.rewardTitle.GetComponent<UISprite>().spriteName = titleSpriteName;
 			}
 		}
-		bool flag = false;
+		bool isUnlockReward = false;
 		if (itemType == GameData.MYSTERY_ITEM_TYPE.CHARACTER || itemType == GameData.MYSTERY_ITEM_TYPE.MAP || itemType == GameData.MYSTERY_ITEM_TYPE.PET || itemType == GameData.MYSTERY_ITEM_TYPE.SKIN)
 		{
-			string text = string.Empty;
-			string text2 = string.Empty;
+			string characterAniIdle = string.Empty;
+			string petAniIdle = string.Empty;
 			string aniName = string.Empty;
 			// Placeholder only; the shown branches set charID before it is used.
 			GameData.CHAR_ID charID = GameData.CHAR_ID.CHAR_SALESMAN;
-			int num = 0;
+			int skinIndex = 0;
 			if (itemType == GameData.MYSTERY_ITEM_TYPE.CHARACTER)
 			{
 				charID = this._characterList[index];
 				GameData.CharacterAniInfo characterAniInfo = Singleton<GameData>.Instance.CharacterPath[charID];
-				text = characterAniInfo.aniName.aniIdle;
+				characterAniIdle = characterAniInfo.aniName.aniIdle;
 				aniName = Singleton<GameData>.Instance.CharacterPath[charID].skinList[0].aniName.getNameText();
 				// The character is marked active in GameData and saved as unlocked in UserData, so
 				// the select screen sees it at once.
@@ -1029,7 +1029,7 @@ public class MysteryBoxManager : MonoBehaviour
 			{
 				GameData.PET_ID petID = this._petList[index];
 				GameData.PetAniInfo petAniInfo = Singleton<GameData>.Instance.PetPath[petID];
-				text2 = petAniInfo.aniIdle;
+				petAniIdle = petAniInfo.aniIdle;
 				aniName = Singleton<GameData>.Instance.PetPath[petID].getNameText();
 				Singleton<UserData>.Instance.updatePetUnlock(petID, true);
 				this._unlockSoundType = new GameData.UNLOCK_SOUND_TYPE?(GameData.UNLOCK_SOUND_TYPE.PET);
@@ -1037,41 +1037,41 @@ public class MysteryBoxManager : MonoBehaviour
 			}
 			else
 			{
-				KeyValuePair<GameData.CHAR_ID, int> keyValuePair = this._skinList[index];
-				charID = keyValuePair.Key;
-				KeyValuePair<GameData.CHAR_ID, int> keyValuePair2 = this._skinList[index];
-				num = keyValuePair2.Value;
-				GameData.CharacterAniInfo characterAniInfo2 = Singleton<GameData>.Instance.CharacterPath[charID];
-				List<GameData.CharacterSkinInfo> characterSkinInfo = characterAniInfo2.skinList;
-				KeyValuePair<GameData.CHAR_ID, int> keyValuePair3 = this._skinList[index];
-				text = characterSkinInfo[keyValuePair3.Value].aniName.aniIdle;
-				aniName = Singleton<GameData>.Instance.CharacterPath[charID].skinList[num].aniName.getNameText();
-				Singleton<GameData>.Instance.CharacterPath[charID].skinList[num].isActive = true;
+				KeyValuePair<GameData.CHAR_ID, int> skinCharPair = this._skinList[index];
+				charID = skinCharPair.Key;
+				KeyValuePair<GameData.CHAR_ID, int> skinIndexPair = this._skinList[index];
+				skinIndex = skinIndexPair.Value;
+				GameData.CharacterAniInfo skinCharacterAniInfo = Singleton<GameData>.Instance.CharacterPath[charID];
+				List<GameData.CharacterSkinInfo> characterSkinInfo = skinCharacterAniInfo.skinList;
+				KeyValuePair<GameData.CHAR_ID, int> skinIdlePair = this._skinList[index];
+				characterAniIdle = characterSkinInfo[skinIdlePair.Value].aniName.aniIdle;
+				aniName = Singleton<GameData>.Instance.CharacterPath[charID].skinList[skinIndex].aniName.getNameText();
+				Singleton<GameData>.Instance.CharacterPath[charID].skinList[skinIndex].isActive = true;
 				// A skin can come before its character, for example the bonus Boxer skin, so the
 				// character is unlocked too.
 				if (!Singleton<GameData>.Instance.getIsUnlockCharacter(charID))
 				{
 					Singleton<UserData>.Instance.updateCharUnlock(charID, true);
 				}
-				Singleton<UserData>.Instance.updateSkinUnlock(charID, num);
+				Singleton<UserData>.Instance.updateSkinUnlock(charID, skinIndex);
 				this._unlockSoundType = new GameData.UNLOCK_SOUND_TYPE?(GameData.UNLOCK_SOUND_TYPE.CHARACTER);
 				this._soundCharID = charID;
-				this._soundSkinIndex = num;
+				this._soundSkinIndex = skinIndex;
 			}
 			// Which preview is shown depends on which idle animation name was set; a map sets
 			// neither and uses only rewardMap.
-			if (text != string.Empty)
+			if (characterAniIdle != string.Empty)
 			{
 				this.rewardCharacter.SetActive(true);
-				this.rewardCharacter.GetComponent<CharacterAnimationManager>().initCharacter(charID, num, false, string.Empty);
-				this.rewardCharacter.GetComponent<tk2dSpriteAnimator>().Play(text);
+				this.rewardCharacter.GetComponent<CharacterAnimationManager>().initCharacter(charID, skinIndex, false, string.Empty);
+				this.rewardCharacter.GetComponent<tk2dSpriteAnimator>().Play(characterAniIdle);
 			}
-			else if (text2 != string.Empty)
+			else if (petAniIdle != string.Empty)
 			{
 				GameData.PET_ID pet_id = this._petList[index];
 				this.rewardPet.SetActive(true);
 				this.rewardPet.GetComponent<PetAnimationManager>().initPet(pet_id);
-				this.rewardPet.GetComponent<tk2dSpriteAnimator>().Play(text2);
+				this.rewardPet.GetComponent<tk2dSpriteAnimator>().Play(petAniIdle);
 			}
 			if (aniName != string.Empty)
 			{
@@ -1079,7 +1079,7 @@ public class MysteryBoxManager : MonoBehaviour
 				this.rewardNameLabel.enabled = true;
 				this.rewardNameLabel.text = aniName;
 			}
-			flag = true;
+			isUnlockReward = true;
 		}
 		else if (itemType == GameData.MYSTERY_ITEM_TYPE.PET_EXP_ITEM || itemType == GameData.MYSTERY_ITEM_TYPE.PET_EXP_HIDDEN)
 		{
@@ -1180,7 +1180,7 @@ public class MysteryBoxManager : MonoBehaviour
 		}
 		// Unlockable rewards get the long popup with a Select button; currency and items get the
 		// short popup.
-		if (flag)
+		if (isUnlockReward)
 		{
 			this.rewardPopupLongBg.SetActive(true);
 			this.selectButton.SetActive(true);

@@ -916,7 +916,7 @@ public class UISpriteMgr : MonoBehaviour
     /// </summary>
     public GameObject getUIPrefab(GameData.UI_TYPE type)
     {
-        GameObject obj = null;
+        GameObject prefab = null;
 
         UIPrefabInfo[] infoList = new UIPrefabInfo[]{
             new UIPrefabInfo(GameData.UI_TYPE.REVIEW, "ReviewPopupPrefab"),
@@ -962,12 +962,12 @@ public class UISpriteMgr : MonoBehaviour
             if (infoList[i].type == type)
             {
                 // Paths resolve under Resources/Prefab/UI/.
-                obj = Resources.Load("Prefab/UI/" + (infoList[i].name), typeof(GameObject)) as GameObject;
+                prefab = Resources.Load("Prefab/UI/" + (infoList[i].name), typeof(GameObject)) as GameObject;
             }
         }
 
 
-        return obj;
+        return prefab;
     }
     public struct UIPrefabInfo
     {
@@ -984,9 +984,9 @@ public class UISpriteMgr : MonoBehaviour
     public GameObject getPrefab(string prefabName)
     {
         // Paths resolve under Resources/Prefab/. Returns null when nothing is found.
-        GameObject obj = Resources.Load("Prefab/" + prefabName, typeof(GameObject)) as GameObject;
+        GameObject prefab = Resources.Load("Prefab/" + prefabName, typeof(GameObject)) as GameObject;
 
-        return obj;
+        return prefab;
     }
 
 

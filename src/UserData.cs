@@ -2557,26 +2557,26 @@ public class UserData : Singleton<UserData>{
 	}
 
 	public bool getIsDashCharacterAllClear() {
-		List<GameData.CHAR_ID> list = getDashCharacterListSet1();
+		List<GameData.CHAR_ID> dashSet1 = getDashCharacterListSet1();
 		bool isAllClear = true;
-		for(int i = 0; i < list.Count; i++) {
-			if(!Singleton<GameData>.Instance.getIsUnlockCharacter(list[i])) {
+		for(int i = 0; i < dashSet1.Count; i++) {
+			if(!Singleton<GameData>.Instance.getIsUnlockCharacter(dashSet1[i])) {
 				isAllClear = false;
 				break;
 			}
 		}
 		
-		List<GameData.CHAR_ID> list2 = getDashCharacterListSet2();
-		for(int i = 0; i < list2.Count; i++) {
-			if(!Singleton<GameData>.Instance.getIsUnlockCharacter(list2[i])) {
+		List<GameData.CHAR_ID> dashSet2 = getDashCharacterListSet2();
+		for(int i = 0; i < dashSet2.Count; i++) {
+			if(!Singleton<GameData>.Instance.getIsUnlockCharacter(dashSet2[i])) {
 				isAllClear = false;
 				break;
 			}
 		}
 
-		List<GameData.CHAR_ID> list3 = getDashCharacterListSet3();
-		for(int i = 0; i < list3.Count; i++) {
-			if(!Singleton<GameData>.Instance.getIsUnlockCharacter(list3[i])) {
+		List<GameData.CHAR_ID> dashSet3 = getDashCharacterListSet3();
+		for(int i = 0; i < dashSet3.Count; i++) {
+			if(!Singleton<GameData>.Instance.getIsUnlockCharacter(dashSet3[i])) {
 				isAllClear = false;
 				break;
 			}
@@ -2592,9 +2592,9 @@ public class UserData : Singleton<UserData>{
 	public bool getIsAllClearDragonMode() {
 		bool isAllClear = true;
 		
-		List<GameData.CHAR_ID> list1 = getDragonCharacterList();
-		for(int i = 0; i < list1.Count; i++) {
-			if(!Singleton<GameData>.Instance.getIsUnlockCharacter(list1[i])) {
+		List<GameData.CHAR_ID> dragonList = getDragonCharacterList();
+		for(int i = 0; i < dragonList.Count; i++) {
+			if(!Singleton<GameData>.Instance.getIsUnlockCharacter(dragonList[i])) {
 				isAllClear = false;
 			}
 		}
