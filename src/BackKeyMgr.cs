@@ -147,8 +147,7 @@ public class BackKeyMgr : MonoBehaviour
 		}
 		else if (Singleton<GameData>.Instance.spriteMgr.ShopUI != null && UIScene == GameData.UI_SCENE.UI_SHOP) 
 		{
-			// An open invite popup is closed instead of leaving the shop, but the shop UI is still
-			// destroyed below in both cases.
+			// An open invite popup is closed instead of leaving the shop.
 			if (Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr> ().isOpenInvitePopup) {
 				
 				Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr> ().invitePopup.GetComponent<InviteManager> ().onExitInvite ();
@@ -187,11 +186,11 @@ public class BackKeyMgr : MonoBehaviour
 				}
 
 				Singleton<GameData>.Instance.GameMgr.GetComponent<GameMgr> ().bSelect = true;
-			}
 
-			// Destroy runs after the state reset above because the buy-button checks still read
-			// the shop's components.
-			Destroy (Singleton<GameData>.Instance.spriteMgr.ShopUI);
+				// Destroy runs after the state reset above because the buy-button checks still read
+				// the shop's components.
+				Destroy (Singleton<GameData>.Instance.spriteMgr.ShopUI);
+			}
 
 
 		} else if (Singleton<GameData>.Instance.spriteMgr.CollectionUI != null && UIScene == GameData.UI_SCENE.UI_CHAR_COLLECTION) {
