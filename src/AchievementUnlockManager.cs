@@ -641,9 +641,9 @@ public class AchievementUnlockManager : MonoBehaviour, IPopupUI{
 				break;
 			case GameData.UNLOCK_TYPE.PET:
 				if(charID == GameData.CHAR_ID.CHAR_BALLERINA){
-					conditiontext = Singleton<LanguageMgr>.Instance.getPetName(GameData.PET_ID.PET_DINOSAUR) + " FINAL LEVEL UP";
-				}else{
 					conditiontext = Singleton<LanguageMgr>.Instance.getPetName(GameData.PET_ID.PET_RABBIT) + " FINAL LEVEL UP";
+				}else{
+					conditiontext = Singleton<LanguageMgr>.Instance.getPetName(GameData.PET_ID.PET_DINOSAUR) + " FINAL LEVEL UP";
 				}
 				break;
 			case GameData.UNLOCK_TYPE.PET_TOTAL:
