@@ -1981,12 +1981,12 @@ public partial class LanguageMgr : Singleton<LanguageMgr>
 					"機器人男人",
 					"Cyborg Man",
 					"Cyborg Man",
-					"Fille cyborg",
-					"Ragazza cyborg",
-					"Киборгша",
-					"Cyborg-Girl",
-					"Chica Cyborg",
-					"Garota Cyborg"
+					"Homme cyborg",
+					"Uomo cyborg",
+					"Киборг",
+					"Cyborg-Mann",
+					"Hombre Cyborg",
+					"Homem ciborgue"
 				};
 			}
 			else
@@ -1999,12 +1999,12 @@ public partial class LanguageMgr : Singleton<LanguageMgr>
 					"機器人少女",
 					"Cyborg Girl",
 					"Cyborg Girl",
-					"Homme cyborg",
-					"Uomo cyborg",
+					"Fille cyborg",
+					"Ragazza cyborg",
 					"Киборгша",
-					"Cyborg-Mann",
-					"Hombre Cyborg",
-					"Homem ciborgue"
+					"Cyborg-Girl",
+					"Chica Cyborg",
+					"Garota Cyborg"
 				};
 			}
 			break;
@@ -2420,10 +2420,10 @@ public partial class LanguageMgr : Singleton<LanguageMgr>
 				"Little Snowman",
 				"Un petit bonhomme de neige",
 				"Un piccolo pupazzo di neve",
-				"даосский фея",
-				"Taoist Fee",
-				"hada taoísta",
-				"fadas taoísta"
+				"Маленький снеговик",
+				"kleiner Schneemann",
+				"Pequeño muñeco de nieve",
+				"Boneco de neve pequeno"
 			};
 			break;
 		case GameData.CHAR_ID.CHAR_MERCHANT:
@@ -2454,10 +2454,10 @@ public partial class LanguageMgr : Singleton<LanguageMgr>
 				"Little Insect Collector",
 				"Little Insect Collector",
 				"collezionista di insetto",
-				"Маленький снеговик",
-				"kleiner Schneemann",
-				"Pequeño muñeco de nieve",
-				"Boneco de neve pequeno"
+				"Маленький коллекционер насекомых",
+				"kleiner Insektensammler",
+				"Pequeño coleccionista de insectos",
+				"Pequeno colecionador de insetos"
 			};
 			break;
 		// In this table only slot 0 differs. Every other slot carries the same English text, so
@@ -5241,8 +5241,8 @@ public partial class LanguageMgr : Singleton<LanguageMgr>
 				"黑龍",
 				"Black Dragon",
 				"Black Dragon",
+				"Dragon Noir",
 				"Drago Nero",
-				"Drago Fiore",
 				"Черный дракон",
 				"Schwarzer Drache",
 				"Dragón Negro",
@@ -6008,8 +6008,8 @@ public partial class LanguageMgr : Singleton<LanguageMgr>
 				"Soldato spaziale",
 				"Космический солдат",
 				"Weltraum Soldat",
-				"Enfermera de halloween",
-				"Enfermeira do Dia das Bruxas"
+				"Soldado espacial",
+				"Soldado espacial"
 			};
 			break;
 		case GameData.CHAR_ID.CHAR_ORIENTALDRAGON:
