@@ -3,7 +3,7 @@ using UnityEngine;
 public class PetAnimationManager : MonoBehaviour {
 
 	/// <summary>
-	/// This is never assigned here, so the parameterless overload passes null.
+	/// The pet's idle clip, set by initPet for the parameterless overload.
 	/// </summary>
 	string _idleAniName;
 
@@ -12,6 +12,7 @@ public class PetAnimationManager : MonoBehaviour {
 		// Loads the library from Resources under Animation/ with the name of the pet's animation
 		// enum.
 		GetComponent<tk2dSpriteAnimator> ().Library = Resources.Load ("Animation/"+aniName, typeof(tk2dSpriteAnimation)) as tk2dSpriteAnimation;
+		_idleAniName = Singleton<GameData>.Instance.PetPath [petID].aniIdle;
 	}
 
 	public void playIdleAnimation(){
