@@ -22,11 +22,8 @@ public class ScreenCaptureManager
 		yield return new WaitForSeconds(0.1f);
 		yield return new WaitForEndOfFrame();
 
-		Texture2D texture = new Texture2D(width, height, TextureFormat.RGB24, true); 
-
-		texture.ReadPixels(new Rect(0, 0, width, height), 0, 0); 
-		texture.Apply();
-
-		snapshot = texture;
+		// The screen is read into the caller's texture, which must be width by height.
+		snapshot.ReadPixels(new Rect(0, 0, width, height), 0, 0); 
+		snapshot.Apply();
 	}
 }
