@@ -398,6 +398,10 @@ public class MissionTests
 			game.showResultPopup();
 			play.run("wait 2");
 			Assert.Contains("unlockDragonPrefab(Clone)/nameLabel: \"" + game.CharacterPath[GameData.CHAR_ID.CHAR_EMPERORDRAGON].skinList[0].aniName.getNameText() + "\"", closeChain(play));
+			// The rabbit at its last level unlocks the ballerina, whose popup names the rabbit.
+			user.updatePetCount(GameData.PET_ID.PET_RABBIT, 100000);
+			result(play, 10);
+			Assert.Contains("conditionLabel: \"" + Singleton<LanguageMgr>.Instance.getPetName(GameData.PET_ID.PET_RABBIT) + " FINAL LEVEL UP\"", closeChain(play));
 			play.restart();
 			Assert.True(user.iconDictionary[GameData.ICON_ID.UNLOCK_MODE]);
 			Assert.True(user.getOnOff(GameData.ONOFF_ID.IS_OPEN_CHARMISSION));

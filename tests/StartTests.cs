@@ -44,6 +44,19 @@ public class StartTests
 			Assert.Contains("mainTitle: [ko_title_infiniteStaircase]", ko);
 			Assert.Contains("pauseUIPrefab(Clone)/modeLabel: \"무한 모드\"", ko);
 		}
+		using (Play play = new Play())
+		{
+			// Each character keeps its own name in each language.
+			LanguageMgr texts = Singleton<LanguageMgr>.Instance;
+			play.run("wait 1", "press Setup.DeviceLanguages de", "wait 1");
+			Assert.Equal("kleiner Schneemann", texts.getCharacterName(GameData.CHAR_ID.CHAR_LITTLESNOWMAN, 0));
+			Assert.Equal("kleiner Insektensammler", texts.getCharacterName(GameData.CHAR_ID.CHAR_INSECTCOLLECTOR, 0));
+			Assert.Equal("Cyborg-Mann", texts.getCharacterName(GameData.CHAR_ID.CHAR_CYBORG, 1));
+			play.run("press Setup.DeviceLanguages es", "wait 1");
+			Assert.Equal("Soldado espacial", texts.getCharacterName(GameData.CHAR_ID.CHAR_SPACESOLDIER, 0));
+			play.run("press Setup.DeviceLanguages fr", "wait 1");
+			Assert.Equal("Dragon Noir", texts.getCharacterName(GameData.CHAR_ID.CHAR_BLACKDRAGON, 0));
+		}
 	}
 
 	// J48: coins and settings survive a restart.
@@ -72,6 +85,8 @@ public class StartTests
 			Assert.Contains("settingUIPrefab(Clone)/saveButton", play.run("wait 1", "press GameMgr.onSettingButtonTouch", "wait 1", "screen"));
 			Assert.DoesNotContain("settingUIPrefab", play.run("key escape", "wait 1", "screen"));
 			Assert.Contains("shopUIPrefab(Clone)/select", play.run("press GameMgr.onShopButtonTouch", "wait 1", "screen"));
+			// The invite popup opened over the shop closes first; the shop stays.
+			Assert.Contains("shopUIPrefab(Clone)/select", play.run("press GameMgr.onOpenInvitePopupButtonTouch", "key escape", "wait 1", "screen"));
 			string main = play.run("key escape", "wait 1", "screen");
 			Assert.DoesNotContain("shopUIPrefab", main);
 			Assert.Contains("MainUI/MainUICoin: \"100\"", main);
